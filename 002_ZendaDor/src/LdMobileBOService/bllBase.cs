@@ -1,0 +1,155 @@
+using LdMobileBOService;
+using System;
+namespace LdMobileBOService
+{
+    /// <summary>
+    /// Base class for the business layer; carries the same kind of converters that let exceptions
+    /// through, plus helpers for download paths and file names.
+    /// </summary>
+    public class bllBase
+    {
+        #region Construtor
+        public bllBase()
+        { }
+
+        #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// A single shared Random seeded once avoids repeated values from instances created in the
+        /// same tick. System.Random is not thread-safe, so concurrent calls may corrupt it.
+        /// </summary>
+        private static System.Random _random = new System.Random();
+        /// <summary>
+        /// To convert Column Value(Object Type) in to Double
+        /// </summary>
+        /// <param name="ColumnValue">Object type Value</param>
+        /// <returns>Return Double value </returns>
+        public static double Double(object ColumnValue)
+        {
+            try
+            {
+                return (Convert.ToString(ColumnValue).Trim() != string.Empty && ColumnValue != DBNull.Value) ? Convert.ToDouble(ColumnValue) : 0;
+            }
+            catch (Exception)
+            {
+                return 0;
+            }
+        }
+        /// <summary>
+
+        /// To convert Column Value(Object Type) in to Integer
+
+        /// </summary>
+        /// <param name="ColumnValue">Object type Value</param>
+        /// <returns>Return Integer value </returns>
+        public static int Int32(object ColumnValue)
+        {
+            // No catch, so text such as "1.5" or a value beyond int range throws.
+            return (Convert.ToString(ColumnValue).Trim() != string.Empty && ColumnValue != DBNull.Value) ? Convert.ToInt32(ColumnValue) : 0;
+        }
+
+        /// <summary>
+
+        /// To convert Column Value(Object Type) in to String
+
+        /// </summary>
+        /// <param name="ColumnValue">Object type Value</param>
+        /// <returns>Return String </returns>
+        public static string String(object ColumnValue, bool Nullval = true)
+        {
+            // Blank input returns an empty string when Nullval is true and "-" when it is false.
+            return (Convert.ToString(ColumnValue).Trim() != string.Empty && ColumnValue != DBNull.Value) ? Convert.ToString(ColumnValue).Trim() : Nullval ? string.Empty : "-";
+        }
+
+        /// <summary>
+
+        /// To convert Column Value(Object Type) in to Long
+
+        /// </summary>
+        /// <param name="ColumnValue">Object type Value</param>
+        /// <returns>Return Long </returns>
+        public static long Int64(object ColumnValue)
+        {
+            return (Convert.ToString(ColumnValue).Trim() != string.Empty && ColumnValue != DBNull.Value) ? Convert.ToInt64(ColumnValue) : 0;
+        }
+
+
+        /// <summary>
+
+        /// To convert Column Value(Object Type) in to DateTime
+
+        /// </summary>
+        /// <param name="vColumnname">Object type Value</param>
+        /// <returns>Return DateTime </returns>
+        public static DateTime DateTime(object vColumnname)
+        {
+            if (!DBNull.Value.Equals(vColumnname) && !string.IsNullOrWhiteSpace(Convert.ToString(vColumnname)))
+            {
+                return Convert.ToDateTime(vColumnname);
+            }
+            else
+            {
+                return new DateTime();
+            }
+        }
+
+
+
+        /// <summary>
+
+        /// Converting Column into string without trim on white space
+
+        /// </summary>
+
+        /// <param name="ColumnValue">Object value</param>
+        /// <returns>String value</returns>
+        public static string StringWithoutTrim(object ColumnValue, bool SameVal = true)
+        {
+            if (!string.IsNullOrWhiteSpace(Convert.ToString(ColumnValue)))
+            {
+                // With SameVal false, a value of exactly ten characters is trimmed; any other
+                // length is trimmed and gets a trailing "-".
+                if (SameVal)
+                    return Convert.ToString(ColumnValue);
+                else if (Convert.ToString(ColumnValue).Length == 10)
+                    return Convert.ToString(ColumnValue).Trim();
+                else
+                    return Convert.ToString(ColumnValue).Trim() + "-";
+            }
+            else
+                return Convert.ToString(ColumnValue);
+        }
+
+        /// <summary>
+
+        /// Return file download physical path
+
+        /// </summary>
+
+        /// <returns>File path</returns>
+        public static string getDownloadPath()
+
+        {
+            // BaseDirectory already ends with a backslash, so this gives "...\Downloads\".
+            return string.Format(@"{0}Downloads\", AppDomain.CurrentDomain.BaseDirectory);
+        }
+
+        /// <summary>
+
+        /// Return file name generated by using random number and datetime
+
+        /// </summary>
+
+        /// <returns>File name</returns>
+        public static string getFileName()
+
+        {
+            // For example, 482913 with time of day 09:15:42.1234567 gives "4829130915421234567".
+            // Names are not guaranteed unique and carry no extension.
+            return string.Format(@"{0}{1}", _random.Next(1, 1000000), Convert.ToString(System.DateTime.UtcNow.TimeOfDay).Replace(":", "").Replace(".", ""));
+        }
+        #endregion
+    }
+}

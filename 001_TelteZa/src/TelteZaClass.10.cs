@@ -3,8 +3,6 @@ using System.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data.SqlClient;
 using clientlevel;
-using MODEL;
-using BL;
 using System.Security.Cryptography;
 using Newtonsoft.Json;
 using System.Reflection;

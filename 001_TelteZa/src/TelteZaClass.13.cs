@@ -14,13 +14,11 @@ using System.Net.NetworkInformation;
 
 
 using Ionic.Zip;
-using FTApiCall.com.factech;
 using FTApiCall;
 
 using System.Xml.Linq;
 using System.Xml.Serialization;
 
-using LdCDSLSLDll;
 
 using BelmeRa.Model;
 using BelmeRa.DAL;

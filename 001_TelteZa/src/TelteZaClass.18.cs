@@ -15,10 +15,7 @@ using System.Web;
 using System.Diagnostics;
 using System.Reflection;
 using System.Reflection.Emit;
-using CCMMobile.commodity;
 using System.Data.SqlClient;
-using CCMMobile.E_Locker;
-using mobile;
 using System.Data.OleDb;
 using App.Models;
 

@@ -15,7 +15,6 @@ using ldNSDLDLL;
 using Ionic.Zip;
 using System.Web;
 using FTApiCall;
-using FTApiCall.ServiceReference1;
 using System.Reflection;
 using System.Diagnostics;
 using System.Globalization;

@@ -16,7 +16,6 @@ using Newtonsoft.Json;
 using BelmeRa.Model;
 using BelmeRa.DAL;
 using ldNSDLDLL;
-using LdCDSLSLDll;
 using Ionic.Zip;
 using BelmeRa.Model.CommonClass;
 using BelmeRa.Model.io;

@@ -20,8 +20,6 @@ using System.Security.Cryptography;
 using System.Runtime.InteropServices;
 using BelmeRa.Model;
 using BelmeRa.DAL;
-using LdCDSLSLDll;
-using Models;
 using App.Models;
 using Microsoft.VisualBasic;
 using System.Diagnostics;

@@ -6,9 +6,7 @@ using System.Data;
 using System.Data.Common;
 using Oracle.ManagedDataAccess.Client;
 using System.Globalization;
-using FTApi_05092013;
 using System.Data.SqlClient;
-using ClientLevel;
 using System.Runtime.Serialization.Json;
 using System.Net.Mail;
 using System.Security.Cryptography;
@@ -18,11 +16,9 @@ using System.Xml.Serialization;
 using System.Reflection;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
-using LdNSDL;
 using App.Models;
 
 using Razorpay.Api;
-using Dictionary = Razorpay.Api.Dictionary;
 
 namespace TelteZa
 {

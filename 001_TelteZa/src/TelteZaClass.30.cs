@@ -3,7 +3,6 @@
 using Ionic.Zip;
 using BelmeRa.DAL;
 using BelmeRa.Model;
-using LdCDSLSLDll;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using NSDLMarginPledgeAPI;
 using Razorpay.Api;
@@ -23,7 +22,6 @@ using System.Reflection;
 using Oracle.ManagedDataAccess.Client;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using Razorpay.Api.Errors;
 using CCMMobile;
 
 

@@ -18,8 +18,6 @@ using BelmeRa.Model.Reports;
 using BelmeRa.Model.Actions;
 using BelmeRa.Model.Authentication;
 using DAL = BelmeRa.DAL;
-using LdCDSLSLDll;
-using ClientLevel;
 using Oracle.ManagedDataAccess.Client;
 using System.Diagnostics;
 using System.Security.Cryptography.X509Certificates;

@@ -1,4 +1,3 @@
-using BelmeRa.DataModel;
 using BelmeRa.DAL;
 using Model;
 using System;
@@ -10,8 +9,6 @@ using System.Security.Cryptography;
 using System.IO;
 using System.Xml.Serialization;
 using Ionic.Zip;
-using BelmeRaDll;
-using NSDLDLL;
 using System.Web;
 using System.Reflection;
 using System.Net.Mail;

@@ -1,5 +1,4 @@
 using Microsoft.VisualBasic;
-using Support.Web;
 using System;
 using System.Web;
 using Newtonsoft.Json;

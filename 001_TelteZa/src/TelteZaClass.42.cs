@@ -13,7 +13,6 @@ using Razorpay.Api;
 using Newtonsoft.Json;
 using Ionic.Zip;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using Microsoft.Practices.EnterpriseLibrary.Data.Oracle;
 using System.Data.Common;
 using System.Net;
 using System.ServiceModel;
@@ -31,7 +30,6 @@ using Newtonsoft.Json.Linq;
 using NSDLMarginPledgeAPI;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Principal;
-using NSDLMarginPledgeAPI.APIResponse;
 using System.Net.Security;
 using App.Models;
 

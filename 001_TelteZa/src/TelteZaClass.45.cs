@@ -1,6 +1,5 @@
 using clientlevel.Thinclientlevel;
 using Ionic.Zip;
-using LdNSDLDLL;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Newtonsoft.Json;
 using System;

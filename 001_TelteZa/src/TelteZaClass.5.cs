@@ -23,7 +23,6 @@ using System.Web;
 
 using Microsoft.VisualBasic.CompilerServices;
 using Oracle.ManagedDataAccess.Client;
-using Microsoft.Practices.EnterpriseLibrary.Data.Oracle;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data.OracleClient;
 
@@ -41,11 +40,9 @@ using System.Web.UI.HtmlControls;
 using System.Web.Routing;
 using System.Runtime.Serialization.Json;
 
-using OfficeOpenXml;
 using iTextSharp.text.html.simpleparser;
 using iTextSharp.text.pdf;
 using iTextSharp.text;
-using MyPdf;
 
 using System.Net.NetworkInformation;
 using BelmeRa.Model;
@@ -54,12 +51,8 @@ using static BelmeRa.Model.AddBankModel;
 using static BelmeRa.Model.SIPMandateModel;
 using CCMMobile;
 using Razorpay.Api;
-using Razorpay.Api.Errors;
-using LdCDSLSLDll;
 
 using NSDLMarginPledgeAPI;
-using NSDLMarginPledgeAPI.MPServiceRef;
-using NSDLMarginPledgeAPI.NSDLServiceRef;
 using App.Models;
 
 namespace TelteZa

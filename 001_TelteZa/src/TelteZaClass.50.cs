@@ -6,7 +6,6 @@ using Ionic.Zip;
 using ldNSDLDLL;
 using BelmeRa.DAL;
 using BelmeRa.Model;
-using LdCDSLSLDll;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Model;
 using Newtonsoft.Json;

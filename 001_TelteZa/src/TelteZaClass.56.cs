@@ -9,7 +9,6 @@ using System.Net.Mail;
 using System.Security.Principal;
 using System.Web.Configuration;
 using Oracle.ManagedDataAccess.Client;
-using Oracle.ManagedDataAccess.Types;
 using App.Models;
 
 

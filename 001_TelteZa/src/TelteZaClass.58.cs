@@ -17,7 +17,6 @@ using System.Net.NetworkInformation;
 using System.Web.Configuration;
 using BelmeRa.Model;
 using BelmeRa.DAL;
-using LdCDSLSLDll;
 using clsMPApi;
 using clientlevel;
 using System.Data.SqlTypes;

@@ -11,23 +11,18 @@ using clientlevel;
 using ldNSDLDLL;
 
 using Newtonsoft.Json;
-using FTApiClassLibrary;
-using Serialization;
 using Oracle.ManagedDataAccess.Client;
 
 using BelmeRa.Model;
 using BelmeRa.DAL;
 
-using NSDLIDeasComPledgeApi;
 using clsMPApi;
-using LdCDSLSLDll;
 using Ionic.Zip;
 using System.Data.SqlClient;
 using System.Net.Http;
 using System.Net.Http.Headers;
 
 using Razorpay.Api;
-using Utils = Razorpay.Api.Utils;
 using static LdNSDLMobileDll.BlockSaleClasses;
 using static LdNSDLMobileDll.MFClasses;
 using static LdNSDLMobileDll.MFOrderStatusClasses;

@@ -1,11 +1,11 @@
 using TelteZa.Model;
 using BelmeRa.Model;
-using LdCDSLSLDll.DAL;
 using System;
 using System.Data;
 using System.Text;
 using BelmeRa.DAL;
 using System.IO;
+using StringTable = App.Models;
 namespace TelteZa
 {
     public partial class TelteZaClass

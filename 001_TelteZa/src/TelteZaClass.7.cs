@@ -8,7 +8,6 @@ using System.Data;
 using BelmeRa.Model;
 using BelmeRa.DAL;
 using clientlevel;
-using LdCDSLSLDll;
 
 using System.Data.Common;
 

@@ -21,7 +21,6 @@ using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using Newtonsoft.Json;
 using Ionic.Zip;
-using LdCDSLSLDll;
 using Model;
 using NSDLMarginPledgeAPI;
 using clsMPApi;

@@ -1,16 +1,8 @@
 using System;
 using clientlevel;
 using Oracle.ManagedDataAccess.Client;
-using DataAccessLayer;
 using BelmeRa.DAL;
 using System.Web;
-using Titan;
-using Titan.CDSLAccountEnquiry;
-using Titan.CDSLHolding;
-using Titan.CDSLLedger;
-using BelmeRa.DAL.DependencyContainer;
-using BelmeRa.DAL.Services;
-using Model.EquityAccountOpening;
 
 namespace TelteZa
 {

@@ -1,5 +1,3 @@
-using Oracle.ManagedDataAccess.Client;
-using Microsoft.Practices.EnterpriseLibrary.Data;
 using TelteZa;
 
 namespace TelteZa

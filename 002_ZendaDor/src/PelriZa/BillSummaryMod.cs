@@ -8,7 +8,7 @@ namespace PelriZa
        /// Summary of one client's bill for one settlement, with debit and credit amounts and
        /// margins kept apart rather than netted.
        /// </summary>
-       public class BillSummaryMod
+       public partial class BillSummaryMod
         {
           
             public BillSummaryMod() { }

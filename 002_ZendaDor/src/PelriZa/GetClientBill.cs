@@ -9,7 +9,7 @@ namespace PelriZa
         /// hold one side or both. Option, charge, address and hierarchy fields repeat on every line
         /// of a client's bill.
         /// </summary>
-        public class GetClientBill
+        public partial class GetClientBill
         {
             /// <summary>
             /// The credit-side amount, quantity and rate are nullable, so a line with no sell side

@@ -2,7 +2,7 @@ using System.Web;
 
 namespace PelriZa
 {
-    public class Model
+    public partial class Model
     {
         /// <summary>
         /// Report form types; members are referenced by name, so the spelling StockExchnageWise

@@ -4,13 +4,10 @@ using System.Net.Security;
 
 using System.Security.Cryptography.X509Certificates;
 using System.ServiceModel;
-using DevExpress.XtraReports.UI;
 using System.Data.SqlClient;
 using PelriZa;
 using TelteZa;
 using System.IO.Compression;
-using ZendaDor;
-using DevExpress.Docs;
 
 namespace PelriZa
 {

@@ -5,12 +5,8 @@ using System.Linq;
 
 #region "Use in Sub Reports"
 using System.Data.SqlClient;
-using DrariTecApp.Core;
-using DrariTecApp.Admin;
-using DrariTecApp.Accounts;
 using SolvoRa.Report;
 using DevExpress.XtraReports.UI;
-using DrariTecApp.HRD;
 using DrariTecBOService;
 #endregion
 

@@ -5,9 +5,6 @@ using System.ServiceModel;
 using System.IO;
 using System.Web;
 using TelteZa;
-using iTextSharpDLL;
-using LDConfig.Helper;
-using LDConfig;
 
 namespace ZendaDor
 {

@@ -19,8 +19,6 @@ namespace ZendaDor
     using static TelteZa.EnumSpace.UserPermissions;
     using static TelteZa.EnumSpace.UserPermissions.OrderEnums;
     using static TelteZa.EnumSpace.UserPermissions.PaymentEnums;
-    using GetAllWarranty = TelteZa.GetAllWarranty;
-    using GetProductsSearchAutoComplete = GetProductsSearchAutoComplete;
 
     public partial class ZendaDor : IZendaDor
     {

@@ -16,7 +16,7 @@ using ZendaDor.Entity;
 using Newtonsoft.Json;
 using System.Xml.Serialization;
 using System.ServiceModel;
-using PelriZa.Model;
+using static PelriZa.Model;
 using ZendaDor.Reports;
 using System.Security.Principal;
 

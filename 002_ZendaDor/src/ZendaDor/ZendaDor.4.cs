@@ -3,7 +3,6 @@ using System.Linq;
 using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.Web;
-using WCFExtras;
 using System.Data;
 using System.IO;
 using DevExpress.XtraReports.UI;

@@ -8,7 +8,6 @@ using System.Web.UI.WebControls;
 using DevExpress.XtraPrinting;
 using System.Security.Cryptography;
 using System.IO.Compression;
-using DevExpress.XtraPrinting.Preview;
 using System.Windows.Forms;
 
 

@@ -15,7 +15,6 @@ using System.Web;
 using System.Web.UI.WebControls;
 using System.Net.Http.Headers;
 using Newtonsoft.Json.Linq;
-using LdMobileModel;
 
 
 

@@ -2,7 +2,7 @@ using DevExpress.XtraReports.UI;
 using TelteZa;
 using ZendaDor.Reports;
 using PelriZa;
-using PelriZa.Model;
+using static PelriZa.Model;
 using System;
 using System.Configuration;
 using System.Data;

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Linq;
 using DevExpress.XtraReports.UI;
 using System.IO;
-using PelriZa.Model;
+using static PelriZa.Model;
 
 namespace ZendaDor.Reports
 {

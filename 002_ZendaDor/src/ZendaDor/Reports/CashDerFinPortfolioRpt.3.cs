@@ -5,12 +5,9 @@ using System.Linq;
 using SolvoRa.Report;
 using TelteZa;
 using LdMobileBOService;
-using PelriZa.Model;
+using static PelriZa.Model;
 using System.Drawing.Imaging;
 using Model;
-using LDXtraCharts;
-using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Native;
 using ZendaDor.Classes.ModelClasses;
 
 namespace ZendaDor.Reports

@@ -1,7 +1,7 @@
 #pragma warning disable 1591
 
 using SolvoRa.Report;
-using PelriZa.Model;
+using static PelriZa.Model;
 using System.Windows.Forms;
 using SolvoRa.Class;
 using ZendaDor.Class;

@@ -1,5 +1,4 @@
 using A;
-using DevExpress.Data.Filtering;
 using DevExpress.XtraReports.UI;
 using SolvoRa.Report;
 using SolvoRa.Useful;

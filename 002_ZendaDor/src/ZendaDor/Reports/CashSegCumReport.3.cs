@@ -1,5 +1,4 @@
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.Drawing;
 using SolvoRa.Report;
 using Model;
 using System;

@@ -4,7 +4,6 @@ using Model;
 using SolvoRa.Report;
 using System.ServiceModel;
 using System.ServiceModel.Web;
-using Cryptography;
 
 namespace ZendaDor.Reports
 {

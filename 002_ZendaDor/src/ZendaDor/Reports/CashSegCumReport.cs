@@ -3,9 +3,7 @@ using System.ComponentModel;
 using System.IO;
 using System.Data;
 
-using DevExpress.XtraCharts;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraReports;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;

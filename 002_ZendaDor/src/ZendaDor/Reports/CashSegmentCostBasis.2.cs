@@ -2,15 +2,11 @@ using System;
 using System.Data;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using DataAccessLayer.LDEntityClasses;
 using DevExpress.XtraPrinting;
 using ZendaDor.WsdlEntity;
 using SolvoRa.Function;
-using DevExpress.Data.Filtering;
 using DevExpress.Utils;
 using SolvoRa.Database;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
 
 namespace ZendaDor.Reports
 {

@@ -6,7 +6,6 @@ namespace ZendaDor.Reports
     using System.Drawing;
     using System.Linq;
     using System.IO;
-    using DevExpress.XtraCharts;
     using DevExpress.XtraPrinting;
     using DevExpress.XtraReports.UI;
     using LD.EnumClass;

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using DevExpress.XtraPrinting;
-using PelriZa.Model;
+using static PelriZa.Model;
 
 namespace ZendaDor.Reports
 {

@@ -8,7 +8,7 @@ using System.IO;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using SolvoRa.Report;
-using PelriZa.Model;
+using static PelriZa.Model;
 using System.Data;
 
 namespace ZendaDor.Reports

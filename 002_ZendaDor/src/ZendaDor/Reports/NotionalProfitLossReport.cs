@@ -9,7 +9,7 @@ using System.Linq;
 using System.Web;
 using System.Xml;
 using TelteZa;
-using PelriZa.Model;
+using static PelriZa.Model;
 
 
 

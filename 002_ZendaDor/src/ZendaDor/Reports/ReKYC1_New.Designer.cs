@@ -2,8 +2,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
 using System.Drawing.Printing;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraReports.Design;
-using DevExpress.XtraReports.Native;
 using DevExpress.Utils;
 namespace ZendaDor.Reports
 {

@@ -3,7 +3,6 @@ namespace ZendaDor.Reports
     using System;
     using System.Drawing.Printing;
     using System.Linq;
-    using DevExpress.XtraPrinting.BarCode;
     using DevExpress.XtraPrinting;
     using DevExpress.XtraReports.UI;
     using DevExpress.Utils;
@@ -12,7 +11,6 @@ namespace ZendaDor.Reports
 	using ZendaDor;
 	using SolvoRa.Report;
 	using TelteZa;
-	using DevExpress.XtraReports.Configuration;
 
     partial class ReKYC2
     {

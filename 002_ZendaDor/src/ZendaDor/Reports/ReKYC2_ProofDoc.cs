@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Collections.Generic;
 using DevExpress.Pdf;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.BarCode;
 using System.IO;
 using System.Linq;
 using System.Web;

@@ -9,8 +9,6 @@ namespace ZendaDor.Reports
     using DevExpress.XtraReports.UI;
 
     using DevExpress.XtraReports.Parameters;
-    using DevExpress.XtraPrinting.BarCode;
-    using DevExpress.XtraPrinting.Drawing;
     using System.IO;
     using System.IO.Compression;
     using SolvoRa.Report;

@@ -5,7 +5,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using Model;
 using System.Security.Cryptography;
-using DevExpress.XtraPrinting.BarCode;
 using System.Web.UI.WebControls;
 namespace ZendaDor.Reports
 {

@@ -1,5 +1,5 @@
 using SolvoRa.Report;
-using PelriZa.Model;
+using static PelriZa.Model;
 using System;
 using System.Data;
 using System.Linq;

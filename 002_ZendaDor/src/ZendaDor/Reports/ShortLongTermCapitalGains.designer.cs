@@ -7,7 +7,7 @@ namespace ZendaDor.Reports {
     using SolvoRa.Report;
 using System.Data;
 using System.Collections.Generic;
-using PelriZa.Model;
+using static PelriZa.Model;
 using System.Linq;
     public partial class ShortLongTermCapitalGains : ReportBase {
 

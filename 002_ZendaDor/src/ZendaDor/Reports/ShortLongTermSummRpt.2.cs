@@ -1,7 +1,7 @@
 using DevExpress.XtraReports.UI;
 using PelriZa.Common;
 using PelriZa.DAO;
-using PelriZa.Model;
+using static PelriZa.Model;
 using System;
 using static SolvoRa.Report.ReportBase;
 

@@ -5,7 +5,7 @@ using System.Linq;
 using ZendaDor.Bll;
 using LdMobileBOService;
 using PelriZa.Helper;
-using PelriZa.Model;
+using static PelriZa.Model;
 using SolvoRa.Report;
 using SolvoRa.ReportConfig;
 using SolvoRa.SettingBase;

@@ -1,7 +1,7 @@
 namespace ZendaDor.Reports
 {
     using SolvoRa.Report;
-    using PelriZa.Model;
+    using static PelriZa.Model;
     using System;
     using System.Drawing.Printing;
     using System.Linq;

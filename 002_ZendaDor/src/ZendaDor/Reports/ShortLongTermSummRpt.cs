@@ -11,7 +11,7 @@ namespace ZendaDor.Reports {
     using SolvoRa.Report;
     using LdMobileBOService;
     using PelriZa.Data;
-    using PelriZa.Model;
+    using static PelriZa.Model;
     using TelteZa.Reports;
     using System.IO;
     using DevExpress.XtraReports.Parameters;

@@ -1,16 +1,7 @@
 using DevExpress.XtraReports.UI;
-using Model.DataEntity;
-using Model.DataEntity.ClientMasters;
-using Model.Utility;
-using Prof.DataSource;
 using System;
 using System.ComponentModel.Design;
 using System.Web;
-using Prof.DataSource.Master;
-using Prof.DataSourceCommon;
-using Model.Enum;
-using Model.DataEntity.Common;
-using KeyValue;
 
 namespace ZendaDor.Reports
 {

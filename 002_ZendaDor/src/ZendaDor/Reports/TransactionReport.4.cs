@@ -11,16 +11,12 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using Model;
 using TelteZa;
-using LDMiscellaneousModules;
 using System.ComponentModel.Design.Serialization;
-using LDClass;
 using System.Security.Cryptography.X509Certificates;
 using JsonParserGeneratorRecipe;
-using DevExpress.XtraCharts;
 using DevExpress.Utils;
 using System.Security.Cryptography.Xml;
 using System.Data.SqlClient;
-using DevExpress.XtraPivotGrid.Data;
 using SolvoRa.Report;
 
 namespace ZendaDor.Reports

@@ -9,7 +9,6 @@ using System.Web;
 using System.Web.Hosting;
 using System.Collections.Generic;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrintingLinks;
 using DevExpress.XtraReports.UI;
 using System.Drawing.Drawing2D;
 using System.IO;

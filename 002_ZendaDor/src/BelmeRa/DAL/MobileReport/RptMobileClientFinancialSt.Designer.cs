@@ -1,6 +1,5 @@
 namespace BelmeRa.DAL.MobileReport
 {
-    using BelmeRa.DAL.Reporting;
     using DevExpress.XtraReports.UI;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -8,10 +7,7 @@ namespace BelmeRa.DAL.MobileReport
     using System.Web;
     using System.Windows.Forms;
     using Model;
-    using BelmeRa.BAL.Reporting;
-    using BelmeRa.BAL.ZendaDor;
     using Model.Reports;
-    using BelmeRa.BAL.Repository;
     using Model.Authentication;
 
     public partial class RptMobileClientFinancialSt : DevExpress.XtraReports.UI.XtraReport

@@ -1,4 +1,4 @@
-using System; using A=sm_byte_precalc8;
+using System;
 
 namespace BelmeRa.DAL.MobileReport
 {

@@ -1,7 +1,7 @@
 using DevExpress.XtraReports.UI;
 using System;
 using System.Data;
-using PelriZa.Model;
+using static PelriZa.Model;
 using TelteZa;
 using System.Collections.Generic;
 using System.Linq;

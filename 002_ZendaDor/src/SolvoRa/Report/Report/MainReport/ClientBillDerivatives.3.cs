@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DevExpress.XtraReports.UI;
-using PelriZa.Model;
+using static PelriZa.Model;
 using System.Globalization;
 using System.Data;
 

@@ -1,9 +1,7 @@
 using DevExpress.Utils;
-using DevExpress.XtraExport;
 using DevExpress.XtraReports.UI;
 using SolvoRa.Report.Report.PrintClasses;
-using PelriZa.Model;
-using PelriZa.Model.ClientBill;
+using static PelriZa.Model;
 using PelriZa.RDBModel.Views;
 using System;
 using System.Data;

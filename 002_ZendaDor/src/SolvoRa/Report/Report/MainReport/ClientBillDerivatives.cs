@@ -1,24 +1,20 @@
 #region set chNameSpace Using
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using LDApplication.Report.ReportFunctions;
-using LDMasterBLL.MasterBLL;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.IO;
-using AmpDigitalSign;
 using System.Drawing;
 
 using System.Windows.Forms;
 
-using DevExpress.XtraCharts;
 using System.Web;
 using System.Drawing.Printing;
 using DevExpress.Pdf;
 
-using PelriZa.Model;
+using static PelriZa.Model;
 #endregion
 namespace SolvoRa.Report.Report.MainReport
 {

@@ -6,10 +6,9 @@ using System.Windows;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using System.Drawing;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DrariTecBOService;
 using Newtonsoft.Json;
-using PelriZa.Model;
+using static PelriZa.Model;
 
 namespace SolvoRa.Report.Report.MainReport
 {

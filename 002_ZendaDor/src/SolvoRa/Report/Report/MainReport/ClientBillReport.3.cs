@@ -6,7 +6,7 @@ namespace SolvoRa.Report.Report.MainReport
     using System.Globalization;
     using System.Linq;
     using DevExpress.XtraReports.UI;
-    using PelriZa.Model;
+    using static PelriZa.Model;
     using Newtonsoft.Json;
     #endregion
 

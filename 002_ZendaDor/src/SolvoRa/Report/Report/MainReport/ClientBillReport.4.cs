@@ -9,10 +9,8 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using DevExpress.Pdf;
 using SolvoRa.Report.Report;
-using PelriZa.Model;
+using static PelriZa.Model;
 using LdMobileBOService;
-using DevExpress.Data.ChartDataSources;
-using DevExpress.XtraReports.Native.Navigation;
 
 namespace SolvoRa.Report.Report.MainReport
 {

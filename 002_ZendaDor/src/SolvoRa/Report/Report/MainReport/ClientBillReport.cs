@@ -7,7 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
-using PelriZa.Model;
+using static PelriZa.Model;
 using System.Web;
 using Newtonsoft.Json;
 namespace SolvoRa.Report.Report.MainReport

@@ -2,8 +2,7 @@ using System.Drawing.Printing;
 using System.Linq.Expressions;
 using System.Web;
 using DevExpress.XtraReports.UI;
-using LDDAO.DAO;
-using PelriZa.Model;
+using static PelriZa.Model;
 using PelriZaDAO.DAO;
 using ZendaDor.CommonReportingService;
 namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports

@@ -2,12 +2,10 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using PelriZa.Model;
-using LdClasslibrary;
+using static PelriZa.Model;
 using TelteZa;
 using System.Web.Hosting;
 using LdMobileBOService;
-using SocialExplorer.IO.FastDBF;
 using PelriZa.BusinessObjects;
 
 

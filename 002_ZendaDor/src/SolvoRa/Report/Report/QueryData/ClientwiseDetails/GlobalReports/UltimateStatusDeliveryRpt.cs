@@ -4,11 +4,10 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
 using DevExpress.XtraReports.UI;
-using PelriZa.Model;
+using static PelriZa.Model;
 using SolvoRa.Report.Report.QueryData;
 using System.Data;
 using System.IO;
-using GarlaVel;
 
 namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports
 {

@@ -14,14 +14,11 @@ using System.Net.NetworkInformation;
 
 
 using Ionic.Zip;
-using FTApiCall;
 
 using System.Xml.Linq;
 using System.Xml.Serialization;
 
 
-using BelmeRa.Model;
-using BelmeRa.DAL;
 using System.ServiceModel;
 namespace TelteZa
 {
@@ -164,7 +161,7 @@ namespace TelteZa
         /// Returns the OR'd filter for ClientWise, Legal or a blank type, and the joined exchange
         /// details for any other type. The details are always available through vExchangeDetails.
         /// </summary>
-        private static string BuildSettlementSummary(DataTable vSettlementDetails, string vOptionType, out string vSettTo, out string vSettFrom, out long vSettLower, out string vQueryString, out string vExchangeDetails)
+        private string BuildSettlementSummary(DataTable vSettlementDetails, string vOptionType, out string vSettTo, out string vSettFrom, out long vSettLower, out string vQueryString, out string vExchangeDetails)
         {
             vSettTo = string.Empty;
             vSettFrom = string.Empty;

@@ -487,10 +487,5 @@ namespace TelteZa
                 return string.Concat(StringResources.ReadString(57527), lcMenuName);
             }
         }
-
-        private static string EscapeSqlValue(string lcValue)
-        {
-            return lcValue == null ? null : lcValue.Replace("'", "''");
-        }
     }
 }

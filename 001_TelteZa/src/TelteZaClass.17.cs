@@ -6,7 +6,7 @@ using Microsoft.VisualBasic;
 using System.Runtime.Serialization.Json;
 using System.IO;
 using System.Text;
-using clientlevel.Thinclientlevel;
+using static clientlevel.Thinclientlevel;
 using Newtonsoft.Json;
 using System.Globalization;
 using System.Security.Cryptography;

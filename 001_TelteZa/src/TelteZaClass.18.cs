@@ -19,7 +19,6 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using App.Models;
 
-using FTApiCall;
 
 namespace TelteZa
 {
@@ -376,15 +375,6 @@ namespace TelteZa
 
             Kill(oConn);
             return lcRetStr;
-        }
-
-        /// <summary>
-        /// Null passes through unchanged. Otherwise each single quote is doubled so the value stays
-        /// inside a quoted SQL literal. This does not escape anything else.
-        /// </summary>
-        private static string EscapeSqlValue(string lcValue)
-        {
-            return lcValue == null ? null : lcValue.Replace("'", "''");
         }
     }
 }

@@ -445,11 +445,5 @@ namespace TelteZa
 
         #endregion [ Public methods of the web service ]
 
-        private static string EscapeSqlLiteral(string lcValue)
-        {
-            // Null passes through as null; other values have each single quote doubled, for
-            // example O'Neil becomes O''Neil.
-            return lcValue == null ? null : lcValue.Replace("'", "''");
-        }
     }
 }

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Linq;
 using System.Text;
-using FTApiCall;
 using ldNSDLDLL;
 using System.Net.Mail;
 using Newtonsoft.Json;
@@ -16,13 +15,7 @@ using System.Linq.Expressions;
 using System.Net.NetworkInformation;
 using System.Security.Cryptography;
 using System.IO;
-using BelmeRa;
-using BelmeRa.Model;
-using BelmeRa.DAL;
-using Razorpay.Api;
 using Microsoft.VisualBasic;
-using NSDLMarginPledgeAPI;
-using clsMPApi;
 using System.Globalization;
 using System.Reflection;
 using App.Models;
@@ -258,11 +251,6 @@ namespace TelteZa
             lcFileName = lcFileName.Substring(0, lcFileName.IndexOf(StringResources.ReadString(70929))) + DateTime.Now.ToString(StringResources.ReadString(71031)) + lcNewSuffix;
             string lcRenamedFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, StringResources.ReadString(68333), lcFileName);
             File.Move(lcExtractedFile, lcRenamedFile);
-        }
-
-        private static string EscapeSqlLiteral(string lcValue)
-        {
-            return lcValue == null ? null : lcValue.Replace("'", "''");
         }
     }
 }

@@ -4,7 +4,7 @@ using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using clientlevel;
-using clientlevel.Thinclientlevel;
+using static clientlevel.Thinclientlevel;
 using App.Models;
 
 namespace TelteZa

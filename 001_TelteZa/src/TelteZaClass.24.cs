@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Text;
 using clientlevel;
-using clientlevel.Thinclientlevel;
+using static clientlevel.Thinclientlevel;
 using System.IO;
 using Oracle.ManagedDataAccess.Client;
 using System.Data;
@@ -14,26 +14,16 @@ using Microsoft.Practices.EnterpriseLibrary.Data;
 using ldNSDLDLL;
 using Ionic.Zip;
 using System.Web;
-using FTApiCall;
 using System.Reflection;
 using System.Diagnostics;
 using System.Globalization;
 using System.Net.Mail;
-using Razorpay.Api;
 
    
 namespace TelteZa
 {
     public partial class TelteZaClass
     {
-        private static string EscapeSqlLiteral(string tcValue)
-        {
-            // Doubling each quote keeps the value inside its SQL string literal, e.g. O'Neil
-            // becomes O''Neil. Null stays null, which string.Format and concatenation then write
-            // as nothing.
-            return tcValue == null ? null : tcValue.Replace("'", "''");
-        }
-
         private static string CheckSchemaName(string tcName)
         {
             // Firm numbers go straight into the schema name "<firm>_master", and identifiers

@@ -22,7 +22,6 @@ using System.ServiceModel;
 using Microsoft.VisualBasic;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Diagnostics;
-using FTApiCall;
 using Ionic.Zip;
 using App.Models;
 

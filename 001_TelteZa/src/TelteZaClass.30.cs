@@ -1,11 +1,7 @@
 #region Using Directives
 
 using Ionic.Zip;
-using BelmeRa.DAL;
-using BelmeRa.Model;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using NSDLMarginPledgeAPI;
-using Razorpay.Api;
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -13,7 +9,6 @@ using System.Globalization;
 using System.IO;
 using System.Runtime.CompilerServices;
 using System.Text;
-using FTApiCall;
 using System.Collections.Generic;
 using System.Linq;
 using Model;
@@ -22,10 +17,8 @@ using System.Reflection;
 using Oracle.ManagedDataAccess.Client;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using CCMMobile;
 
 
-using clsMPApi;
 using System.Web.UI.WebControls;
 #endregion Using Directives
 using TelteZa;

@@ -231,10 +231,5 @@ namespace TelteZa
             Kill(oConn);
             return lcErrormessage;
         }
-
-        private static string EscapeSqlLiteral(string lcValue)
-        {
-            return lcValue == null ? null : lcValue.Replace("'", "''");
-        }
     }
 }

@@ -17,7 +17,7 @@ using System.Web;
 using System.Xml.Serialization;
 using System.ServiceModel.Configuration;
 using clientlevel;
-using clientlevel.Thinclientlevel;
+using static clientlevel.Thinclientlevel;
 
 namespace TelteZa
 {

@@ -318,14 +318,5 @@ namespace TelteZa
                 return "Problem in " + System.Reflection.MethodBase.GetCurrentMethod().Name;
             }
         }
-
-        /// <summary>
-        /// Doubles every single quote so the value can sit inside a quoted SQL literal. For
-        /// example, a'b becomes a''b, and null stays null.
-        /// </summary>
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -10,22 +10,14 @@ using Oracle.ManagedDataAccess.Client;
 
 using clientlevel;
 using Ionic.Zip;
-using ldNSDLDLL.Model.UDIS;
 using Newtonsoft.Json;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using ldNSDLDLL.Class.Reports;
 using System.ServiceModel.Channels;
 using System.Web;
-using ldNSDLDLL.Class.Authentication;
 using System.Collections;
 using System.Net.Mail;
 using System.Net.Mime;
-using CCMMobile;
-using BelmeRa.Model;
-using BelmeRa.DAL;
-using ldNSDLDLL.Class.Settings;
-using FTApiCall;
-using Razorpay.Api;
 using Model;
 using Microsoft.VisualBasic;
 using DataTable = System.Data.DataTable;
@@ -322,7 +314,7 @@ namespace TelteZa
 
         #region "private functions"
 
-        public static void WriteMessageLog(string lcMessage, bool lbError = false)
+        public void WriteMessageLog(string lcMessage, bool lbError = false)
         {
 
             string lcLogPath = "";
@@ -358,11 +350,6 @@ namespace TelteZa
                 lcStreamWriter.WriteLine(lcMessage);
                 lcStreamWriter.Close();
             }
-        }
-
-        private static string EscapeSqlValue(string lcValue)
-        {
-            return lcValue == null ? null : lcValue.Replace("'", "''");
         }
 
 

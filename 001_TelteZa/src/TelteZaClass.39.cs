@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using clientlevel;
-using TelteZa.Model;
 using System.Reflection;
 using System.Web;
 using System.Web.Hosting;
@@ -142,7 +141,7 @@ namespace TelteZa
         /// Closes the connection only when it is open and disposes it in both branches. Errors are
         /// logged, not rethrown, so the cleanup steps after it in the callers still run.
         /// </summary>
-        public static void Kill(Cliole LDClassLib)
+        public void Kill(Cliole LDClassLib)
         {
             try
             {

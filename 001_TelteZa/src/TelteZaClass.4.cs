@@ -68,10 +68,6 @@ namespace TelteZa
             return "Success";
         }
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
         #endregion
     }
 }

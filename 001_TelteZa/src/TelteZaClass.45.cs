@@ -1,4 +1,4 @@
-using clientlevel.Thinclientlevel;
+using static clientlevel.Thinclientlevel;
 using Ionic.Zip;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Newtonsoft.Json;

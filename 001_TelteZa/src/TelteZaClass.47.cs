@@ -357,10 +357,6 @@ namespace TelteZa
             return lcResult;
         }
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         private static int NewOtp()
         {

@@ -12,18 +12,12 @@ using System.IO;
 using Oracle.ManagedDataAccess.Client;
 using ldNSDLDLL;
 using Ionic.Zip;
-using FTApiCall;
 using System.Net.NetworkInformation;
 using System.Web.Configuration;
-using BelmeRa.Model;
-using BelmeRa.DAL;
-using clsMPApi;
 using clientlevel;
 using System.Data.SqlTypes;
 using System.Security.Cryptography;
-using Razorpay.Api;
 using System.Data.Common;
-using NSDLMarginPledgeAPI;
 using System.Xml.Schema;
 using System.Configuration;
 

@@ -13,20 +13,12 @@ using ldNSDLDLL;
 using Newtonsoft.Json;
 using Oracle.ManagedDataAccess.Client;
 
-using BelmeRa.Model;
-using BelmeRa.DAL;
 
-using clsMPApi;
 using Ionic.Zip;
 using System.Data.SqlClient;
 using System.Net.Http;
 using System.Net.Http.Headers;
 
-using Razorpay.Api;
-using static LdNSDLMobileDll.BlockSaleClasses;
-using static LdNSDLMobileDll.MFClasses;
-using static LdNSDLMobileDll.MFOrderStatusClasses;
-using static ldNSDLDLL.ldnsdldllClass;
 using App.Models;
 namespace TelteZa
 {

@@ -10,20 +10,14 @@ using System.IO;
 
 using System.Security.Principal;
 using System.Net.Mail;
-using FTApiCall;
 using System.Text.RegularExpressions;
 using Model;
 using Ionic.Zip;
 using System.Runtime.InteropServices;
-using TelteZa.Model;
-using BelmeRa.Model;
-using BelmeRa.DAL;
 using System.Data.SqlClient;
-using static LdHDFCAPIs.clsHDFCBankAPIs;
 using ldNSDLDLL;
 using System.ServiceModel;
 using System.ServiceModel.Security;
-using clsMPApi;
 using System.Linq;
 using System.Data.SqlTypes;
 

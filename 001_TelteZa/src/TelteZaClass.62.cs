@@ -1,9 +1,6 @@
-using TelteZa.Model;
-using BelmeRa.Model;
 using System;
 using System.Data;
 using System.Text;
-using BelmeRa.DAL;
 using System.IO;
 using StringTable = App.Models;
 namespace TelteZa

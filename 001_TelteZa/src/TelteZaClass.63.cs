@@ -242,6 +242,9 @@ namespace TelteZa
 
         private static string EscapeSqlLiteral(string tcValue)
         {
+            // Doubling each quote keeps the value inside its SQL string literal, e.g. O'Neil
+            // becomes O''Neil. Null stays null, which string.Format and concatenation then write
+            // as nothing.
             return tcValue == null ? null : tcValue.Replace("'", "''");
         }
 

@@ -355,7 +355,6 @@ namespace TelteZa
 
             try
             {
-                iTextSharp.text.pdf.PdfReader.unethicalreading = true;
                 PdfReader reader = new PdfReader(sOut, new ASCIIEncoding().GetBytes(modf));
 
                 using (MemoryStream outputStream = new MemoryStream())

@@ -4,7 +4,7 @@ using System.Data.Common;
 using System.Globalization;
 using System.IO;
 using System.Text;
-using clientlevel.Thinclientlevel;
+using static clientlevel.Thinclientlevel;
 using Ionic.Zip;
 using Microsoft.VisualBasic;
 using App.Models;
@@ -355,6 +355,10 @@ namespace TelteZa
             return obj;
         }
 
+        /// <summary>
+        /// Null passes through unchanged. Otherwise each single quote is doubled so the value stays
+        /// inside a quoted SQL literal. This does not escape anything else.
+        /// </summary>
         private static string EscapeSqlValue(string lcValue)
         {
             return lcValue == null ? null : lcValue.Replace("'", "''");

@@ -1,7 +1,6 @@
 using System;
 using clientlevel;
 using Oracle.ManagedDataAccess.Client;
-using BelmeRa.DAL;
 using System.Web;
 
 namespace TelteZa

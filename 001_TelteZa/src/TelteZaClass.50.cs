@@ -4,8 +4,6 @@ using CCMMobile;
 using Ekyc;
 using Ionic.Zip;
 using ldNSDLDLL;
-using BelmeRa.DAL;
-using BelmeRa.Model;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Model;
 using Newtonsoft.Json;

@@ -27,7 +27,6 @@ using Ionic.Zip;
 using System.Security.Cryptography;
 using Razorpay.Api;
 using Newtonsoft.Json;
-using kycLDDLL;
 
 namespace TelteZa
 {

@@ -95,7 +95,7 @@ namespace TelteZa
                         {
                             Byte[] bt1 = System.IO.File.ReadAllBytes(lcImagePath);
                             string DocSrc1 = Convert.ToBase64String(bt1);
-                            lcOCRResult = loClsIdfyOcr.GetOcrDetails(loOcrDocumentType, lcAccountId, lcSecretKey, lcUrl, DocSrc1);
+                            lcOCRResult = loClsIdfyOcr.GetOcrDetails(loOcrDocumentType, lcUrl, lcAccountId, lcSecretKey, DocSrc1);
                         }
                         else
                         {

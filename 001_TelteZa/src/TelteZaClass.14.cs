@@ -22,7 +22,6 @@ using System.Net.Mail;
 using System.Net.Security;
 using Oracle.ManagedDataAccess.Client;
 using System.Data.OleDb;
-using BelmeRa.DAL;
 using System.Dynamic;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using FTApiCall;

@@ -36,7 +36,7 @@ namespace TelteZa
 
             loTable = new DataTable();
             lcConnectionString = ConnPara.CCMInitconnection(lcUid, lcPwd, lcMsId);
-            if (lcConnectionString.Substring(0, 2) == "01")
+            if (lcConnectionString.Substring(0, 2) == "OK")
             {
                 
                 try
@@ -80,7 +80,7 @@ namespace TelteZa
             NewEkyc.EkycData loNew = new NewEkyc.EkycData();
 
             lcConnectionString = Initconnection(lcFirmnumber, lcFinancialYear, lcBranchId, lcDataString);
-            if (lcConnectionString.Substring(0, 2) == "01")
+            if (lcConnectionString.Substring(0, 2) == "OK")
             {
 
                 try
@@ -152,7 +152,7 @@ namespace TelteZa
             tcPannumber = Decodethestring(tcPannumber, true);
 
             lcConnectionString = Initconnection(lcFirmnumber, lcFinancialYear, lcBranchId, lcDataString);
-            if (lcConnectionString.Substring(0, 2) == "01")
+            if (lcConnectionString.Substring(0, 2) == "OK")
             {
 
                 try
@@ -205,7 +205,7 @@ namespace TelteZa
 
             loTable = new DataTable();
             lcConnectionString = ConnPara.CCMInitconnection(lcUid, lcPwd, lcMsId);
-            if (lcConnectionString.Substring(0, 2) == "01")
+            if (lcConnectionString.Substring(0, 2) == "OK")
             {
 
                 try
@@ -258,7 +258,7 @@ namespace TelteZa
 
             loTable = new DataTable();
             lcConnectionString = ConnPara.CCMInitconnection(lcUid, lcPwd, lcMsId);
-            if (lcConnectionString.Substring(0, 2) == "01")
+            if (lcConnectionString.Substring(0, 2) == "OK")
             {
 
                 try
@@ -312,7 +312,7 @@ namespace TelteZa
 
             loTable = new DataTable();
             lcConnectionString = ConnPara.CCMInitconnection(lcUid, lcPwd, lcMsId);
-            if (lcConnectionString.Substring(0, 2) == "01")
+            if (lcConnectionString.Substring(0, 2) == "OK")
             {
 
                 try
@@ -365,7 +365,7 @@ namespace TelteZa
 
             loTable = new DataTable();
             lcConnectionString = ConnPara.CCMInitconnection(lcUid, lcPwd, lcMsId);
-            if (lcConnectionString.Substring(0, 2) == "01")
+            if (lcConnectionString.Substring(0, 2) == "OK")
             {
 
                 try

@@ -77,7 +77,7 @@ namespace PelriZa
 
         #region NewWeb Reports 
 
-        public class GetSebiRegJurisdiction
+        public partial class GetSebiRegJurisdiction
         {
             public string CCINNUMBER { get; set; }
             public string CLEARINGNO { get; set; }

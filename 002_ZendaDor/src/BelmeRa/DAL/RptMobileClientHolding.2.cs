@@ -23,9 +23,9 @@ using DevExpress.XtraReports.UI;
 
 using DevExpress.XtraReports.Parameters;
 
-using Model.Reports;
+using BelmeRa.Model.Reports;
 
-using Model;
+using BelmeRa.Model;
 
  
 
@@ -69,12 +69,12 @@ namespace BelmeRa.DAL
 
  
 
-                c49830d6ceb97651e16950412926bc2a2.Image = Image.FromStream(c0a3f518cb189c186553bdd8fcc751207);                
+                c49830d6ceb97651e16950412926bc2a2.Image = Image.FromStream(_rptLogo);                
 
                 // The stream feeds the image here and again for the cover page, so it stays open
                 // and is disposed only after printing ends. Disposing it earlier would make the
                 // second Image.FromStream fail.
-                this.AfterPrint += (s, e) => { c0a3f518cb189c186553bdd8fcc751207.Dispose(); };
+                this.AfterPrint += (s, e) => { _rptLogo.Dispose(); };
 
                 cb243d3103b5c06ade7cf92e2777a14c1.BeforePrint += (s, e) =>
 
@@ -143,7 +143,7 @@ namespace BelmeRa.DAL
 
                 {                 
 
-                    c49830d6ceb97651e16950412926bc2a2.Image = Image.FromStream(c0a3f518cb189c186553bdd8fcc751207);
+                    c49830d6ceb97651e16950412926bc2a2.Image = Image.FromStream(_rptLogo);
 
                 }
 
@@ -364,7 +364,7 @@ namespace BelmeRa.DAL
 
                 {
 
-                    cf3dc5fa84d4fe51adc9af0a7ec355c39();
+                    ReportClientHolding();
 
                 }
 

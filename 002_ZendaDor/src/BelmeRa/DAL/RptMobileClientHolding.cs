@@ -5,9 +5,8 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using Model.Reports;
+using BelmeRa.Model.Reports;
 using System.IO;
-using Model.Authentication;
 
 namespace BelmeRa.DAL 
 {

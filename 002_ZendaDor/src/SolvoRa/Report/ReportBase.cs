@@ -11,9 +11,9 @@ namespace SolvoRa.Report
     public class ReportBase : DevExpress.XtraReports.UI.XtraReport
     {
 
-        private DevExpress.XtraReports.UI.TopMarginBand TopMargin;
-        private DevExpress.XtraReports.UI.DetailBand Detail;
-        private DevExpress.XtraReports.UI.BottomMarginBand BottomMargin;
+        protected DevExpress.XtraReports.UI.TopMarginBand TopMargin;
+        protected DevExpress.XtraReports.UI.DetailBand Detail;
+        protected DevExpress.XtraReports.UI.BottomMarginBand BottomMargin;
 
         /// <summary>
         /// Set by the caller; nothing in this class assigns it.
@@ -28,6 +28,15 @@ namespace SolvoRa.Report
             string stylePath = string.Format(@"{0}WebDirectory\Reports\_Reporting.css", AppDomain.CurrentDomain.BaseDirectory);
             if (System.IO.File.Exists(stylePath))
                 this.StyleSheetPath = stylePath;
+        }
+
+        /// <summary>
+        /// Builds the report over the given entities: they become its data source.
+        /// </summary>
+        public ReportBase(System.Collections.IEnumerable entities)
+            : this()
+        {
+            this.DataSource = entities;
         }
 
         public PelriZa.Model.modUser CurrentUser
@@ -49,7 +58,7 @@ namespace SolvoRa.Report
         /// <summary>
         /// Designer layout with three empty bands. The constructor shown does not call it.
         /// </summary>
-        private void InitializeComponent()
+        protected void InitializeComponent()
         {
             this.TopMargin = new DevExpress.XtraReports.UI.TopMarginBand();
             this.Detail = new DevExpress.XtraReports.UI.DetailBand();
@@ -77,6 +86,48 @@ namespace SolvoRa.Report
             this.Version = "17.2";
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
 
+        }
+
+        /// <summary>
+        /// Fills the report's own fields; derived reports add theirs after calling this. The base
+        /// report has none of its own.
+        /// </summary>
+        public virtual void LoadReportFields()
+        {
+        }
+
+        /// <summary>
+        /// Cell readers for rows read by position: a null or database null reads as the empty
+        /// value of its type, and so does a text that does not parse.
+        /// </summary>
+        public static string ParseString(object value)
+        {
+            return Convert.ToString(value);
+        }
+
+        public static decimal ParseDecimal(object value)
+        {
+            decimal result;
+            return decimal.TryParse(Convert.ToString(value), out result) ? result : 0m;
+        }
+
+        public static double ParseDouble(object value)
+        {
+            double result;
+            return double.TryParse(Convert.ToString(value), out result) ? result : 0d;
+        }
+
+        public static int ParseInt(object value)
+        {
+            return (int)Math.Truncate(ParseDecimal(value));
+        }
+
+        public static DateTime ParseDateTime(object value)
+        {
+            DateTime result;
+            if (value is DateTime)
+                return (DateTime)value;
+            return DateTime.TryParse(Convert.ToString(value), out result) ? result : DateTime.MinValue;
         }
 
     }

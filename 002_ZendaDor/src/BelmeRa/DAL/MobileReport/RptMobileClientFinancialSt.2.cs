@@ -1,6 +1,4 @@
 using DevExpress.XtraReports.UI;
-using TelteZa.Model;
-using Model;
 using System;
 using System.Data.SqlClient;
 using System.Drawing.Printing;

@@ -202,5 +202,202 @@ namespace BelmeRa.DAL.MobileReport
         private UserSC CurrUserObj { get; set; }
         private MemoryStream _vLogo = null;
         private string _lcfilepath = string.Empty;
+
+        private XRPictureBox img_Header;
+        private XRPanel pnlHeader;
+        private XRLabel txtOrganizationName;
+        private XRLabel lblAddress;
+        private XRLabel sAddress;
+        private XRLabel lblContactPerson;
+        private XRLabel sContactPerson;
+        private XRTable ReportTable;
+        private XRTableCell Slno;
+        private XRTableCell empName;
+        private XRTableCell txtSegment;
+        private XRTableCell txtBrokerage;
+        private XRTableCell txtSecondBrokerage;
+        private XRLabel PrinterLabel;
+        private XRLabel sPrinter;
+        private XRLabel sPage;
+        private XRLabel sPageinfoPE;
+        private XRLabel sPageinfoPB;
+        private DevExpress.XtraReports.Parameters.Parameter Printer;
+        private DevExpress.XtraReports.Parameters.Parameter Closer_name;
+        private DevExpress.XtraReports.Parameters.Parameter signatory1;
+        private DevExpress.XtraReports.Parameters.Parameter BankBranch;
+        private DevExpress.XtraReports.Parameters.Parameter NorthIndiaContact1;
+        private DevExpress.XtraReports.Parameters.Parameter NorthIndiaContact2;
+        private DevExpress.XtraReports.Parameters.Parameter CompanyContactPerson;
+        private DevExpress.XtraReports.Parameters.Parameter CompanyAddress;
+        private DevExpress.XtraReports.Parameters.Parameter Parameter_Text10;
+        private DevExpress.XtraReports.Parameters.Parameter Parameter_Text12;
+        private DevExpress.XtraReports.Parameters.Parameter Parameter_IPasswordType;
+
+        /// <summary>
+        /// Plain layout of the controls the code uses: the header image, letterhead panel and
+        /// header table on top; a header per client account (id, name, PAN); one detail row per
+        /// statement line (depository form, client, name, PAN, then the serial, employee, segment
+        /// and brokerage cells); printer and page notes in the page footer. The parameters are
+        /// those the code and its callers read.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.TopMargin = new TopMarginBand();
+            this.img_Header = new XRPictureBox();
+            this.pnlHeader = new XRPanel();
+            this.txtOrganizationName = new XRLabel();
+            this.lblAddress = new XRLabel();
+            this.sAddress = new XRLabel();
+            this.lblContactPerson = new XRLabel();
+            this.sContactPerson = new XRLabel();
+            this.ReportTable = new XRTable();
+            this.GroupHeader1 = new GroupHeaderBand();
+            this.xrTable30 = new XRTable();
+            this.xrTableRow36 = new XRTableRow();
+            this.xrTableCell56 = new XRTableCell();
+            this.xrTable31 = new XRTable();
+            this.xrTableRow37 = new XRTableRow();
+            this.xrTableCell57 = new XRTableCell();
+            this.Detail = new DetailBand();
+            this.xrTable34 = new XRTable();
+            this.xrTableRow42 = new XRTableRow();
+            this.xrTableCell50 = new XRTableCell();
+            this.xrTableCell51 = new XRTableCell();
+            this.xrTableCell52 = new XRTableCell();
+            this.xrTableCell53 = new XRTableCell();
+            this.Slno = new XRTableCell();
+            this.empName = new XRTableCell();
+            this.txtSegment = new XRTableCell();
+            this.txtBrokerage = new XRTableCell();
+            this.txtSecondBrokerage = new XRTableCell();
+            this.PageFooter = new PageFooterBand();
+            this.PrinterLabel = new XRLabel();
+            this.sPrinter = new XRLabel();
+            this.sPage = new XRLabel();
+            this.sPageinfoPE = new XRLabel();
+            this.sPageinfoPB = new XRLabel();
+            this.xrPageInfo1 = new XRPageInfo();
+            this.Printer = new DevExpress.XtraReports.Parameters.Parameter();
+            this.Closer_name = new DevExpress.XtraReports.Parameters.Parameter();
+            this.signatory1 = new DevExpress.XtraReports.Parameters.Parameter();
+            this.BankBranch = new DevExpress.XtraReports.Parameters.Parameter();
+            this.NorthIndiaContact1 = new DevExpress.XtraReports.Parameters.Parameter();
+            this.NorthIndiaContact2 = new DevExpress.XtraReports.Parameters.Parameter();
+            this.CompanyContactPerson = new DevExpress.XtraReports.Parameters.Parameter();
+            this.CompanyAddress = new DevExpress.XtraReports.Parameters.Parameter();
+            this.Parameter_Text10 = new DevExpress.XtraReports.Parameters.Parameter();
+            this.Parameter_Text12 = new DevExpress.XtraReports.Parameters.Parameter();
+            this.Parameter_IPasswordType = new DevExpress.XtraReports.Parameters.Parameter();
+            ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
+            // 
+            // TopMargin
+            // 
+            this.TopMargin.Controls.AddRange(new XRControl[] {
+            this.img_Header,
+            this.pnlHeader,
+            this.ReportTable});
+            this.TopMargin.Name = "TopMargin";
+            this.pnlHeader.Controls.AddRange(new XRControl[] {
+            this.txtOrganizationName,
+            this.lblAddress,
+            this.sAddress,
+            this.lblContactPerson,
+            this.sContactPerson});
+            this.pnlHeader.Name = "pnlHeader";
+            // 
+            // GroupHeader1: one per client account
+            // 
+            this.GroupHeader1.Controls.AddRange(new XRControl[] {
+            this.xrTable30,
+            this.xrTable31});
+            this.GroupHeader1.GroupFields.AddRange(new GroupField[] {
+            new GroupField("CCLIENTBOID")});
+            this.GroupHeader1.Name = "GroupHeader1";
+            this.xrTable30.Rows.AddRange(new XRTableRow[] { this.xrTableRow36 });
+            this.xrTableRow36.Cells.AddRange(new XRTableCell[] { this.xrTableCell56 });
+            this.xrTableCell56.DataBindings.Add("Text", null, "CCLIENTBOID");
+            this.xrTable31.Rows.AddRange(new XRTableRow[] { this.xrTableRow37 });
+            this.xrTableRow37.Cells.AddRange(new XRTableCell[] { this.xrTableCell57 });
+            this.xrTableCell57.DataBindings.Add("Text", null, "CCLIENTNAME");
+            // 
+            // Detail
+            // 
+            this.Detail.Controls.AddRange(new XRControl[] { this.xrTable34 });
+            this.Detail.Name = "Detail";
+            this.xrTable34.Rows.AddRange(new XRTableRow[] { this.xrTableRow42 });
+            this.xrTableRow42.Cells.AddRange(new XRTableCell[] {
+            this.xrTableCell50,
+            this.xrTableCell51,
+            this.xrTableCell52,
+            this.xrTableCell53,
+            this.Slno,
+            this.empName,
+            this.txtSegment,
+            this.txtBrokerage,
+            this.txtSecondBrokerage});
+            this.xrTableCell50.DataBindings.Add("Text", null, "CDEPOSITORYIDFORMS");
+            this.xrTableCell51.DataBindings.Add("Text", null, "CCLIENTBOID");
+            this.xrTableCell52.DataBindings.Add("Text", null, "CCLIENTNAME");
+            this.xrTableCell53.DataBindings.Add("Text", null, "CITPANNUMBER");
+            this.txtSegment.Name = "txtSegment";
+            this.txtBrokerage.Name = "txtBrokerage";
+            this.txtSecondBrokerage.Name = "txtSecondBrokerage";
+            // 
+            // PageFooter
+            // 
+            this.PageFooter.Controls.AddRange(new XRControl[] {
+            this.PrinterLabel,
+            this.sPrinter,
+            this.sPage,
+            this.sPageinfoPE,
+            this.sPageinfoPB,
+            this.xrPageInfo1});
+            this.PageFooter.Name = "PageFooter";
+            // 
+            // Parameters
+            // 
+            this.Printer.Name = "Printer";
+            this.Closer_name.Name = "Closer_name";
+            this.signatory1.Name = "signatory1";
+            this.BankBranch.Name = "BankBranch";
+            this.NorthIndiaContact1.Name = "NorthIndiaContact1";
+            this.NorthIndiaContact2.Name = "NorthIndiaContact2";
+            this.CompanyContactPerson.Name = "CompanyContactPerson";
+            this.CompanyAddress.Name = "CompanyAddress";
+            this.Parameter_Text10.Name = "Parameter_Text10";
+            this.Parameter_Text12.Name = "Parameter_Text12";
+            this.Parameter_IPasswordType.Name = "Parameter_IPasswordType";
+            // 
+            // RptMobileClientFinancialSt
+            // 
+            this.Bands.AddRange(new Band[] {
+            this.TopMargin,
+            this.GroupHeader1,
+            this.Detail,
+            this.PageFooter});
+            this.Parameters.AddRange(new DevExpress.XtraReports.Parameters.Parameter[] {
+            this.Printer,
+            this.Closer_name,
+            this.signatory1,
+            this.BankBranch,
+            this.NorthIndiaContact1,
+            this.NorthIndiaContact2,
+            this.CompanyContactPerson,
+            this.CompanyAddress,
+            this.Parameter_Text10,
+            this.Parameter_Text12,
+            this.Parameter_IPasswordType});
+            foreach (var parameter in new[] { ("Commonandparameter", typeof(object)),
+                ("IsDefaultHeaderImage", typeof(string)), ("patheight", typeof(int)), ("IsLetterHead", typeof(bool)),
+                ("IsSEBI", typeof(string)), ("IsRegistrarDEMAT", typeof(string)), ("PageNumber", typeof(int)),
+                ("Ad_FileKind", typeof(string)), ("B_BasedOnGroup", typeof(bool)),
+                ("DPIDForFinancial", typeof(string)), ("p_Uptodate", typeof(string)), ("p_FromDate", typeof(string)),
+                ("p_ToDate", typeof(string)), ("p_Franchisee", typeof(string)), ("p_frnchaddress", typeof(string)),
+                ("p_headaddress", typeof(string)), ("p_FormName", typeof(string)), ("p_downloadpath", typeof(string)),
+                ("p_downloadFileName", typeof(string)), ("p_UptodateFlag", typeof(string)) })
+                this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = parameter.Item1, Type = parameter.Item2, ValueInfo = string.Empty });
+            this.Version = "17.2";
+            ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
+        }
     }
 }

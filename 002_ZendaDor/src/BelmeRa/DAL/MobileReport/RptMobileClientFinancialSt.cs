@@ -14,13 +14,13 @@ namespace BelmeRa.DAL.MobileReport
             try
             {
                 Model.Reports.FinancialSC obj_CommonandparamSC = this.Parameters["Commonandparameter"].Value as Model.Reports.FinancialSC;
-                xrReportTable = this;
-                img_Header.Image = Image.FromStream(ByteImage);
-                // The header image is loaded from ByteImage on both paths; the else branch clears
+                _xrReport = this;
+                img_Header.Image = Image.FromStream(_vLogo);
+                // The header image is loaded from the logo stream on both paths; the else branch clears
                 // the address and contact fields and hides the header panel.
                 if (Convert.ToString(this.Parameters["IsDefaultHeaderImage"].Value) == "Y")
                 {
-                    img_Header.Image = Image.FromStream(ByteImage);
+                    img_Header.Image = Image.FromStream(_vLogo);
                 }
                 else
                 {
@@ -388,7 +388,7 @@ namespace BelmeRa.DAL.MobileReport
 
         private void DefaultPageSubHead_BeforePrint_PE(object sender, PrintEventArgs e)
         {
-            XRTableCell PEcell = (XRTableCell)sender;
+            XRControl PEcell = (XRControl)sender;
             if (PEcell != null)
             {
                 if (!string.IsNullOrWhiteSpace(this.sPage.Text))

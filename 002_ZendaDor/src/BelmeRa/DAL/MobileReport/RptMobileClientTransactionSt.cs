@@ -1,7 +1,7 @@
 using DevExpress.XtraReports.UI;
 using System.Collections.Generic;
 using System.Drawing;
-using Model.Reports;
+using BelmeRa.Model.Reports;
 
 namespace BelmeRa.DAL.MobileReport {
     public partial class RptMobileClientTransactionSt : DevExpress.XtraReports.UI.XtraReport {

@@ -34,7 +34,7 @@ namespace SolvoRa.Report.Report.MainReport
 
                 // The file path is the download folder, then the file-name parameter, then ".xml",
                 // with no separator added between the folder and the name.
-                string file = DrariTecBOService.bllBase.getDownloadPath() + "" + Convert.ToString(vDownloadPath) + ".xml";
+                string file = LdMobileBOService.bllBase.getDownloadPath() + "" + Convert.ToString(vDownloadPath) + ".xml";
 
                 var CustomeParameters = CustomeParameter.Value.ToString().Split(',');
                 // DTD processing is prohibited and the resolver is null, so the reader never
@@ -105,7 +105,7 @@ namespace SolvoRa.Report.Report.MainReport
             // group except the last, so no blank page trails the bill.
             if (tcPageSkip.Value.ToString() == "INTERIM")
             {
-                Group_BrokerCode.RepeatEveryPage = true;
+                GroupHeader1.RepeatEveryPage = true;
                 xrGroup.PageBreak = DevExpress.XtraReports.UI.PageBreak.AfterBandExceptLastEntry;
             }
             else
@@ -113,9 +113,9 @@ namespace SolvoRa.Report.Report.MainReport
                 // For other types, the header repeats on every page only when there is a single
                 // account group.
                 if (abc.Count > 1)
-                    Group_BrokerCode.RepeatEveryPage = false;
+                    GroupHeader1.RepeatEveryPage = false;
                 else
-                    Group_BrokerCode.RepeatEveryPage = true;
+                    GroupHeader1.RepeatEveryPage = true;
 
                 xrGroup.PageBreak = DevExpress.XtraReports.UI.PageBreak.None;
             }
@@ -318,7 +318,7 @@ namespace SolvoRa.Report.Report.MainReport
         {
             if (GetCurrentColumnValue("BROKERCODE") != null)
             {
-                SEBI vSebiRegJurisdiction = new SEBI();
+                GetSebiRegJurisdiction vSebiRegJurisdiction = new GetSebiRegJurisdiction();
 
                 vSebiRegJurisdiction.Segment = GetCurrentColumnValue("BROKERCODE").ToString();
                 // The broker code is compared using only the part before its first "-", trimmed.

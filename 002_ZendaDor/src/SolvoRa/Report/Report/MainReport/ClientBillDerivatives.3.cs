@@ -144,9 +144,9 @@ namespace SolvoRa.Report.Report.MainReport
         {
             // Only managed resources are released when disposing; the base class then runs its own
             // cleanup.
-            if (disposing && (c1142bcb1eba6a58a071e4d80afece50e != null))
+            if (disposing && (components != null))
             {
-                c1142bcb1eba6a58a071e4d80afece50e.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

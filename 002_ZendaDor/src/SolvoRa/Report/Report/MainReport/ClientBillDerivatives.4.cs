@@ -1,8 +1,6 @@
 using DevExpress.Utils;
 using DevExpress.XtraReports.UI;
-using SolvoRa.Report.Report.PrintClasses;
 using static PelriZa.Model;
-using PelriZa.RDBModel.Views;
 using System;
 using System.Data;
 using System.Linq;

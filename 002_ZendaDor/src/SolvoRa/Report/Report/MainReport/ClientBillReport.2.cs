@@ -6,7 +6,7 @@ using System.Windows;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using System.Drawing;
-using DrariTecBOService;
+using LdMobileBOService;
 using Newtonsoft.Json;
 using static PelriZa.Model;
 
@@ -112,18 +112,18 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 // Account mode both repeats the group header and breaks the page after each page
                 // header, except after the last entry.
-                GroupBand2.RepeatEveryPage = true;
-                PageHeaderBand1.PageBreak = PageBreak.AfterBandExceptLastEntry;
+                GroupHeader2.RepeatEveryPage = true;
+                PageHeader.PageBreak = PageBreak.AfterBandExceptLastEntry;
             }
             else
             {
                 // Without account page skipping, the group header repeats on each page only when
                 // there is a single group, so one account's header stays on its spill-over pages.
                 if (_dataSource.Count > 1)
-                    GroupBand2.RepeatEveryPage = false;
+                    GroupHeader2.RepeatEveryPage = false;
                 else
-                    GroupBand2.RepeatEveryPage = true;
-                PageHeaderBand1.PageBreak = PageBreak.None;
+                    GroupHeader2.RepeatEveryPage = true;
+                PageHeader.PageBreak = PageBreak.None;
             }
 
             // Group fields are added on each call; calling this method twice would add the
@@ -242,13 +242,10 @@ namespace SolvoRa.Report.Report.MainReport
         {
             List<GetClientBill> lstClientBill = null;
             DateTime? vPreviousDate = null;
-            // The previous date and the running balance are passed by reference, so each row
-            // continues from the state left by the row before it; the rows must keep the table's
-            // order for the balance to add up.
             double? vRunningBalance = 0;
 
             lstClientBill = vDataTable.Rows.Cast<DataRow>()
-                .Select(vRow => CreateClientBill(vRow, vDataTable, HideChargesSymbol, ref vPreviousDate, ref vRunningBalance))
+                .Select(vRow => ClientBillFromRow(vRow, vDataTable, HideChargesSymbol))
                 .ToList();
 
             return lstClientBill;

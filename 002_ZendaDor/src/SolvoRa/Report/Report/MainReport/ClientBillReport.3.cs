@@ -23,7 +23,7 @@ namespace SolvoRa.Report.Report.MainReport
                 var vwForWhereClient = GetCurrentColumnValue(A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(53451)).ToString();
                 // Lookup compares as strings, so the column value and NADDACCTYPCD must render
                 // identically; a numeric type mismatch that formats differently finds no row.
-                var result = loSebiRegJurist.Where(nn => nn.NADDACCTYPCD.ToString() == vwForWhereClient).ToList();
+                var result = _LstExchangeDetails.Where(nn => nn.NADDACCTYPCD.ToString() == vwForWhereClient).ToList();
                 // With no matching row the label keeps whatever text it already held, which may be
                 // the previous client's value.
                 if (result.Count > 0)
@@ -44,7 +44,7 @@ namespace SolvoRa.Report.Report.MainReport
             if (GetCurrentColumnValue(A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(53451)) != null)
             {
                 var vwForWhereClient = GetCurrentColumnValue(A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(53451)).ToString();
-                var result = loSebiRegJurist.Where(nn => nn.NADDACCTYPCD.ToString() == vwForWhereClient).ToList();
+                var result = _LstExchangeDetails.Where(nn => nn.NADDACCTYPCD.ToString() == vwForWhereClient).ToList();
                 // Unlike the clearing number, JURIDICATION is trimmed without a null check, so a
                 // null value throws here.
                 if (result.Count > 0)
@@ -101,7 +101,7 @@ namespace SolvoRa.Report.Report.MainReport
                 var vwForWhereClient = GetCurrentColumnValue(A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(46219)).ToString();
                 // Matches by account code against the client bill list; only the first match's
                 // ledger balance is shown.
-                var result = loClientBill.Where(nn => nn.NACCTCD.ToString() == vwForWhereClient).ToList();
+                var result = lstGetClientBill.Where(nn => nn.NACCTCD.ToString() == vwForWhereClient).ToList();
                 if (result.Count > 0)
                     BalAc.Text = A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(55978) + string.Format(A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(360), result.FirstOrDefault().NLedgerBalance);
             }

@@ -223,7 +223,8 @@ namespace SolvoRa.Report.Report.MainReport
                 vSebiRegJurisdiction = (from DataRow dr in vDataTable.Rows
                                         select new GetSebiRegJurisdiction()
                                         {
-                                            Segment = Convert.ToString(dr["Segment"])
+                                            Segment = Convert.ToString(dr["Segment"]),
+                                            CCINNUMBER = Convert.ToString(dr["CCINNUMBER"])
                                         }).ToList();
             }
             finally

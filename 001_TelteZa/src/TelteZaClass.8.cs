@@ -10,7 +10,6 @@ using System.Net.Mail;
 using System.Net.Configuration;
 using Oracle.ManagedDataAccess.Client;
 using BelmeRa.Model;
-using BelmeRa.DAL;
 using FTApiCall;
 using System.Text;
 using CCMMobile;

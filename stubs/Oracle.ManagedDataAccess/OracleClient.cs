@@ -399,13 +399,19 @@ namespace Oracle.ManagedDataAccess.Client
         }
 
         // Even a result with no columns leaves the table the caller asked for in the DataSet, as
-        // an empty one.
+        // an empty one; a procedure with several ref cursor outputs leaves one table for each
+        // (Table, Table1, ...).
         protected override int Fill(DataSet dataSet, int startRecord, int maxRecords, string srcTable, IDbCommand command, CommandBehavior behavior)
         {
             int rows = base.Fill(dataSet, startRecord, maxRecords, srcTable, command, behavior);
             string tableName = DataTableMappingCollection.GetTableMappingBySchemaAction(TableMappings, srcTable, srcTable, MissingMappingAction.Passthrough).DataSetTable;
-            if (!dataSet.Tables.Contains(tableName))
-                dataSet.Tables.Add(tableName);
+            int cursors = 0;
+            foreach (OracleParameter parameter in command.Parameters)
+                if (parameter.OracleDbType == OracleDbType.RefCursor && parameter.Direction != ParameterDirection.Input)
+                    cursors++;
+            for (int i = 0; i < Math.Max(cursors, 1); i++)
+                if (!dataSet.Tables.Contains(i == 0 ? tableName : tableName + i))
+                    dataSet.Tables.Add(i == 0 ? tableName : tableName + i);
             return rows;
         }
     }

@@ -93,7 +93,7 @@ namespace Ekyc
 
         public DataSet getCommodityitemdet(Cliole loConn, string tcFirmnumber, string tcEntitycode, string tcSubcategory, string tcExchange)
         {
-            return loConn.Ld_Procedure(nameof(getCommodityitemdet), new object[] { tcFirmnumber, tcEntitycode, tcSubcategory, tcExchange });
+            return loConn.Ld_Procedure(nameof(getCommodityitemdet), 2, new object[] { tcFirmnumber, tcEntitycode, tcSubcategory, tcExchange });
         }
 
         public DataTable getCountrymasterdetails(Cliole loConn, bool tlValue2)
@@ -171,7 +171,7 @@ namespace Ekyc
 
         public DataSet getSegmentlookup(Cliole loConn, string tcClientcode, string tcFirmnumber)
         {
-            return loConn.Ld_Procedure(nameof(getSegmentlookup), new object[] { tcClientcode, tcFirmnumber });
+            return loConn.Ld_Procedure(nameof(getSegmentlookup), 2, new object[] { tcClientcode, tcFirmnumber });
         }
 
         public DataTable getStatemasterdetails(Cliole loConn, string tcCountry, bool tlValue3)

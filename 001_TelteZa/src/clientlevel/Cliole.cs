@@ -86,6 +86,15 @@ namespace clientlevel
         /// </summary>
         internal DataSet Ld_Procedure(string tcProcedure, object[] taValues, params int[] taInOut)
         {
+            return Ld_Procedure(tcProcedure, 1, taValues, taInOut);
+        }
+
+        /// <summary>
+        /// As above, for a procedure that gives back tnCursors result sets (io_cursor, io_cursor2,
+        /// ...), one table each.
+        /// </summary>
+        internal DataSet Ld_Procedure(string tcProcedure, int tnCursors, object[] taValues, params int[] taInOut)
+        {
             try
             {
                 DataSet loDataSet = new DataSet();
@@ -99,7 +108,8 @@ namespace clientlevel
                         loParameter.Size = 4000;
                     }
                 }
-                loCommand.Parameters.Add("io_cursor", OracleDbType.RefCursor, null, ParameterDirection.Output);
+                for (int i = 1; i <= tnCursors; i++)
+                    loCommand.Parameters.Add(i == 1 ? "io_cursor" : "io_cursor" + i, OracleDbType.RefCursor, null, ParameterDirection.Output);
                 using (OracleDataAdapter loAdapter = new OracleDataAdapter(loCommand))
                 {
                     loAdapter.Fill(loDataSet);

@@ -34,7 +34,7 @@ namespace TelteZa
                 lcPort = lcQueryString.Split('|').GetValue(4).ToString();
                 lcServiceName = "";
                 lcSchemaName = lcQueryString.Split('|').GetValue(3).ToString();
-                DateTime ldtPayoutData = DateTime.ParseExact(lcQueryString.Split('|').GetValue(6).ToString().Substring(0, 10), "dd-MMM-yyyy", new System.Globalization.CultureInfo("en-IN"));
+                DateTime ldtPayoutData = DateTime.ParseExact(lcQueryString.Split('|').GetValue(6).ToString().Substring(0, 11), "dd-MMM-yyyy", new System.Globalization.CultureInfo("en-IN"));
                 lcConnectionString = Initconnection(lcHost, lcPort, lcServiceName, lcSchemaName);
 
                 if (lcConnectionString.Substring(0, 2) == "OK")
@@ -54,7 +54,7 @@ namespace TelteZa
                                 {
                                     string fileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, StringResources.ReadString(41748), StringResources.ReadString(44415) + RandomUpperCode() + i.ToString() + ".xml");
 
-                                    lcVarSelectString = (StringResources.ReadString(44415) + RandomUpperCode() + i.ToString() + ".xml");
+                                    lcVarSelectString = Path.GetFileName(fileName);
                                     lcVarString = lcVarString + lcVarSelectString + StringResources.ReadString(4910);
                                     loDataTable.TableName = "ORACLE_DATA";
                                     loDataTable.WriteXml(fileName);
@@ -64,7 +64,7 @@ namespace TelteZa
                                     loDataTable = new DataTable();
                                     string fileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, StringResources.ReadString(41748), StringResources.ReadString(44415) + RandomUpperCode() + i.ToString() + ".xml");
 
-                                    lcVarSelectString = (StringResources.ReadString(44415) + RandomUpperCode() + i.ToString() + ".xml");
+                                    lcVarSelectString = Path.GetFileName(fileName);
                                     lcVarString = lcVarString + lcVarSelectString + StringResources.ReadString(4910);
                                     loDataTable.TableName = "ORACLE_DATA";
                                     loDataTable.WriteXml(fileName);
@@ -131,7 +131,7 @@ namespace TelteZa
                                 if (loDataTable != null)
                                 {
                                     string fileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, StringResources.ReadString(41748), StringResources.ReadString(44415) + RandomUpperCode() + i.ToString() + ".xml");
-                                    lcVarSelectString = (StringResources.ReadString(44415) + RandomUpperCode() + i.ToString() + ".xml");
+                                    lcVarSelectString = Path.GetFileName(fileName);
                                     lcVarString = lcVarString + lcVarSelectString + StringResources.ReadString(4910);
                                     loDataTable.TableName = "ORACLE_DATA";
                                     loDataTable.WriteXml(fileName);
@@ -142,7 +142,7 @@ namespace TelteZa
                                     loDataTable = new DataTable();
                                     string fileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, StringResources.ReadString(41748), StringResources.ReadString(44415) + RandomUpperCode() + i.ToString() + ".xml");
 
-                                    lcVarSelectString = (StringResources.ReadString(44415) + RandomUpperCode() + i.ToString() + ".xml");
+                                    lcVarSelectString = Path.GetFileName(fileName);
                                     lcVarString = lcVarString + lcVarSelectString + StringResources.ReadString(4910);
 
                                     loDataTable.TableName = "ORACLE_DATA";

@@ -70,7 +70,7 @@ namespace TelteZa
                 if (objConnect.ConnectToDatabase())
                 {
                     lcReturn = LookUpRecord(lcFirmNumber, ref lcUserId, ref p_sql, objConnect, lcPassword);
-                    if (lcReturn != "OK")
+                    if (lcReturn != "Success")
                     {
                         return lcReturn;
                     }
@@ -92,7 +92,7 @@ namespace TelteZa
                         }
                         if (blnNDSLBypassAuthenticationFlag == false)
                         {
-                            ls_custstattype = cntrol(lcUserId, lcPassword, true, lcFirmNumber, lcConnectTo);
+                            ls_custstattype = LDAttemptCheck(lcUserId, lcPassword, true, lcFirmNumber, lcConnectTo);
                             if (ls_custstattype.Substring(0, 2) == "-1")
                             {
                                 return ls_custstattype;

@@ -52,7 +52,7 @@ namespace TelteZa
 
                 mytable = new DataTable();
                 lcretMess = OptionHistory(lcFirmnumber, tcClientcode, "SMS_OTP", "OTP_Count", "0", "DlinkcScanB.dbf", "", lcDataString, lcFinancialYear, lcBranchId);
-                if (lcretMess.Substring(0, 2) != "<<")
+                if (lcretMess.Substring(0, 2) != "OK")
                 {
                     WriteMessageLog(lcretMess, false);
                     lcretMess = lcretMess.Contains(GlobalErrorString) ? lcretMess : InvalidString;
@@ -71,7 +71,7 @@ namespace TelteZa
                     + " and  a.Clientcode='" + tcClientcode.Trim().Replace("'", "''") + "'";
 
                 lcretMess = Initconnection(lcFirmnumber, lcFinancialYear, lcBranchId, lcDataString);
-                if (lcretMess.Substring(0, 2) != "<<")
+                if (lcretMess.Substring(0, 2) != "OK")
                 {
                     WriteMessageLog(GlobalErrorString + MethodBase.GetCurrentMethod().Name + LoginFailedMessage + lcretMess, false);
                     lcretMess = InvalidString + MethodBase.GetCurrentMethod().Name;
@@ -157,7 +157,7 @@ namespace TelteZa
                        + " and left(finyear,4)='" + lcFinancialYear.Substring(0, 4).Replace("'", "''") + "'";
 
                     lcretMess = Initconnection(lcFirmnumber, lcFinancialYear, lcBranchId, lcDataString);
-                    if (lcretMess.Substring(0, 2) != "<<")
+                    if (lcretMess.Substring(0, 2) != "OK")
                     {
                         WriteMessageLog(GlobalErrorString + MethodBase.GetCurrentMethod().Name + LoginFailedMessage + lcretMess, false);
                         lcretMess = InvalidString + MethodBase.GetCurrentMethod().Name;
@@ -209,7 +209,7 @@ namespace TelteZa
                     WriteMessageLog(" last otp date " + lcOtpdate, false);
                 }
                 mytable = oppcLogin.getDormantaccountdetails(doDormant, 1, oConn, 1, tcClientcode);
-                if (oConn.gcErrormessage.Substring(0, 2) != "<<")
+                if (oConn.gcErrormessage.Substring(0, 2) != "OK")
                 {
                     WriteMessageLog("Error occured in dormant  " + oConn.gcErrormessage, false);
                     msg = "Error occured in dormant";
@@ -262,7 +262,7 @@ namespace TelteZa
                 }
 
                 lcretMess = SaveotpinMobiletable(tcClientcode, "VALIDATE", lcOtp, lcOtp);
-                if (lcretMess.Substring(0, 2) == "<<")
+                if (lcretMess.Substring(0, 2) == "OK")
                 {
                     lcretMess = "\"NfyMessage\":\"" + lcWorkemail + "\",\"" + mySMS + "\",\"S_Lmobile\":\"" + lcMobileno + "\",\"" + lcMobilesecondry + "\",\"" + lcClientJson + "\",\"" + msg;
                 }

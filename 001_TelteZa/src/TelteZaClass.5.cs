@@ -15,7 +15,6 @@ using FTApiCall;
 using System.ServiceModel;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
-using ldNSDLDLL.NSDL_SWEB;
 using Ionic.Zip;
 using System.ServiceModel.Channels;
 using System.Security.Cryptography.Xml;
@@ -30,7 +29,6 @@ using KeyValues = System.Collections.Generic.KeyValuePair<string, string>;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Net.Http;
-using BelmeRa.DAL;
 using System.Reflection.Emit;
 using System.Web.UI;
 using System.Linq.Expressions;
@@ -46,9 +44,6 @@ using iTextSharp.text;
 
 using System.Net.NetworkInformation;
 using BelmeRa.Model;
-using static BelmeRa.Model.BelmeRaModel;
-using static BelmeRa.Model.AddBankModel;
-using static BelmeRa.Model.SIPMandateModel;
 using CCMMobile;
 using Razorpay.Api;
 
@@ -264,9 +259,9 @@ namespace TelteZa
 
                     UserObject loUser = new UserObject();
 
-                    loUser.UserName = wdbPassword;
-                    loUser.Password = wdbConnect;
-                    loUser.ConnectTo = wdbId;
+                    loUser.UserName = wdbId;
+                    loUser.Password = wdbPassword;
+                    loUser.ConnectTo = wdbConnect;
 
 
 
@@ -326,9 +321,9 @@ namespace TelteZa
 
                     UserObject loUser = new UserObject();
 
-                    loUser.UserName = ldbPassword;
-                    loUser.Password = ldbConnect;
-                    loUser.ConnectTo = ldbId;
+                    loUser.UserName = ldbId;
+                    loUser.Password = ldbPassword;
+                    loUser.ConnectTo = ldbConnect;
 
                     objUser = loUser;
 

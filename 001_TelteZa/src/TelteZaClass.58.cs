@@ -352,7 +352,8 @@ namespace TelteZa
 
                                 // Each comma-separated name adds a row whose value comes from app
                                 // settings. For example, "A,B" appends two rows after the table's
-                                // own rows, and a name with no setting gets a null value.
+                                // own rows, and a name with no setting gets a null value. A single
+                                // value asked for is the setting's value.
                                 string[] xx = _param.Split(',');
                                 foreach (var item in xx)
                                 {
@@ -360,6 +361,8 @@ namespace TelteZa
                                     dr["PARAM_NAME"] = item;
                                     dr["PARAM_VALUE"] = ConfigurationManager.AppSettings[item];
                                     loDt.Rows.Add(dr);
+                                    if (lbSinglevalue && ConfigurationManager.AppSettings[item] != null)
+                                        lvMyValue = ConfigurationManager.AppSettings[item];
                                 }
                                 loDt.AcceptChanges();
                             }

@@ -61,7 +61,7 @@ namespace TelteZa
                     CnfKeySave = 0;
                 }
 
-                strCmd = "User Id=" + lcLDDataString + ";Password=" + lcLDUserName + ";Data Source=" + lcLDPassword + ";Pooling=false;";
+                strCmd = "User Id=" + lcLDUserName + ";Password=" + lcLDPassword + ";Data Source=" + lcLDDataString + ";Pooling=false;";
 
 
                 oConn.gcConn = new Oracle.ManagedDataAccess.Client.OracleConnection();
@@ -85,11 +85,10 @@ namespace TelteZa
 
                     }
 
-                    // An error message starting with "12" is let through instead of thrown, so the
-                    // empty-table check below still runs.
+                    // Any outcome but "OK" is thrown; on success the empty-table check below runs.
                     if (!(oConn.gcErrormessage == null))
                     {
-                        if (oConn.gcErrormessage.Substring(0, 2) != "12")
+                        if (oConn.gcErrormessage.Substring(0, 2) != "OK")
                         {
 
                             throw new System.Exception(oConn.gcErrormessage);
@@ -119,7 +118,7 @@ namespace TelteZa
                     if (check_null_and_return)
                     {
                         // Get data from web.config and save it in database table
-                        strCmd = "User Id=" + lcLDDataString + ";Password=" + lcLDUserName + ";Data Source=" + lcLDPassword + ";Pooling=false;";
+                        strCmd = "User Id=" + lcLDUserName + ";Password=" + lcLDPassword + ";Data Source=" + lcLDDataString + ";Pooling=false;";
 
 
 

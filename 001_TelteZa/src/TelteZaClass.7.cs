@@ -6,7 +6,6 @@ using System.Web;
 
 using System.Data;
 using BelmeRa.Model;
-using BelmeRa.DAL;
 using clientlevel;
 
 using System.Data.Common;
@@ -67,7 +66,7 @@ namespace TelteZa
                         String lcEModule = "";
 
                         lcRetCode = LookUpRecord(lcFirmNumber, ref lcClientCode, ref lcEModule, obe, "");
-                        if (lcRetCode != "Ok")
+                        if (lcRetCode != "Success")
                         {
                             Kill(oConn);
                             return lcRetCode;
@@ -307,7 +306,7 @@ namespace TelteZa
                     string lcRetCode = "";
                     string lcEModule = "";
                     lcRetCode = LookUpRecord(lcFirmNumber, ref lcClientCode, ref lcEModule, obe, "");
-                    if (lcRetCode != "Ok")
+                    if (lcRetCode != "Success")
                     {
                         Kill(oConn);
                         return lcRetCode;

@@ -64,7 +64,7 @@ namespace TelteZa
                 try
                 {
                     string status = OptionHistory(lcFirmnumber, ClientCode, "USP_SELINTOCLIENTMASTER", StringResources.ReadString(95325), "CLIENT_CODE", ",'' ", "", lcDataString, lcFinancialYear, lcBranchId);
-                    if (status.Substring(0, 2) != "01")
+                    if (status.Substring(0, 2) != "OK")
                     {
                         WriteMessageLog(status, false);
                         status = (status.Contains("No Records Found")) ? status : "SERVERCONNECTION";
@@ -187,13 +187,13 @@ namespace TelteZa
         {
             DataTable lcDataTable = new DataTable();
             string lcMessage = Initconnection(lcFirmnumber, lcFinancialYear, lcBranchId, lcDataString);
-            if (lcMessage.Substring(0, 2) != "01")
+            if (lcMessage.Substring(0, 2) != "OK")
                 throw new Exception(lcMessage);
 
             lcDataTable = oConn.Ld_Datatable(lcQuery);
             lcMessage = oConn.gcErrormessage;
 
-            if (oConn.gcErrormessage.Substring(0, 2) != "01")
+            if (oConn.gcErrormessage.Substring(0, 2) != "OK")
                 throw new Exception(lcMessage);
             return (lcDataTable);
         }
@@ -206,7 +206,7 @@ namespace TelteZa
             {
                 tcClientcode = Decodethestring(tcClientcode, true);
                 string lcMessage = OptionHistory(lcFirmnumber, tcClientcode, "USP_SELINTOCLIENTMASTER", "SALES_INDENT_REF_NO", "CLIENT_CODE", ",'' ", "", lcDataString, lcFinancialYear, lcBranchId);
-                if (lcMessage.Substring(0, 2) != "01")
+                if (lcMessage.Substring(0, 2) != "OK")
                 {
                     WriteMessageLog(lcMessage, false);
                     lcMessage = (lcMessage.Contains("No Records Found")) ? lcMessage : "SERVERCONNECTION";
@@ -246,7 +246,7 @@ namespace TelteZa
             {
                 lcClientcode = Decodethestring(lcClientcode, true);
                 string lcMessage = OptionHistory(lcFirmnumber, lcClientcode, "USP_SELMPCHATINFO", StringResources.ReadString(97039) + nTokenNumber, "CLIENT_CODE", ",'' ", "", lcDataString, lcFinancialYear, lcBranchId);
-                if (lcMessage.Substring(0, 2) != "01")
+                if (lcMessage.Substring(0, 2) != "OK")
                 {
                     WriteMessageLog(lcMessage, false);
                     lcMessage = (lcMessage.Contains("No Records Found")) ? lcMessage : "SERVERCONNECTION";

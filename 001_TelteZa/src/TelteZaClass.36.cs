@@ -48,7 +48,7 @@ namespace TelteZa
             lcUserDetails = new DataTable();
             loUser.DataString = lcdatastring;
             loUser.LoginName = p_LoginName;
-            loUser.Password = BelmeRa.Model.EncryptionUtility.Encrypt(p_Password);
+            loUser.Password = EncryptionUtility.Encrypt(p_Password);
 
             lcCDSLDataString = lcdatastring;
             string lcSQL = "";
@@ -154,7 +154,7 @@ namespace TelteZa
                 return lcResponseString;
 
             }
-            catch (Model.CustomException LSExcep)
+            catch (CustomException LSExcep)
             {
                 lcRetResponse = "Convert To Date " + LSExcep.FaultDetail.ExceptionStackTrace.ToString() + ">> " + MethodBase.GetCurrentMethod().Name;
                 WriteMessageLog("Except >>  \r\n:" + lcRetResponse, false);
@@ -190,7 +190,7 @@ namespace TelteZa
             lcUserDetails = new DataTable();
             loUser.DataString = lcdatastring;
             loUser.LoginName = p_LoginName;
-            loUser.Password = BelmeRa.Model.EncryptionUtility.Encrypt(p_Password);
+            loUser.Password = EncryptionUtility.Encrypt(p_Password);
 
             FinancialSC loFinanceSte = new FinancialSC();
 
@@ -292,7 +292,7 @@ namespace TelteZa
                 return lcResponseString;
 
             }
-            catch (Model.CustomException LSExcep)
+            catch (CustomException LSExcep)
             {
                 lcRetResponse = "Convert To Date " + LSExcep.FaultDetail.ExceptionStackTrace.ToString() + ">> " + MethodBase.GetCurrentMethod().Name;
                 WriteMessageLog(">> " + MethodBase.GetCurrentMethod().Name + "~" + LSExcep.Message.ToString() + Environment.NewLine + LSExcep.StackTrace.ToString() + "~" + LSExcep.FaultDetail.ExceptionStackTrace.ToString(), false);

@@ -35,8 +35,8 @@ namespace TelteZa
                 ",ToFamilyCode:" + p_ToFamilyCode + ",GroupCode:" + p_GroupCode + ",UDSClientId:" + p_UDSClientId + ",FromClientName:" + p_FromClientName + ",ToClientName:" + p_ToClientName
                 + ",p_FromClientCode:" + p_FromClientCode + ",p_ToClientCode:" + p_ToClientCode + ",FirmNumber:" + p_FirmNumber.ToString() + ",SortOrder:" + p_SortOrder.ToString() + ",FinYear:" + p_FinYear + ",FiredFrom:" + p_FiredFrom + ",Ledgerbal:" + p_Ledgerbal.ToString() + ",NoHolding:" + p_NoHolding.ToString() + ",ReportOption:" + p_ReportOption;
 
-            p_Password = clsSecurity.Decrypt(p_Password, true);
-            p_UserName = clsSecurity.Decrypt(p_UserName, true);
+            p_Password = CryptoHelper.Decrypt<AesManaged>(p_Password);
+            p_UserName = CryptoHelper.Decrypt<AesManaged>(p_UserName);
 
             string pw = "";
             string p_ZipFileName = "";
@@ -205,8 +205,8 @@ namespace TelteZa
             string retVal = "", str="",str1="" ;
             // The parameter text above is built before decryption, so it holds the values as
             // received, with the password masked.
-            p_Password = clsSecurity.Decrypt(p_Password, true);
-            p_UserName = clsSecurity.Decrypt(p_UserName, true);
+            p_Password = CryptoHelper.Decrypt<AesManaged>(p_Password);
+            p_UserName = CryptoHelper.Decrypt<AesManaged>(p_UserName);
             string sql = "";
             DataSet dsTransaction = new DataSet();
 

@@ -22,7 +22,7 @@ namespace TelteZa
             try
             {
                 string message = OptionHistory(lcFirmnumber, tcClientcode, "BSE CASH", "RAZORPAY", "CCM", "RazorPay", "", lcDataString, lcFinancialYear, lcBranchId);
-                if (!string.Equals(message.Substring(0, 2), "00"))
+                if (!string.Equals(message.Substring(0, 2), "OK"))
                 {
                     WriteMessageLog(message, false);
                     message = message.Contains("ErrCode") ? message : "ErrCode : 008 Error In RAZORPAY ";

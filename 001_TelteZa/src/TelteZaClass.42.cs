@@ -16,7 +16,6 @@ using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data.Common;
 using System.Net;
 using System.ServiceModel;
-using ldNSDLDLL.NSDLCEASMTPwebservice;
 using ldNSDLDLL;
 using System.Net.Mail;
 using System.Globalization;

@@ -57,7 +57,7 @@ namespace TelteZa
             tcClientcode = Decodethestring(tcClientcode);
             clientlevel.Thinclientlevel.Clientlogin lobj_Client = new clientlevel.Thinclientlevel.Clientlogin();
             ls_Result = Initconnection(lcFirmNumber, lcFinancialYear, lcBranchId, lcDataString);
-            if (ls_Result.Substring(0, 2) == "01")
+            if (ls_Result.Substring(0, 2) == "OK")
             {
                 try
                 {
@@ -94,7 +94,7 @@ namespace TelteZa
                     lcSql = lcSql + "WHERE Tr.Trtype='78' AND Tr.Exec_Brk='*' And Tr.Filler1 is null";
                     lds_NSDLPledgee = oConn.Ld_Datatable(lcSql);
                     ls_Result = Initconnection(lcFirmNumber, lcFinancialYear, lcBranchId, lcDataString);
-                    if (ls_Result.Substring(0, 2) == "01")
+                    if (ls_Result.Substring(0, 2) == "OK")
                     {
                         string receivedCode = lobj_Client.getPledgeExecutiondt(oConn);
                         var tcExecutiondate = DateTime.ParseExact(receivedCode, "dd/MM/yyyy", new System.Globalization.CultureInfo("en-US"));
@@ -131,7 +131,7 @@ namespace TelteZa
             string lcbuttonPressed = string.Empty;
             DataTable ldt = new DataTable();
             ls_Result = OptionHistory(lcFirmNumber, tcClientcode, "02017", "57", lcLDUserName, "*", "", lcDataString, lcFinancialYear, lcBranchId);
-            if (ls_Result.Substring(0, 2) == "01")
+            if (ls_Result.Substring(0, 2) == "OK")
             {
                 try
                 {
@@ -191,7 +191,7 @@ string tcClientcode, string tdTransactiondate, string tcRequestupdatesting)
             Database db = null;
             DataTable dt = new DataTable();
             ls_Result = OptionHistory(lcFirmNumber, tcClientcode, "02017", "61", lcLDUserName, "*", "", lcDataString, lcFinancialYear, lcBranchId);
-            if (ls_Result.Substring(0, 2) == "01")
+            if (ls_Result.Substring(0, 2) == "OK")
             {
                 DbTransaction vloTransaction = oConn.gcConn.BeginTransaction();
                 try
@@ -322,7 +322,7 @@ string tcClientcode, string tdTransactiondate, string tcRequestupdatesting)
             string ls_resultfinal = "";
             DataTable ldt = new DataTable();
             ls_Result = OptionHistory(lcFirmNumber, tcClientcode, "02017", "62", lcLDUserName, "*", "", lcDataString, lcFinancialYear, lcBranchId);
-            if (ls_Result.Substring(0, 2) == "01")
+            if (ls_Result.Substring(0, 2) == "OK")
             {
                 try
                 {

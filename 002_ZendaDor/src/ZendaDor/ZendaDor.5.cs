@@ -40,7 +40,7 @@ namespace ZendaDor
             string pcCompanyName = "";
             MemoryStream loImageStream = null;
             TelteZaClass GetDt = new TelteZaClass();
-            llError = GetDt.GetClientTransactionReport(p_LoginName, p_Password, p_nfirmnumber, p_cTransactionDateFrom, p_cTransactionDateTo, p_cClientCode, p_cFinancialyear, out pds, out dtLogo, out pcCompanyAddress, out pcCompanyName);
+            llError = GetDt.GetClientTransactionReport(p_LoginName, p_Password, p_nfirmnumber, p_cTransactionDateFrom, p_cTransactionDateTo, p_cClientCode, p_cFinancialyear, ref pds, ref dtLogo, ref pcCompanyAddress, ref pcCompanyName);
             // Both dates must be exactly yyyyMMdd. A malformed value throws here, before the try,
             // so it reaches the caller without being logged through WriteServiceMessage.
             DateTime p_cFromDate = DateTime.ParseExact(p_cTransactionDateFrom, "yyyyMMdd", new System.Globalization.CultureInfo("hi-IN"));
@@ -180,7 +180,7 @@ namespace ZendaDor
             string pcCompanyName = "";
             MemoryStream loImageStream = null;
             TelteZaClass GetDt = new TelteZaClass();
-            llError = GetDt.GetCDSLFinancialStatement(p_LoginName, p_Password, p_nfirmnumber, p_cTransactionDateFrom, p_cTransactionDateTo, p_cClientCode, p_cFinancialyear, out pds, out dtLogo, out pcCompanyAddress, out pcCompanyName);
+            llError = GetDt.GetCDSLFinancialStatement(p_LoginName, p_Password, p_nfirmnumber, p_cTransactionDateFrom, p_cTransactionDateTo, p_cClientCode, p_cFinancialyear, ref pds, ref dtLogo, ref pcCompanyAddress, ref pcCompanyName);
             DateTime p_cFromDate = DateTime.ParseExact(p_cTransactionDateFrom, "yyyyMMdd", new System.Globalization.CultureInfo("hi-IN"));
             DateTime p_cUpToDate = DateTime.ParseExact(p_cTransactionDateTo, "yyyyMMdd", new System.Globalization.CultureInfo("hi-IN"));
             try

@@ -209,7 +209,7 @@ namespace ZendaDor
         public string IPVOtp(string tcClientcode, string lcFirmnumber, string lcFinancialYear, string lcBranchId, string lcDataString,string tcCallingfor)
         {
             TelteZa.TelteZaClass objDLLClass = new TelteZa.TelteZaClass();
-            return objDLLClass.IPVOtp(tcClientcode, lcFirmnumber, lcFinancialYear, lcBranchId, lcDataString,tcCallingfor);
+            return objDLLClass.GenerateOtp(tcClientcode, lcFirmnumber, lcFinancialYear, lcBranchId, lcDataString,tcCallingfor);
 
         }
         public string IPVSave(string tcClientcode, string lcFirmnumber, string lcFinancialYear, string lcBranchId, string lcDataString, string cMobile ,string cQuestions,string pVedioclip, string pVedioclipFileName, string cDocumenttype, string pUploadeddoc, string pUploadeddocFileName,string lcKraaddressIPV,string lcKRAaddressdetails, string pPancopyfilename, string pPhotocopyfilename, string pOtherprooffilename,string tcOTPbasedverification= "N", int tnVerificationOTP= 0,string tcConsentforNochange = "")

@@ -35,6 +35,9 @@ namespace ZendaDor.Reports
             InitializeComponent();
             // Parameters are hidden and filled in code, so the viewer must not prompt for them.
             this.RequestParameters = false;
+            // The caller also sets the client code and the depository by name.
+            foreach (string lcName in new string[] { "cclientcode", "cdepositoryname" })
+                this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = lcName, Visible = false });
 
             bySign = str;
             lcCompanyDetails = lcCompanydetails;

@@ -7,7 +7,6 @@ using System.IO;
 using System.Linq;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
-using ZendaDor.Helper;
 using System.Web;
 using DevExpress.Pdf;
 
@@ -35,6 +34,8 @@ namespace ZendaDor.Reports
         {
             InitializeComponent();
             RequestParameters = false;
+            // The caller also sets the depository by name.
+            Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "cdepositoryname", Visible = false });
             ls = str;
             this.lcCompanydetails = lcCompanydetails;
             lcDepositoryID = tcdepositoryID;
@@ -52,7 +53,7 @@ namespace ZendaDor.Reports
                 {
                     // When the flag is set, the whole group header with DP ID, client code and PAN
                     // is hidden. When it is not set, only the DP ID text is written here; the
-                    // client code is taken from the pnKYCId parameter.
+                    // client code is taken from the cclientcode parameter.
                     if (lbcvkLRA == false)
                     {
                         txtDPID2.Text = lcDepositoryID;
@@ -525,7 +526,7 @@ namespace ZendaDor.Reports
             this.txtClientCode.BorderWidth = 1F;
             this.txtClientCode.CanGrow = false;
             this.txtClientCode.ExpressionBindings.AddRange(new ExpressionBinding[] {
-            new ExpressionBinding("BeforePrint", "Text", "?pnKYCId")});
+            new ExpressionBinding("BeforePrint", "Text", "?cclientcode")});
             this.txtClientCode.Font = new Font("Times New Roman", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.txtClientCode.ForeColor = Color.Black;
             this.txtClientCode.LocationFloat = new DevExpress.Utils.PointFloat(549.0157F, 27.99999F);
@@ -729,7 +730,7 @@ namespace ZendaDor.Reports
             // pnKYCId
             // 
             this.pnKYCId.Description = "pnKYCId";
-            this.pnKYCId.Name = "pnKYCId";
+            this.pnKYCId.Name = "cclientcode";
             this.pnKYCId.Visible = false;
             // 
             // ntCBenNom

@@ -10,7 +10,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
-using static TelteZa.ProjectCommon;
 
 namespace ZendaDor.Reports
 {

@@ -13,7 +13,6 @@ using Model;
 using TelteZa;
 using System.ComponentModel.Design.Serialization;
 using System.Security.Cryptography.X509Certificates;
-using JsonParserGeneratorRecipe;
 using DevExpress.Utils;
 using System.Security.Cryptography.Xml;
 using System.Data.SqlClient;
@@ -27,7 +26,7 @@ namespace ZendaDor.Reports
         /// One trade row of the transaction report. Buy and sell fields are split from a single
         /// signed quantity, where a negative quantity is a sell.
         /// </summary>
-        public class TransactionEntity
+        public partial class TransactionEntity
         {
             public string ClientCode { get; set; }
             public string ClientName { get; set; }
@@ -137,6 +136,18 @@ namespace ZendaDor.Reports
 
         private sealed partial class RowMapper
         {
+            private readonly DataTable table;
+            private readonly TransactionReport ValueParser;
+
+            /// <summary>
+            /// Maps rows of the given table; the report's own readers parse the cells.
+            /// </summary>
+            public RowMapper(DataTable table, TransactionReport valueParser)
+            {
+                this.table = table;
+                ValueParser = valueParser;
+            }
+
             private const int QuantityColumn = 159634;
             private const int NetRateColumn = 159653;
             private const int AmountColumn = 159674;

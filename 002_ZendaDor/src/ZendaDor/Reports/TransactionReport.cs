@@ -1,7 +1,4 @@
-using TelteZa.Common;
 using SolvoRa.Report;
-using SolvoRa.Report.Base;
-using TelteZa.Helper;
 using System;
 using System.Data;
 using System.ComponentModel;
@@ -343,6 +340,26 @@ namespace ZendaDor.Reports
 
         private void InitializeReport()
         {
+        }
+
+        /// <summary>
+        /// Shows the logo and binds the rows: after the single-table constructor its table is
+        /// mapped into oTran; after the others the table handed with the logo is bound as it is.
+        /// </summary>
+        private void THISTASKFORM_DataSourceDemanded(object sender, EventArgs e)
+        {
+            if (stream != null && stream.Length > 0)
+                picReportHeader.Image = System.Drawing.Image.FromStream(stream);
+            if (oTran != null)
+            {
+                RowMapper mapper = new RowMapper(oResultTable, this);
+                oTran.Clear();
+                foreach (DataRow row in oResultTable.Rows)
+                    oTran.Add(mapper.ToEntity(row));
+                DataSource = oTran;
+            }
+            else
+                DataSource = dtPrint;
         }
 
         #endregion

@@ -618,10 +618,12 @@ namespace DevExpress.XtraReports.UI
 
         static bool TryMember(object target, string name, out object value)
         {
-            const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase;
-            System.Reflection.PropertyInfo property = target.GetType().GetProperty(name, flags);
+            // The exact name first, so members that differ only in case don't clash.
+            const System.Reflection.BindingFlags exact = System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance;
+            const System.Reflection.BindingFlags flags = exact | System.Reflection.BindingFlags.IgnoreCase;
+            System.Reflection.PropertyInfo property = target.GetType().GetProperty(name, exact) ?? target.GetType().GetProperty(name, flags);
             if (property != null && property.GetIndexParameters().Length == 0) { value = property.GetValue(target, null); return true; }
-            System.Reflection.FieldInfo field = target.GetType().GetField(name, flags);
+            System.Reflection.FieldInfo field = target.GetType().GetField(name, exact) ?? target.GetType().GetField(name, flags);
             if (field != null) { value = field.GetValue(target); return true; }
             value = null;
             return false;

@@ -150,6 +150,13 @@ namespace LdMobileBOService
             // Names are not guaranteed unique and carry no extension.
             return string.Format(@"{0}{1}", _random.Next(1, 1000000), Convert.ToString(System.DateTime.UtcNow.TimeOfDay).Replace(":", "").Replace(".", ""));
         }
+        /// <summary>
+        /// Writes the exception to the error log of the business layer.
+        /// </summary>
+        public static void showLog(Exception ex)
+        {
+            TelteZa.ConnectDatabase.WriteMessageLog(ex.ToString());
+        }
         #endregion
     }
 }

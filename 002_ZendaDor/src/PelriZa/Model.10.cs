@@ -12,7 +12,7 @@ namespace PelriZa
         {
             ClientWise, ScripWise, StockExchnageWise, ExchangeVarMargin, ClientIdModification, CPDetails,
             OTRDetails, RunningBalance, DelSharesDemat, ControlStatement, CollateralStatement, FamilyWise,
-            BranchWise
+            BranchWise, NetOutStanding, ShortageDelivery
         }
         
     }

@@ -11,7 +11,7 @@ namespace PelriZa
         /// dates) and the ledger, sector and scrip result rows. An instance usually fills only one
         /// of these groups, so the others keep their defaults: null strings, 0 numbers and false.
         /// </summary>
-        public class CashDerFinPortfolioSC
+        public partial class CashDerFinPortfolioSC
         {
             private string acctCode;
             private string acctName;

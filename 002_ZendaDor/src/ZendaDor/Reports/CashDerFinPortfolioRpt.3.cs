@@ -7,8 +7,6 @@ using TelteZa;
 using LdMobileBOService;
 using static PelriZa.Model;
 using System.Drawing.Imaging;
-using Model;
-using ZendaDor.Classes.ModelClasses;
 
 namespace ZendaDor.Reports
 {

@@ -3,8 +3,6 @@
 using SolvoRa.Report;
 using static PelriZa.Model;
 using System.Windows.Forms;
-using SolvoRa.Class;
-using ZendaDor.Class;
 
 namespace ZendaDor.Reports {
     // Derivate financial portoflio

@@ -1,21 +1,20 @@
 using A;
 using DevExpress.XtraReports.UI;
 using SolvoRa.Report;
-using SolvoRa.Useful;
 using TelteZa;
-using TelteZa.Model.AddonModel;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using static PelriZa.Model;
 
 namespace ZendaDor.Reports
 {
    public partial class CashSegCumReport : ReportBase
    {
-      private void CashSegCumReport_BeforePrint(object sender, EventArgs e)
+      private void CashSegCumReport_DataSourceDemanded(object sender, EventArgs e)
       {
          ((XRControl)lblHeading1).Text = Convert.ToString(paramHeading1.Value);
          ((XRControl)lblHeading2).Text = Convert.ToString(paramHeading2.Value);

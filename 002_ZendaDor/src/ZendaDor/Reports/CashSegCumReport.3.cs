@@ -1,6 +1,6 @@
 using DevExpress.XtraPrinting;
 using SolvoRa.Report;
-using Model;
+using static PelriZa.Model;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -149,9 +149,9 @@ namespace ZendaDor.Reports
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && c1142bcb1eba6a58a071e4d80afece50e != null)
+            if (disposing && components != null)
             {
-                c1142bcb1eba6a58a071e4d80afece50e.Dispose();
+                components.Dispose();
             }
             // The base class is disposed last, after this class's own resources.
             base.Dispose(disposing);

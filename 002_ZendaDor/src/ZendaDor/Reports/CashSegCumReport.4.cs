@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using Model;
+using static PelriZa.Model;
 using SolvoRa.Report;
 using System.ServiceModel;
 using System.ServiceModel.Web;

@@ -14,7 +14,7 @@ namespace ZendaDor.Reports
     /// </summary>
     public partial class CashSegGlobalReport : SolvoRa.Report.ReportBase
     {
-        private void CashSegGlobalReport_BeforePrint(object sender, System.EventArgs e)
+        private void CashSegGlobalReport_DataSourceDemanded(object sender, System.EventArgs e)
         {
             if (hdSetDate.Value == (object)true)
             {

@@ -3,10 +3,7 @@ using System.Data;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting;
-using ZendaDor.WsdlEntity;
-using SolvoRa.Function;
 using DevExpress.Utils;
-using SolvoRa.Database;
 
 namespace ZendaDor.Reports
 {
@@ -62,14 +59,6 @@ namespace ZendaDor.Reports
             if(dtSegment.Columns.Contains(SecondColumn) && dtSegment.Columns.Contains(FirstColumn))
                return DoubleLS(drRow[FirstColumn]) - DoubleLS(drRow[SecondColumn]);
             return 0;
-        }
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (c1142bcb1eba6a58a071e4d80afece50e != null))
-            {
-                c1142bcb1eba6a58a071e4d80afece50e.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

@@ -1,12 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using LD.DALHelper;
-using LD.BLL.ServiceContracts;
 using System.Data.SqlClient;
 using System.Data;
 using LdMobileUtilities;
 using LdMobileLib;
+using static PelriZa.Model;
 
 namespace ZendaDor.Reports
 {

@@ -10,6 +10,7 @@ namespace ZendaDor.Reports
     using System.Data;
     using System.Web;
     using SolvoRa.Report;
+    using static PelriZa.Model;
 
     public partial class CashSegmentCostBasis : ReportBase
     {

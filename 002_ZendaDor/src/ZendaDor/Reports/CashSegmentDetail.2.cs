@@ -7,6 +7,7 @@ using System.Data;
 using System.Drawing.Printing;
 using System.Linq;
 using DevExpress.XtraPrinting;
+using static PelriZa.Model;
 
 #endregion
 
@@ -127,8 +128,8 @@ namespace ZendaDor.Reports {
         /// </summary>
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing) {
-            if (disposing && (c1142bcb1eba6a58a071e4d80afece50e != null)) {
-                c1142bcb1eba6a58a071e4d80afece50e.Dispose();
+            if (disposing && (components != null)) {
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

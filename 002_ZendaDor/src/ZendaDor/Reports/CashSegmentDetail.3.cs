@@ -6,13 +6,12 @@ using System.Data;
 using System.Linq;
 using DevExpress.XtraReports.UI;
 using SolvoRa.Report;
+using static PelriZa.Model;
 
 namespace ZendaDor.Reports
 {
 	public partial class CashSegmentDetail : ReportBase
 	{
-		public CashSegmentDetail() => InitializeComponent();
-
 		public CashSegmentDetail(string Date)
 		{
 			InitializeComponent();

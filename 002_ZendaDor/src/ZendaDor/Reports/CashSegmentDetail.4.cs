@@ -2,6 +2,7 @@ using SolvoRa.Report;
 using System;
 using System.Data;
 using System.Linq;
+using static PelriZa.Model;
 using ReportText = A.c7ecb376f0c602d9099ecd3f1127df88a;
 
 namespace ZendaDor.Reports

@@ -3,13 +3,9 @@ namespace ZendaDor.Reports {
     using System.Collections.Generic;
     using System.Drawing;
     using DevExpress.XtraReports.UI;
-    using ZendaDor;
-    using ZendaDor.Models;
-    using Model;
     using System.Data.SqlClient;
     using System.Data;
     using Newtonsoft.Json;
-    using ZendaDor.Classes;
     
     public partial class CashSegmentDetail : SolvoRa.Report.ReportBase {
         

@@ -1,8 +1,5 @@
 using System;
 using DevExpress.XtraReports.UI;
-using Model;
-using SolvoRa.Util;
-using SolvoRa.DataMgr;
 using SolvoRa.Report;
 namespace ZendaDor.Reports
 {
@@ -118,9 +115,9 @@ namespace ZendaDor.Reports
         {
             // Only the managed component is released, and only when called from Dispose rather
             // than the finalizer.
-            if (disposing && c1142bcb1eba6a58a071e4d80afece50e != null)
+            if (disposing && components != null)
             {
-                c1142bcb1eba6a58a071e4d80afece50e.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

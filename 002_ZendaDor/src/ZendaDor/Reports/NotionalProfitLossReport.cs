@@ -20,6 +20,17 @@ namespace ZendaDor.Reports
     /// </summary>
     public partial class NotionalProfitLossReport : SolvoRa.Report.ReportBase
     {
+        /// <summary>
+        /// Keeps the logo and the filter criteria for the data handler; the firm number is
+        /// accepted but not used.
+        /// </summary>
+        public NotionalProfitLossReport(MemoryStream logo, NotionalPrfLossFilterCriteria criteria, string tcFirmNumber)
+        {
+            InitializeComponent();
+            c6b8d1856b8d2e23d12c894320789ade3 = logo;
+            ca965296d6eb4c80dd4608fc407aa7f3c = criteria;
+        }
+
         #region Events
 
         #region ReportEvents

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Linq.Expressions;
-using ZendaDor.Models;
 using Model;
 using System.Data.SqlClient;
 using TelteZa;
@@ -34,7 +33,7 @@ namespace ZendaDor
                     string FileName = string.Concat(@"WaybillTransportStatistics", context.loginID.Trim(), DateTime.Now.ToString("yyyyMMddHHmmss"), ".pdf");
                     string FilePath = string.Format(@"{0}DownLoadFile\Report\{1}", AppDomain.CurrentDomain.BaseDirectory, FileName);
                     //获取报表的原地址
-                    string address = @"http://203.0.113.10:7777/report/rwservlet?server=rep_server&report=\\fileserver.example\\reports$\\报表\\系统管理\\运单及作业情况统计.rdl&userid=REPORT_USER/REPORT_PASSWORD@REPORT_DB&desformat=pdf&destype=File&loginID="
+                    string address = ReportServerUrl() + @"report/rwservlet?server=rep_server&report=\\fileserver.example\\reports$\\报表\\系统管理\\运单及作业情况统计.rdl&userid=REPORT_USER/REPORT_PASSWORD@REPORT_DB&desformat=pdf&destype=File&loginID="
                                        + EncodeReportArg(context.loginID) + "&driver=" + EncodeReportArg(context.driver) + "&clientNum=" + EncodeReportArg(context.clientNum) + "&car=" + EncodeReportArg(context.car)
                                        + "&TaskID=" + HttpUtility.UrlEncode(context.taskID) + "&startTime=" + EncodeReportArg(context.startTime)
                                        + "&endTime=" + EncodeReportArg(context.endTime) + "&pact=" + EncodeReportArg(context.pact) + "&tag=3";
@@ -90,7 +89,7 @@ namespace ZendaDor
                     string FileName = string.Concat(@"ReceiptTransportStatistics", context.loginID.Trim(), DateTime.Now.ToString("yyyyMMddHHmmss"), ".pdf");
                     string FilePath = string.Format(@"{0}DownLoadFile\Report\{1}", AppDomain.CurrentDomain.BaseDirectory, FileName);
                     //获取报表的原地址
-                    string address = @"http://203.0.113.10:7777/report/rwservlet?server=rep_server&userid=REPORT_USER/REPORT_PASSWORD@REPORT_DB&desformat=pdf&destype=File&loginID="
+                    string address = ReportServerUrl() + @"report/rwservlet?server=rep_server&userid=REPORT_USER/REPORT_PASSWORD@REPORT_DB&desformat=pdf&destype=File&loginID="
                                        + EncodeReportArg(context.loginID) + @"&report=\\fileserver.example\\reports$\\报表\\系统管理\\运单空回单统计.rdl&registerID=" + EncodeReportArg(context.registerID)
                                        + "&clientNum=" + EncodeReportArg(context.receiptClientNum) + "&taskID=" + HttpUtility.UrlEncode(context.taskID) + "&startTime=" + EncodeReportArg(context.startTime)
                                        + "&endTime=" + EncodeReportArg(context.endTime) + "&pact=" + EncodeReportArg(context.pact) + "&purchaseID=" + EncodeReportArg(context.purchaseID)
@@ -131,7 +130,7 @@ namespace ZendaDor
                     string FileName = string.Concat(@"ReceiptWaybillCountSplitDayDept", context.loginID.Trim(), DateTime.Now.ToString("yyyyMMddHHmmss"), ".pdf");
                     string FilePath = string.Format(@"{0}DownLoadFile\Report\{1}", AppDomain.CurrentDomain.BaseDirectory, FileName);
                     //获取报表的原地址
-                    string address = @"http://203.0.113.10:7777/report/rwservlet?server=rep_server&userid=REPORT_USER/REPORT_PASSWORD@REPORT_DB&desformat=pdf&destype=File&loginID="
+                    string address = ReportServerUrl() + @"report/rwservlet?server=rep_server&userid=REPORT_USER/REPORT_PASSWORD@REPORT_DB&desformat=pdf&destype=File&loginID="
                                        + EncodeReportArg(context.loginID) + @"&report=\\fileserver.example\\reports$\\报表\\系统管理\\空回单统计_按天卸货点统计.rdl&registerID=" + EncodeReportArg(context.registerID)
                                        + "&clientNum=" + EncodeReportArg(context.receiptClientNum) + "&taskID=" + HttpUtility.UrlEncode(context.taskID) + "&startTime=" + EncodeReportArg(context.startTime)
                                        + "&endTime=" + EncodeReportArg(context.endTime) + "&pact=" + EncodeReportArg(context.pact) + "&purchaseID=" + EncodeReportArg(context.purchaseID)
@@ -182,7 +181,7 @@ namespace ZendaDor
                             string FileName = string.Concat(@"CarCountDataFile", context.loginID.Trim(), DateTime.Now.ToString("yyyyMMddHHmmss"), ".pdf");
                             string FilePath = string.Format(@"{0}DownLoadFile\Report\{1}", AppDomain.CurrentDomain.BaseDirectory, FileName);
                             //获取报表的原地址
-                            string address = @"http://203.0.113.10:7777/report/rwservlet?server=rep_server&report=\\fileserver.example\\reports$\\报表\\系统管理\\已提运单统计表.rdl&userid=REPORT_USER/REPORT_PASSWORD@REPORT_DB&desformat=pdf&destype=File&loginID="
+                            string address = ReportServerUrl() + @"report/rwservlet?server=rep_server&report=\\fileserver.example\\reports$\\报表\\系统管理\\已提运单统计表.rdl&userid=REPORT_USER/REPORT_PASSWORD@REPORT_DB&desformat=pdf&destype=File&loginID="
                                                + EncodeReportArg(context.loginID) + "&levelCarNum=" + EncodeReportArg(context.levelCarNum) + "&left=" + EncodeReportArg(context.left)
                                                + "&gZnum=" + EncodeReportArg(context.gZnum) + "&objec_status=Client";
                             // Unlike the other reports, the tag comes from context.WbtsType

@@ -8,17 +8,8 @@ namespace ZendaDor
     using System.Web;
     using KASTOR_MAIN;
     using TelteZa;
-    using TelteZa.MobileModels;
-    using TelteZa.Security;
-    using TelteZa.WebService;
     using Model;
     using Newtonsoft.Json.Linq;
-    using static TelteZa.EnumSpace;
-    using static TelteZa.EnumSpace.CategoryEnums;
-    using static TelteZa.EnumSpace.EnumListTypes;
-    using static TelteZa.EnumSpace.UserPermissions;
-    using static TelteZa.EnumSpace.UserPermissions.OrderEnums;
-    using static TelteZa.EnumSpace.UserPermissions.PaymentEnums;
 
     public partial class ZendaDor : IZendaDor
     {

@@ -10,9 +10,6 @@ using System.Configuration;
 using System.IO;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
-using ZendaDor.Model;
-using ZendaDor.BLL;
-using ZendaDor.Entity;
 using Newtonsoft.Json;
 using System.Xml.Serialization;
 using System.ServiceModel;
@@ -22,7 +19,6 @@ using System.Security.Principal;
 
 using System.ServiceModel.Channels;
 using System.Net.Mail;
-using ZendaDor.ResponseMessageEntity;
 namespace ZendaDor
 {
     public partial class ZendaDor : IZendaDor

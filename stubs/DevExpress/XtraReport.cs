@@ -287,7 +287,9 @@ namespace DevExpress.XtraReports.UI
             if (!detailReport.Visible) return;
             ApplyBindings(detailReport);
             if (!detailReport.RaiseBeforePrint() || !detailReport.Visible) return;
-            IList<object> rows = detailReport.DataSource != null
+            // A detail report over the report's own data source follows its relation from the
+            // current row, as one with no data source of its own does.
+            IList<object> rows = detailReport.DataSource != null && detailReport.DataSource != report.DataSource
                 ? Rows(detailReport.DataSource, detailReport.DataMember)
                 : ChildRows(CurrentRow, detailReport.DataMember);
             if (rows == null || rows.Count == 0) return;

@@ -49,10 +49,10 @@ namespace ZendaDor.Reports
         private Parameter parameter4;
         private Parameter parameter5;
         private Parameter parameter6;
-        private DetailReportBand DetailReport;
+        private DetailReportBand detailReport;
         private DetailBand Detail1;
         private GroupHeaderBand GroupHeader2;
-        private DetailReportBand DetailReport1;
+        private DetailReportBand StockDetail;
         private DetailBand Detail2;
         private GroupHeaderBand GroupHeader3;
         private ReportHeaderBand ReportHeader;

@@ -5,16 +5,11 @@ using System.Drawing.Printing;
 using DevExpress.XtraReports.UI;
 using SolvoRa.Report;
 using DrariTecDAL;
-using GarneNixDAL;
 
 namespace ZendaDor.Reports
 {
     public partial class RptFinLedger : ReportBase
     {
-        //Balance variables
-        double lnDrBalance = 0;
-        double lnCrBalance = 0;
-        string lcClientCode = "";
         public void AttachDatasource()
         {
             if (lcIsTrialBalance == Convert.ToString(EnummobiDetailType.TrialBalance))

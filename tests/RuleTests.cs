@@ -1,0 +1,140 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Reflection;
+using System.Security.Cryptography;
+using System.ServiceModel;
+using System.ServiceModel.Channels;
+using LdMobileBOService;
+using TelteZa;
+using Xunit;
+
+namespace ZendaDor.Tests
+{
+    // The rules the jobs rest on: encryption, escaping, value converters, a report's handler over
+    // its rows, and the fault behaviour of the service.
+    public class RuleTests
+    {
+        [Fact]
+        public void BusinessLayerEncryptionRoundTripsAndHidesTheValue()
+        {
+            EncryptionAlgorithm algorithm = new EncryptionAlgorithm();
+            string cipher = algorithm.Encrypt<AesManaged>("C001|Secret#1");
+
+            Assert.NotEqual("C001|Secret#1", cipher);
+            Assert.Equal("C001|Secret#1", algorithm.Decrypt<AesManaged>(cipher));
+        }
+
+        [Fact]
+        public void ServiceEncryptionRoundTripsAndLeavesBlanksAlone()
+        {
+            string cipher = ZendaDor.EncryptionAlgorithm.Encrypt<AesManaged>("lduser");
+
+            Assert.NotEqual("lduser", cipher);
+            Assert.Equal("lduser", ZendaDor.EncryptionAlgorithm.Decrypt<AesManaged>(cipher));
+            Assert.Equal(" ", ZendaDor.EncryptionAlgorithm.Encrypt<AesManaged>(" "));
+        }
+
+        [Fact]
+        public void AesUtilsDecryptsWhatAesEncryptedWithTheSameKey()
+        {
+            using (Aes aes = Aes.Create())
+            {
+                byte[] plain = System.Text.Encoding.UTF8.GetBytes("payment reference 42");
+                string cipher = Convert.ToBase64String(aes.CreateEncryptor().TransformFinalBlock(plain, 0, plain.Length));
+
+                Assert.Equal("payment reference 42", AESUtils.Decrypt(cipher, aes.Key, aes.IV));
+            }
+        }
+
+        [Fact]
+        public void SqlLiteralsHaveTheirQuotesDoubled()
+        {
+            MethodInfo escape = typeof(TelteZaClass).GetMethod("EscapeSqlLiteral", BindingFlags.NonPublic | BindingFlags.Static);
+
+            Assert.Equal("O''Neil''s", escape.Invoke(null, new object[] { "O'Neil's" }));
+            Assert.Null(escape.Invoke(null, new object[] { null }));
+        }
+
+        [Fact]
+        public void ValuesPassThroughUnencodedWhenEncodingIsOff()
+        {
+            TelteZaClass layer = new TelteZaClass();
+
+            Assert.Equal("C001", layer.Encodethestring("C001"));
+            Assert.Equal("C001", layer.Decodethestring("C001"));
+        }
+
+        [Fact]
+        public void ColumnValueConvertersFallBackInsteadOfThrowing()
+        {
+            Assert.Equal(0, bllBase.Double(DBNull.Value));
+            Assert.Equal(0, bllBase.Double("abc"));
+            Assert.Equal(12.5, bllBase.Double("12.5"));
+            Assert.Equal("-", bllBase.String(DBNull.Value, false));
+            Assert.Equal("x", bllBase.String("  x "));
+            Assert.Equal("123456789", bllBase.StringWithoutTrim(" 123456789", false));
+            Assert.Equal("ABC-", bllBase.StringWithoutTrim(" ABC ", false));
+            Assert.Equal("N", ModelConverters.ToYN(" "));
+            Assert.Equal("05/03/2020", ModelConverters.GetDateInStringFormat("05/03/2020"));
+            Assert.Equal("", ModelConverters.GetDateInStringFormat("1/1/2020"));
+        }
+
+        [Fact]
+        public void AmountsAreSpelledInRupeesAndPaise()
+        {
+            Assert.Equal("Twelve Thousand Three Hundred Forty Five  and Twenty Five Paise Only.", 12345.25.GetNoInWords());
+        }
+
+        [Fact]
+        public void DeliveryReportTotalsTheMarketValueOfItsGroup()
+        {
+            DataTable rows = new DataTable();
+            for (int i = 0; i < 23; i++)
+                rows.Columns.Add("c" + i);
+            rows.Rows.Add("1", "x", "EQ", "INFY", "2024-04-25", "F1", "Family One", "10", "4", "0", "10", "O", "D", "2.50", "x", "A1", "RAVI KUMAR", "1208160000123456", "S1", "1", "2024-04-05", "1510.25", "A1");
+            rows.Rows.Add("2", "x", "EQ", "TCS", "2024-04-25", "F1", "Family One", "5", "5", "0", "5", "O", "C", "1.00", "x", "A2", "LATA", "1208160000999999", "S1", "0", "2024-04-05", "3900", "A2");
+            MemoryStream logo = new MemoryStream();
+            new Bitmap(4, 4).Save(logo, ImageFormat.Png);
+            logo.Position = 0;
+
+            Reports.GlobalDeliverySharesRpt report = new Reports.GlobalDeliverySharesRpt(logo, PelriZa.Model.FormTypeName.ShortageDelivery, rows);
+            report.Parameters["ReportHeader"].Value = "Sample Broking Ltd.";
+            report.Parameters["BillDateValue"].Value = "2024-2025";
+            report.Parameters["CompanyAddress"].Value = "12 Market Road<>01/04/2024<>31/03/2025";
+            report.Parameters["paramSubscriptionlist"].Value = "";
+            report.Parameters["paramDebitcreditnoteslist"].Value = "";
+            report.Parameters["paramGeneratedBy"].Value = "CDSL/NSDL BACK OFFICE";
+            string file = Path.Combine(Path.GetTempPath(), "shortage" + Guid.NewGuid() + ".pdf");
+            report.ExportToPdf(file);
+
+            Assert.Contains("Total Market Value (Rs) : 5410.25", File.ReadAllText(file));
+        }
+
+        [Fact]
+        public void AnExceptionAnOperationLetsOutBecomesAFaultWithItsMessage()
+        {
+            WCFFaultBehavior behavior = new WCFFaultBehavior();
+            Message fault = null;
+
+            behavior.ProvideFault(new InvalidOperationException("no session"), MessageVersion.Soap11, ref fault);
+
+            Assert.True(fault.IsFault);
+            Assert.Equal("no session", MessageFault.CreateFault(fault, int.MaxValue).Reason.GetMatchingTranslation().Text);
+            Assert.False(behavior.HandleError(new InvalidOperationException()));
+        }
+
+        [Fact]
+        public void DeletingAFileFallsBackToTheUploadedPdfs()
+        {
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TempPdfUploads");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "upload.pdf"), "x");
+
+            Assert.Equal("OK", new TelteZaClass().Deletefile("upload.pdf"));
+            Assert.False(File.Exists(Path.Combine(folder, "upload.pdf")));
+        }
+    }
+}

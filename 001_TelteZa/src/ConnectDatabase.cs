@@ -225,6 +225,12 @@ namespace TelteZa
 					SqlCom.Dispose();
 					return lcResultReader;
 				}
+				catch
+				{
+					if (SqlCom.Connection != null)
+						SqlCom.Connection.Dispose();
+					throw;
+				}
 				finally
 				{
 					if (SqlCom != null)

@@ -114,10 +114,9 @@ namespace MyKRA
                         request_id_response = data.request_id;
                     }
 
-                    // There is a single fixed 2-second wait and one fetch. A task still running
-                    // gets a status other than SUCCESS or FAILED and lands in the error branch
-                    // below.
-                    System.Threading.Thread.Sleep(2000);
+                    // The task is fetched every 2 seconds, at most 30 times, while its status
+                    // is neither SUCCESS nor FAILED, so a task still running is polled again; one
+                    // still running after the last fetch lands in the error branch below.
 
                     using (var client = new WebClient())
                     {
@@ -127,9 +126,18 @@ namespace MyKRA
 
                         // The result is read from a fixed host, not from cApiUrl, using the same
                         // account headers.
-                        string responseFromServer = client.DownloadString("https://eve.idfy.com/v3/tasks?request_id=" + request_id_response);
+                        string responseFromServer;
+                        List<TaskResponse> data_response;
+                        string status;
+                        int lnFetches = 0;
+                        do
+                        {
+                            System.Threading.Thread.Sleep(2000);
+                            responseFromServer = client.DownloadString("https://eve.idfy.com/v3/tasks?request_id=" + request_id_response);
 
-                        var data_response = JsonConvert.DeserializeObject<List<TaskResponse> >(responseFromServer);
+                            data_response = JsonConvert.DeserializeObject<List<TaskResponse> >(responseFromServer);
+                            status = (data_response != null && data_response.Count > 0) ? data_response[0].status : null;
+                        } while (++lnFetches < 30 && !string.IsNullOrWhiteSpace(status) && status.ToUpper() != "SUCCESS" && status.ToUpper() != "FAILED");
                         
 
                         // Only the first task in the list is checked. A null or empty list returns
@@ -138,7 +146,7 @@ namespace MyKRA
                         {
                             string cError = string.Empty;
                             string message = data_response[0].message;
-                            string status = data_response[0].status;
+                            status = data_response[0].status;
 
                             // A blank status skips both branches, leaving cResponse empty, so the
                             // caller gets "Response:" with nothing after it.

@@ -219,6 +219,7 @@ namespace TelteZa
             }
             catch (Exception llEx)
             {
+                vError = "Unable to load library or create instance. Library file::" + vLibraryName.Trim() + ". " + llEx.Message;
             }
 
             return instance;

@@ -155,7 +155,7 @@ namespace TelteZa
                 if (dt.Rows.Count > 0)
                 {
                     {
-                        if ((dt.Rows[0]["WithdrawBal"].ToString()) != null)
+                        if (dt.Rows[0]["WithdrawBal"] != DBNull.Value)
                         {
                             // WithdrawBal from the first row only is added to the running total of
                             // buy, sell and brokerage figures.

@@ -325,7 +325,7 @@ namespace TelteZa
 
                 if (vQueryString.Length > 0)
                 {
-                    vQueryString = string.Format("({0})", vQueryString.Substring(0, (vQueryString.Length - 2)));
+                    vQueryString = string.Format("({0})", vQueryString.Substring(0, (vQueryString.Length - 4)));
                 }
             }
 

@@ -115,7 +115,7 @@ namespace TelteZa
                     else
                     {
                         WriteMessageLog(StringResources.ReadString(55467) + MethodBase.GetCurrentMethod().Name + Environment.NewLine + lcReturnparam, false);
-                        lcReturnparam = StatusCode.Success;
+                        lcReturnparam = StatusCode.Failure;
 
                     }
 
@@ -221,12 +221,16 @@ namespace TelteZa
                     {
                         vStatusMessage = ADConstants.Error + Environment.NewLine + StringResources.ReadString(14940) + MethodBase.GetCurrentMethod().Name + Environment.NewLine + StringResources.ReadString(40927) + oConn.gcErrormessage.Substring(3);
                         WriteMessageLog(vStatusMessage, true);
+                        oConnDisconnnect();
+                        Kill(this.oConn);
                         return StatusCode.Failure;
                     }
 
                     if (lcMenuName.Contains("Fetch Shortage Yesterday") || lcMenuName.ToUpper().Contains("FETCHDPSHORTAGEDELIVERIESYESTERDAY"))
                     {
                         dtShort = myDataTable;
+                        oConnDisconnnect();
+                        Kill(this.oConn);
                         return StatusCode.Success;
                     }
                     else if (lcMenuName.Contains("FetchDpShortageDeliveries"))
@@ -250,6 +254,8 @@ namespace TelteZa
             catch (Exception ex)
             {
                 WriteMessageLog("Shortagedelivery :- " + ex.Message + Environment.NewLine + ex.StackTrace, true);
+                oConnDisconnnect();
+                Kill(this.oConn);
                 return StatusCode.Failure;
             }
             oConnDisconnnect();

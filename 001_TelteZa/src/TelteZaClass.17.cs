@@ -173,6 +173,7 @@ namespace TelteZa
                     gnDebug = 0;
                 }
 
+                CheckSchemaName(lcFirmNumber);
                 lcError = Initconnection(lcFirmNumber, lcFinancialYear, lcBranchId, lcDataString);
                 if (lcError.Substring(0, 2) == "NO")
                 {

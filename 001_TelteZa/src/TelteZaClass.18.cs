@@ -68,7 +68,8 @@ namespace TelteZa
                         {
                             lcErrStr = lcErrStr + "Email id cannot be blank" + Environment.NewLine;
                         }
-                        if (string.IsNullOrWhiteSpace(Clobendrecord[1]))
+                        double ldAmount;
+                        if (string.IsNullOrWhiteSpace(Clobendrecord[0]) || (double.TryParse(Clobendrecord[0], out ldAmount) && ldAmount == 0))
                         {
                             lcErrStr = lcErrStr + "Amount cannot be zero or blank" + Environment.NewLine;
                         }

@@ -67,6 +67,7 @@ namespace TelteZa
             lcDBUserName = getWebConfigColl(StringResources.ReadString(68350), true, out odt, "", "");
             lcDBUserPassword = getWebConfigColl(StringResources.ReadString(68381), true, out odt, "", "");
             lcDataArray = getWebConfigColl(StringResources.ReadString(68412), true, out odt, "", "").Split('|');
+            string[] lcDataLive = lcDataArray;
 
             lcClientCode = Decodethestring(lcClientCode.Trim(), true);
 
@@ -130,11 +131,15 @@ namespace TelteZa
                             string[] lcContractDetail = sPcodesPhysical[i].Split('~');
                             DateTime ldContractDate = DateTime.ParseExact(lcContractDetail[5], StringResources.ReadString(1728), new CultureInfo(StringResources.ReadString(15129)));
                             // A contract dated after the live cutoff date switches the archive
-                            // list to the second configured list, and the switch holds for every
-                            // later contract in the loop.
+                            // list to the second configured list; other contracts use the first
+                            // list.
                             if (lcCurrentDate < ldContractDate)
                             {
                                 lcDataArray = lcDataDB;
+                            }
+                            else
+                            {
+                                lcDataArray = lcDataLive;
                             }
 
                             string lcQueryDate = ldContractDate.ToString(StringResources.ReadString(68992));
@@ -179,6 +184,7 @@ namespace TelteZa
 
                             // Every entry is scanned with no break, so when several entries
                             // contain the financial year the last one wins.
+                            lcFileName = "";
                             for (int idbCount = 0;
                                 idbCount < lcDataArray.Count();
                                 idbCount++)
@@ -195,9 +201,8 @@ namespace TelteZa
                                 }
                             }
 
-                            // lcFileName is never reset between contracts, so once one contract
-                            // finds an archive, a later contract with no match reuses that earlier
-                            // database.
+                            // lcFileName is reset for each contract, so a contract with no match
+                            // is logged and skipped.
                             if (lcFileName == "")
                             {
                                 WriteMessageLog(StringResources.ReadString(69364)
@@ -254,18 +259,17 @@ namespace TelteZa
                                         else
                                         {
                                             lcFoundContracts = lcFoundContracts == "" ? lcContractDetail[4].ToString() : lcFoundContracts + lcSeparator + lcContractDetail[4].ToString();
-                                            // A database null in the PDF column throws on this
-                                            // cast instead of reaching the empty check below.
-                                            byte[] lcPdfContent = (byte[])odt.Rows[0][StringResources.ReadString(69721)];
+                                            // A database null in the PDF column gives null here
+                                            // and reaches the empty check below.
+                                            byte[] lcPdfContent = odt.Rows[0][StringResources.ReadString(69721)] as byte[];
 
                                             if (lcPdfContent != null && lcPdfContent.Length > 0
                                                 && !string.IsNullOrWhiteSpace(Convert.ToString(odt.Rows[0][StringResources.ReadString(69748)])))
                                             {
                                                 lcPdfFilePath = lcFileSavePath + StringResources.ReadString(5413) + Convert.ToString(odt.Rows[0][StringResources.ReadString(69748)]);
-                                                // OpenOrCreate does not truncate, so a shorter PDF
-                                                // written over an existing longer file leaves the
-                                                // old trailing bytes in place.
-                                                FileStream oFileStream = new FileStream(lcPdfFilePath, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                                                // Create truncates any existing file before the
+                                                // PDF is written.
+                                                FileStream oFileStream = new FileStream(lcPdfFilePath, FileMode.Create, FileAccess.ReadWrite);
                                                 oFileStream.Write(lcPdfContent, 0, lcPdfContent.Length);
                                                 oFileStream.Close();
                                                 oFileStream = null;
@@ -273,9 +277,9 @@ namespace TelteZa
                                             }
                                             else
                                             {
-                                                // This assignment overwrites the contracts already
-                                                // collected as missing rather than adding to them.
-                                                lcDeleteTable = lcContractDetail[4].ToString() + StringResources.ReadString(8041);
+                                                // This assignment adds to the contracts already
+                                                // collected as missing.
+                                                lcDeleteTable = lcDeleteTable == "" ? lcContractDetail[4].ToString() + StringResources.ReadString(8041) : lcDeleteTable + lcSeparator + lcContractDetail[4].ToString() + StringResources.ReadString(8041);
                                                 WriteMessageLog(strMsg, false);
                                                 strMsg = StringResources.ReadString(69846);
                                             }
@@ -405,7 +409,7 @@ namespace TelteZa
             lcClientcode = Decodethestring(lcClientcode.Trim(), true);
 
             // The result of this call is only used in the log message below, since it is
-            // overwritten on success.
+            // overwritten afterwards.
             lcMessage = OptionHistory(
                    lcFirmNumber,
                    lcClientcode,
@@ -433,6 +437,7 @@ namespace TelteZa
             {
                 WriteMessageLog(StringResources.ReadString(14940) + MethodBase.GetCurrentMethod().Name + Environment.NewLine
                                                                   + StringResources.ReadString(40358) + lcMessage, false);
+                lcMessage = strMsg;
             }
 
             Kill(oConn);

@@ -142,7 +142,7 @@ namespace TelteZa
                                     string[][] entries =
                                     {
                                         new[] { PdfName, StringResources.ReadString(70932) },
-                                        new[] { ekycName, StringResources.ReadString(70932) },
+                                        new[] { ekycName, StringResources.ReadString(70941) },
                                         new[] { DpEkycName, StringResources.ReadString(70958) },
                                         new[] { xbrlName, StringResources.ReadString(70984) }
                                     };
@@ -229,13 +229,18 @@ namespace TelteZa
             catch (Exception ex)
             {
                 WriteMessageLog(StringResources.ReadString(71410) + ex.Message, false);
-                // On any failure, the same substring rule removes matching files, so a retry
-                // starts from whatever is newly placed in the folder.
+                if (mail != null)
+                {
+                    mail.Dispose();
+                    mail = null;
+                }
+                // On any failure with a non-empty fileext, the same substring rule removes matching
+                // files, so a retry starts from whatever is newly placed in the folder.
                 string[] leftFiles = Directory.GetFiles(folderPath).Select(file => GetLeafFileName(file)).ToArray();
                 foreach (string leftFile in leftFiles)
                 {
                     string fullPath = folderPath + StringResources.ReadString(5413) + leftFile;
-                    if (fullPath.Contains(fileext.Trim()))
+                    if (fileext != "" && fullPath.Contains(fileext.Trim()))
                     {
                         File.Delete(fullPath);
                     }

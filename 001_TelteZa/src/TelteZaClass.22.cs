@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using clientlevel;
@@ -214,9 +215,9 @@ namespace TelteZa
             oConnDisconnnect();
             Kill(oConn);
             oLogin = null;
-            // Any result not starting with "$0" is replaced by a fixed error message before
+            // Any result not starting with "$0" or "$1" is replaced by a fixed error message before
             // returning.
-            lcValSecOpt = lcValSecOpt.Substring(0, 2) == "$0" ? lcValSecOpt : "$0Error while fetching data";
+            lcValSecOpt = (lcValSecOpt.Substring(0, 2) == "$0" || lcValSecOpt.Substring(0, 2) == "$1") ? lcValSecOpt : "$0Error while fetching data";
             return lcValSecOpt;
         }
 
@@ -245,7 +246,7 @@ namespace TelteZa
             ldTempTble = null;
             ldDataSet = null;
             lcFlag = false;
-            FilePath = AppDomain.CurrentDomain.BaseDirectory + "LDMOB_Upload";
+            FilePath = AppDomain.CurrentDomain.BaseDirectory + "LDMOB_Upload_" + Guid.NewGuid().ToString("N");
             FileName = FINtableField;
 
             // FINtableField holds the column names joined by '~'. Their order must match the field
@@ -289,13 +290,14 @@ namespace TelteZa
                     // The table name is written into the XML as the element name of each row.
                     ldTempTble.TableName = "OFR_UPD_DET";
                     // The schema is written with the data, so whoever reads the file sees the
-                    // Double columns as numbers. The file sits at a fixed path under the
-                    // application base directory, so each call overwrites the previous upload.
+                    // Double columns as numbers. Each call writes its own file under the
+                    // application base directory.
                     ldTempTble.WriteXml(FilePath, XmlWriteMode.WriteSchema);
 
                     // The update reads its rows from the XML file just written. The file must
                     // therefore be complete before this call.
                     lcFlag = oLogin.setOfferforbuyupdate(FilePath, oConn, lcPoaDateTime);
+                    File.Delete(FilePath);
 
                     if (lcFlag)
                     {
@@ -333,9 +335,9 @@ namespace TelteZa
             oConnDisconnnect();
             Kill(oConn);
             oLogin = null;
-            // Both "Success" and logged error messages lack the "$0" prefix, so they become the
-            // fixed error message here.
-            lcValSecOpt = lcValSecOpt.Substring(0, 2) == "$0" ? lcValSecOpt : "$0Error while Updating Pledge Request";
+            // Logged error messages lack the "$0" prefix, so they become the fixed error message
+            // here. "Success" is kept.
+            lcValSecOpt = (lcValSecOpt == "Success" || lcValSecOpt.Substring(0, 2) == "$0") ? lcValSecOpt : "$0Error while Updating Pledge Request";
             return lcValSecOpt;
         }
         #endregion

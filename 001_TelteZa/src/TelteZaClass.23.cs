@@ -95,17 +95,17 @@ namespace TelteZa
                         lcReturnValue = Initconnection(lcFirmNumber, lcFinancialYear, lcBranchId, lcDataString);
                         if (lcReturnValue.Substring(0, 2) == "OK")
                         {
-                            // The query is used only to obtain a column layout: the final branch
-                            // has "1 = 2" and the three rows below are added by hand. Columns
+                            // The query is used only to obtain a column layout: both branches
+                            // have "1 = 2" and the three rows below are added by hand. Columns
                             // rolling, noclosingrate and netamount must exist in that result or
                             // the assignments below throw.
                             lcSqlStatement = string.Empty;
-                            lcSqlStatement += "select colordesc from (";
-                            lcSqlStatement += "select 'Profit & Loss' as colordesc, netamount as amount union all ";
+                            lcSqlStatement += "select colordesc, sum(amount) as amount, 0.00 as rolling, 0.00 as noclosingrate, 0.00 as netamount from (";
+                            lcSqlStatement += "select 'Profit & Loss' as colordesc, 0.00 as amount from dual union all ";
                             lcSqlStatement += "select 'STCG' as colordesc , postn_amt as amount from pos_pl where sett_type = 'X' and pltype = '1' union all ";
                             lcSqlStatement += "select 'LTCG' as colordesc, postn_amt as amount from pos_pl where sett_type = 'X' and pltype = '3'";
-                            lcSqlStatement += ") sjoinpl group by colordesc union all select ";
-                            lcSqlStatement += "'Virtual Profit & Loss' as colordesc, 0 as  amount  from dual ";
+                            lcSqlStatement += ") sjoinpl where 1 = 2 group by colordesc union all select ";
+                            lcSqlStatement += "'Virtual Profit & Loss' as colordesc, 0.00 as  amount, 0.00 as rolling, 0.00 as noclosingrate, 0.00 as netamount  from dual ";
                             lcSqlStatement += "Where 1 = 2 ";
                                 
                             lcDataTable1 = oConn.Ld_Datatable(lcSqlStatement);
@@ -187,8 +187,11 @@ namespace TelteZa
                     }
                     else
                     {
-                        // An empty result still returns "NM" without disconnecting or killing the
+                        // An empty result returns "NM" after disconnecting and killing the
                         // connection.
+                        oConnDisconnnect();
+                        Kill(oConn);
+                        oConn1 = null;
                         lcReturnValue = "NM" + '\u0002' + "No Data Available";
                     }
                     File.AppendAllText(AppDomain.CurrentDomain.BaseDirectory + "getShortTermLongTerm.txt", "getShortTermLongTerm" + DateTime.Now.ToString("dd/M/yyyy hh:mm:ss") + ",");

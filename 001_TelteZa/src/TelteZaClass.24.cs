@@ -69,6 +69,7 @@ namespace TelteZa
                     return m;
                 }
             }
+            Kill(oConn);
             return null;
 
         }

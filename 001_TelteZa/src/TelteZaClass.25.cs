@@ -224,13 +224,14 @@ namespace TelteZa
             string lcSql = string.Empty;
             lcSql += "Select ";
 
-            lcSql = lcSql + "       '" + (lcFirmNumber ?? string.Empty).Replace("'", "''") + "'          As FIRM_GST_NO";
+            lcSql = lcSql + "       '" + (lcFirmNumber ?? string.Empty).Replace("'", "''") + "'          As FIRM_GST_NO,";
 
 
             // Only an exact "NSE" after trimming selects the string 'IN'; any other exchange gets
             // the numeric 1. A null tcExchOperation throws.
             if (tcExchOperation.Trim() == "NSE") lcSql += "       'IN'              As NSEID ";
             else lcSql += "       1               As NSEID  ";
+            lcSql += " from dual";
 
             return lcSql;
         }
@@ -245,7 +246,7 @@ namespace TelteZa
             // an error string.
             DateTime ldFromDate = DateTime.ParseExact(lcFromDate, "dd/MM/yyyy", new System.Globalization.CultureInfo("en-US"));
             //Retrieving the last trading date
-            string lcLastTradeDate = getLastTradeDate(lcDataString, ldFromDate, 1);
+            string lcLastTradeDate = getLastTradeDate(!string.IsNullOrEmpty(p_sql) ? p_sql.Split('|')[0] : lcDataString, ldFromDate, 1);
             // getLastTradeDate must return a "dd/MM/yyyy" string, or ParseExact throws here,
             // outside the try block, so the exception reaches the caller.
             DateTime mlFromdatetimeformat = DateTime.ParseExact(lcLastTradeDate, "dd/MM/yyyy", new System.Globalization.CultureInfo("en-US"));

@@ -57,11 +57,12 @@ namespace TelteZa
                 {
                     File.AppendAllText(AppDomain.CurrentDomain.BaseDirectory + @"log/Portfolioerror.txt", "Message:" + ex.Message + Environment.NewLine +
                         ex.InnerException + Environment.NewLine + ex.StackTrace + Environment.NewLine);
+                    throw;
                 }
 
-              // The outcome is decided only by the connection's status text, not by whether the
-              // call above threw. The exception is only logged, so the dataset may still be empty
-              // when this check runs.
+              // An exception from the call above is logged and passed on to the outer catch, so
+              // this check only runs after the call returned; the outcome is then decided by the
+              // connection's status text.
               ls_retuirnvalue= oConn.gcErrormessage;
                 // "ER" here marks success, as for every status read from oConn.gcErrormessage in
                 // this class.
@@ -265,7 +266,7 @@ namespace TelteZa
                 // This branch is entered when the flag lookup set "PP", or when it found no rows
                 // and the OptionHistory result is kept. The "ER5:" value set above falls through
                 // to the final failure return instead.
-                if (ls_retuirnvalue.Substring(0, 2) == "ER")
+                if (ls_retuirnvalue == "PP" || (ls_retuirnvalue.Substring(0, 2) == "ER" && ls_retuirnvalue != "ER5:" + lcDataString))
                 {
                     //retrive last not traded date
                     dtTraded = NextTradedDate(ldAccountDate, 1);

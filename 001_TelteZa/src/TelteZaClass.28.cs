@@ -80,7 +80,7 @@ namespace TelteZa
                     {
                         string TradeBookJson = DataTableToJSONWithJSONNet(dataTable, null);
                         dataTable = CopyTableAsStrings(dataTable);
-                        clientCondition = clientCondition + RandomUpperCode();
+                        clientCondition = RandomUpperCode();
                         string path = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExportData", clientCondition + ".csv");
                         dataTable.TableName = "Data";
                         dataTable.WriteXml(path);
@@ -106,6 +106,8 @@ namespace TelteZa
                     {
                         OrderBookTableExport = "|Datanotfound|" + "This Entity is not in Market Book, " + "as on date - " + lcTransactionDate + "|";
                         WriteMessageLog("@@@@@@@@@@@@@@@@@@@@ Data not found from DB @@@@@@@@@@@@@@@@@@@@" + oConn.gcErrormessage.Substring(3), true);
+                        oConnDisconnnect();
+                        Kill(oConn);
                         return OrderBookTableExport;
                     }
                 }

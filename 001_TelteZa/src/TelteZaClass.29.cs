@@ -87,7 +87,7 @@ namespace TelteZa
                 lsResult = Initconnection(lcFirmNumber, lcFinancialYear, lcBranchId, lcDataString);
              
                 // FOR ACHIVING LOGO
-                lsResult = "Select cllogo,cllogoname from CLBRANCH where clfirmnumber=" + lcFirmNumber + StringResources.ReadString(8282);
+                lsResult = "Select cllogo,cllogoname from CLBRANCH where clfirmnumber=" + EscapeSqlValue(lcFirmNumber) + StringResources.ReadString(8282);
                 dtLogo = oConn.Ld_Datatable(lsResult.ToString());
                 lsError = oConn.gcErrormessage;
                 if (oConn.gcErrormessage.Substring(0, 2) == StringResources.ReadString(2472))
@@ -115,7 +115,7 @@ namespace TelteZa
                     strQuery.Append("(CASE WHEN (CLBRANCH.CLPIN IS NULL OR CLBRANCH.CLPIN ='') THEN '' ELSE CLBRANCH.CLPIN END) AS CLPIN,");
                     strQuery.Append(StringResources.ReadString(79163));
                     strQuery.Append(StringResources.ReadString(79315));
-                    strQuery.AppendFormat(StringResources.ReadString(79519), lcFirmNumber);
+                    strQuery.AppendFormat(StringResources.ReadString(79519), EscapeSqlValue(lcFirmNumber));
                     strQuery.Append(StringResources.ReadString(79608));
                     strQuery.Append(StringResources.ReadString(79746));
                     strQuery.AppendFormat(StringResources.ReadString(79865), StringResources.ReadString(53492), lcFinancialYear);
@@ -322,7 +322,7 @@ namespace TelteZa
                 lsResult = Initconnection(lcFirmNumber, lcFinancialYear, lcBranchId, lcDataString);
 
                 strQuery = new StringBuilder();
-                strQuery.Append("Select cllogo,cllogoname from CLBRANCH where clfirmnumber=" + lcFirmNumber + StringResources.ReadString(8282));
+                strQuery.Append("Select cllogo,cllogoname from CLBRANCH where clfirmnumber=" + EscapeSqlValue(lcFirmNumber) + StringResources.ReadString(8282));
                 dtLogo = oConn.Ld_Datatable(strQuery.ToString());
                 lsError = oConn.gcErrormessage;
 

@@ -76,7 +76,7 @@ namespace TelteZa
                     }
                     ls_sql = "SELECT CUSTOMER_STAT_TYPE FROM MVAR_CUSTOMERS WHERE LOGIN_NAME = '" + SqlText(lcUserId) + "' AND BRANCH_CD = '" + SqlText(lcFirmNumber) + "' ";
                     dtt = objConnect.GetData(ls_sql);
-                    personRow = objConnect.GetDataReader(ls_sql);
+                    using (personRow = objConnect.GetDataReader(ls_sql))
                     if (personRow.HasRows)
                     {
                         personRow.Read();
@@ -101,7 +101,7 @@ namespace TelteZa
                             {
                                 ls_sql = StringResources.ReadString(8335);
                                 ls_sql = ls_sql + StringResources.ReadString(8448) + SqlText(lcUserId) + StringResources.ReadString(8240);
-                                personRow = objConnect.GetDataReader(ls_sql);
+                                using (personRow = objConnect.GetDataReader(ls_sql))
                                 if (personRow.HasRows)
                                 {
                                     personRow.Read();
@@ -180,7 +180,7 @@ namespace TelteZa
                     ls_sql = StringResources.ReadString(12923);
                     ls_sql += StringResources.ReadString(13177);
                     ls_sql = ls_sql + StringResources.ReadString(13313) + SqlText(lcFirmNumber) + StringResources.ReadString(8282);
-                    personRow = objConnect.GetDataReader(ls_sql);
+                    using (personRow = objConnect.GetDataReader(ls_sql))
                     if (personRow.HasRows)
                     {
                         personRow.Read();
@@ -192,7 +192,7 @@ namespace TelteZa
                     ls_sql += StringResources.ReadString(13446);
                     ls_sql = ls_sql + StringResources.ReadString(13471) + SqlText(lcUserId) + StringResources.ReadString(8240);
                     ls_sql = ls_sql + StringResources.ReadString(13522) + SqlText(lcFirmNumber) + StringResources.ReadString(8240);
-                    personRow = objConnect.GetDataReader(ls_sql);
+                    using (personRow = objConnect.GetDataReader(ls_sql))
                     if (personRow.HasRows)
                     {
                         personRow.Read();
@@ -365,7 +365,7 @@ namespace TelteZa
                         ls_sql += StringResources.ReadString(16546);
                         ls_sql += StringResources.ReadString(16613);
                         ls_sql = ls_sql + StringResources.ReadString(15614) + SqlText(lcUserId) + StringResources.ReadString(8282);
-                        personRow = objConnect.GetDataReader(ls_sql);
+                        using (personRow = objConnect.GetDataReader(ls_sql))
                         if (personRow.HasRows)
                         {
                             personRow.Read();

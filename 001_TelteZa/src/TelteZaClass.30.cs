@@ -138,7 +138,7 @@ namespace TelteZa
 
                     string pcFileName = "TempSpanMarginAccount/"
                     + Guid.NewGuid().ToString() + "_Client_Span_Data.xml";
-                    string P = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TempSpanMarginAccount", pcFileName);
+                    string P = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, pcFileName);
 
                     loSpanMarginData.WriteXml(P, System.Data.XmlWriteMode.WriteSchema);
 

@@ -103,6 +103,7 @@ namespace TelteZa
                     {
                         lcMaster_Code = Convert.ToString(lcConfigTable.Rows[0]["Master_Code"]);
                         i_shared_key = Convert.ToString(lcConfigTable.Rows[0]["i_shared_key"]);
+                        lcCriticalserver = "F" + i_shared_key;
                     }
 
                     string lcReceiptQuery = StringResources.ReadString(95799) + EscapeLiteral(lcFirmnumber) + StringResources.ReadString(41380) + EscapeLiteral(lcFinancialYear) + StringResources.ReadString(41380) + i_shared_key + StringResources.ReadString(95876);

@@ -33,14 +33,14 @@ namespace TelteZa
                     if (ReportType == "CDSL")
                     {
                         lcSql = "SELECT NVL(C4, MAX(C7)) COMPLAINT_ID, C5 CLIENT_ID, C14 COMP_NO, C26 SET_ID, C13 SHARE_TYPE, C16 QUANTITY, C17 PRICE, TC" +
-                                " FROM SMS.ECAS_BOX_RECEIPT2@" + lcFirmnumber + ".WORLD WHERE C5 = '" + lcClientcode + "' GROUP BY C5, C14, " +
+                                " FROM SMS.ECAS_BOX_RECEIPT2@" + CheckSchemaName(lcFirmnumber) + ".WORLD WHERE C5 = '" + lcClientcode + "' GROUP BY C5, C14, " +
                                 " C26, C13, C16, C17, C4, TC ORDER BY TC DESC ";
                     }
                     else
                     {
-                        lcSql = "SELECT C4 COMPLAINT_ID, C5 CLIENT_ID, C14 COMP_NO, C26 SET_ID, BLOB1, TC FROM SMS.ECAS_BOX_MASTER@" + lcFirmnumber +
+                        lcSql = "SELECT C4 COMPLAINT_ID, C5 CLIENT_ID, C14 COMP_NO, C26 SET_ID, BLOB1, TC FROM SMS.ECAS_BOX_MASTER@" + CheckSchemaName(lcFirmnumber) +
                                 ".WORLD WHERE C5 = '" + lcClientcode + "'" + " AND (C26 = " + nTokenNumber + " OR C14 = " + nTokenNumber + ")" +
-                                " UNION ALL SELECT C4 COMPLAINT_ID, C5 CLIENT_ID, C14 COMP_NO, C26 SET_ID, BLOB1, TC FROM SMS.ECAS_BOX_RECEIPT2@" + lcFirmnumber +
+                                " UNION ALL SELECT C4 COMPLAINT_ID, C5 CLIENT_ID, C14 COMP_NO, C26 SET_ID, BLOB1, TC FROM SMS.ECAS_BOX_RECEIPT2@" + CheckSchemaName(lcFirmnumber) +
                                 ".WORLD WHERE C5 = '" + lcClientcode + "'" + " AND (C26 = " + nTokenNumber + " OR C14 = " + nTokenNumber + ")" +
                                 " ORDER BY TC DESC";
                     }
@@ -154,7 +154,7 @@ namespace TelteZa
                 else
                 {
                     string tokenno = string.Empty;
-                    string lcConcat = "SELECT DAY_WISE_TOKEN_NO FROM cmot.COMPLAINT_MASTER@" + lcFirmnumber + ".world WHERE DAY_WISE_TOKEN_NO = " + ntokennumber;
+                    string lcConcat = "SELECT DAY_WISE_TOKEN_NO FROM cmot.COMPLAINT_MASTER@" + CheckSchemaName(lcFirmnumber) + ".world WHERE DAY_WISE_TOKEN_NO = " + ntokennumber;
                     dtChatDetail = LD_DataTable(lcFirmnumber, lcFinancialYear, lcBranchId, lcDataString, lcConcat);
                     if (dtChatDetail == null || dtChatDetail.Rows.Count == 0)
                     {

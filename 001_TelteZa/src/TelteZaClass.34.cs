@@ -19,6 +19,7 @@ namespace TelteZa
 
                 if (lcMenuName.ToUpper().Contains(Header.LoginSummary.ToString()) || lcMenuName.ToUpper().Contains("RECEIVE UPDATE TRANSACTIONS"))
                 {
+                    Kill(oConn);
                     return "";
                 }
                 string lcSqlstr = Queries.GetVoucherDetails + EscapeSqlLiteral(lcFirmNumber) + "," + Queries.VoucherNumber + Queries.Br + EscapeSqlLiteral(VoucherNumber) + Queries.VoucherNumber + Queries.VoucherNumber_01 + EscapeSqlLiteral(lcFinancialYear.Substring(0, 4)) + Queries.VoucherNumber_02;
@@ -27,7 +28,7 @@ namespace TelteZa
                     lcSqlstr = Queries.GetVoucherDetails + EscapeSqlLiteral(lcFirmNumber) + "," + Queries.VoucherNumber_New + Queries.Br + EscapeSqlLiteral(VoucherNumber) + Queries.VoucherNumber + Queries.VoucherNumber_01 + EscapeSqlLiteral(lcFinancialYear.Substring(0, 4)) + Queries.VoucherNumber_02;
                 }
                 dt = oConn.Ld_Datatable(lcSqlstr);
-                if (dt == null || dt.Rows.Count == 0) return "Payment Details Not Available.!";
+                if (dt == null || dt.Rows.Count == 0) { Kill(oConn); return "Payment Details Not Available.!"; }
                 var dtstatus = (short)dt.Rows[0]["Payment_Status"];
                 Jsonresult = DataTableToJSONWithJSONNet(dt);
                 lcErrormsg = Initconnection(lcFirmNumber, lcFinancialYear, lcBranchId, lcLDDataString);
@@ -82,6 +83,7 @@ namespace TelteZa
             catch (Exception ex)
             {
                 WriteMessageLog(Queries.StringNew + "Method Name :" + MethodBase.GetCurrentMethod().Name + Queries.StringNew + "Error Message :" + ex.Message + Queries.StringNew + "Error Trace :" + ex.StackTrace, false);
+                Kill(oConn);
                 return Header.ServerError + ": " + "Method Name: " + MethodBase.GetCurrentMethod().Name;
             }
         }
@@ -219,6 +221,8 @@ namespace TelteZa
                 {
                     WriteMessageLog(Queries.StringNew + "Method Name :" + MethodBase.GetCurrentMethod().Name + Queries.StringNew + "Error Message :" + lcoutmessage, false);
                     lcErrormessage = Header.ServerError + ": " + "Method Name: " + MethodBase.GetCurrentMethod().Name;
+                    Kill(oConn);
+                    return lcErrormessage;
                 }
                 DataTable dt = oConn.Ld_Datatable(lcSqlstr);
                 lcErrormessage = Header.lcsuccessCurlyBrace + DataTableToJSONWithJSONNet(dt);

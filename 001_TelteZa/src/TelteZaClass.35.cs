@@ -62,7 +62,7 @@ namespace TelteZa
 
 
                 lcRecords = "Select vt.masterid,vt.firmnumber,vt.Clientcode,vt.usercode,a.AddressDetails,"
-                    + "case when vt.masterid=null then vt.tmstamp else CURRENT_TIMESTAMP end datetimeopp,vt.otpsentto"
+                    + "case when vt.masterid is null then vt.tmstamp else CURRENT_TIMESTAMP end datetimeopp,vt.otpsentto"
                     + ",vt.otper=a.mobileno as mobileme,vt.isactive,vt.emailid,vt.mobileno, "
                     + "case when vt.To_date is null then vt.tmstamp else vt.To_date end  ipvdate,datediff(minute,vt.tmstamp,case when vt.To_date is null then vt.tmstamp else vt.To_date end) ipvgenminutes from "
                     + " scode a left join Validationtable vt  on a.Clientcode =vt.Clientcode and vt.firmnumber='" + lcFirmnumber.Replace("'", "''") + "'"
@@ -125,7 +125,7 @@ namespace TelteZa
                 string lcretMess2 = "";
                 string lcClientJson = "";
                 string lcMobilesecondry = string.IsNullOrWhiteSpace(Convert.ToString(mytable.Rows[0]["mobileme"])) ? "N" : Convert.ToString(mytable.Rows[0]["mobileme"]) == "0" ? "N" : "Y";
-                int lnUptodays = Convert.ToInt32(mytable.Rows[0]["ipvgenminutes"]);
+                int lnUptodays = Convert.ToInt32(mytable.Rows[0]["ipvgenminutes"]) / (24 * 60);
                 string lcOtpdate;
                 if (!string.IsNullOrWhiteSpace(mytable.Rows[0]["datetimeopp"].ToString()))
                 {

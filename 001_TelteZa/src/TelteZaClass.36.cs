@@ -79,12 +79,15 @@ namespace TelteZa
                     if (lnfirmnumber == 0)
                     {
                         lcRetResponse = InvalidFormat80;
+                        loDbDateReader.Close();
+                        return lcRetResponse + "~" + dsname + "~" + datatablecdsl;
                     }
                     loDbDateReader.Close();
                 }
                 else
                 {
                     lcRetResponse = InvalidFormat80;
+                    return lcRetResponse + "~" + dsname + "~" + datatablecdsl;
                 }
             }
             #region Call Base DAL
@@ -224,12 +227,15 @@ namespace TelteZa
                     if (lnfirmnumber == 0)
                     {
                         lcRetResponse = InvalidFormat80;
+                        loDbDateReader.Close();
+                        return lcRetResponse + "~" + dsname + "~" + datatablecdsl;
                     }
                     loDbDateReader.Close();
                 }
                 else
                 {
                     lcRetResponse = InvalidFormat80;
+                    return lcRetResponse + "~" + dsname + "~" + datatablecdsl;
                 }
 
             }

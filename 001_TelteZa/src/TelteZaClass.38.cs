@@ -166,9 +166,6 @@ namespace TelteZa
 
         public Int32 getNsdlfirm(string p_UserName, string p_Password, string p_DataString, string p_clientcode)
         {
-            p_Password = CryptoHelper.Decrypt<System.Security.Cryptography.AesManaged>(p_Password);
-            p_UserName = CryptoHelper.Decrypt<System.Security.Cryptography.AesManaged>(p_UserName);
-
             objUser = new UserObject { UserName = p_UserName, Password = p_Password, ConnectTo = p_DataString };
 
             var objDB = new ConnectDatabase(objUser);
@@ -180,7 +177,7 @@ namespace TelteZa
             {
 
                 lcSql = "Select Nsdlup.firmno from Nsdlup" +
-                        " Where sebiregno |+| lpad(lpad(beneficiaryaccno,12)) = '" + EscapeSqlValue(p_clientcode) + "'";
+                        " Where sebiregno || lpad(beneficiaryaccno,12) = '" + EscapeSqlValue(p_clientcode) + "'";
 
                 WriteServiceMessage("CLientCode - NSDL Accounts" + lcSql);
                 loDataRead = objDB.GetDataReader(lcSql);

@@ -335,11 +335,13 @@ namespace TelteZa
                     }
                     else
                     {
-                        // An empty family list returns a fixed message straight away, before Kill
+                        // An empty family list returns a fixed message straight away, after Kill
                         // and oConnDisconnnect run.
                         if (ldTable == null || ldTable.Rows.Count == 0)
                         {
                             lcReturn =StringResources.ReadString(57313);
+                            Kill(oConn);
+                            oConnDisconnnect();
                             return lcReturn;
                         }
                         if (ldTable.Rows.Count >0)
@@ -352,6 +354,8 @@ namespace TelteZa
                             if (string.IsNullOrWhiteSpace(lcIdInPledWith))
                             {
                                 lcReturn = StringResources.ReadString(57313);
+                                Kill(oConn);
+                                oConnDisconnnect();
                                 return lcReturn;
                             }
                             string lcInitMessage = Initconnection(lcFirmNumber, lcFinancialYear, lcBranchId, lcDataString);

@@ -30,10 +30,12 @@ namespace TelteZa
                     return message;
                 }
 
+                string lcFinancialYearSql = lcFinancialYear == null ? null : lcFinancialYear.Replace("'", "''");
+
                 lcQry = StringResources.ReadString(130031) +
-                        StringResources.ReadString(130056) + lcFinancialYear + StringResources.ReadString(130107) +
+                        StringResources.ReadString(130056) + lcFinancialYearSql + StringResources.ReadString(130107) +
                         StringResources.ReadString(130146) +
-                        StringResources.ReadString(130203) + lcFinancialYear + StringResources.ReadString(130254) +
+                        StringResources.ReadString(130203) + lcFinancialYearSql + StringResources.ReadString(130254) +
                         StringResources.ReadString(130299) +
                         StringResources.ReadString(130362) +
                         StringResources.ReadString(130399) +
@@ -61,6 +63,7 @@ namespace TelteZa
                 }
 
                 string lcClientcodeSql = tcClientcode == null ? null : tcClientcode.Replace("'", "''");
+                string lcFirmnumberSql = lcFirmnumber == null ? null : lcFirmnumber.Replace("'", "''");
 
                 loDt = new DataTable();
 
@@ -90,7 +93,7 @@ namespace TelteZa
                         StringResources.ReadString(133166) +
                         StringResources.ReadString(133267) +
                         StringResources.ReadString(133368) +
-                        StringResources.ReadString(133487) + lcFirmnumber + StringResources.ReadString(8240) +
+                        StringResources.ReadString(133487) + lcFirmnumberSql + StringResources.ReadString(8240) +
                         StringResources.ReadString(133544) + lcClientcodeSql +
                         StringResources.ReadString(133601) + lcClientcodeSql +
                         StringResources.ReadString(20735) +
@@ -111,7 +114,7 @@ namespace TelteZa
 
                 lcQry = StringResources.ReadString(134162) +
                         StringResources.ReadString(94765) +
-                        StringResources.ReadString(94870) + lcFirmnumber + StringResources.ReadString(8240) +
+                        StringResources.ReadString(94870) + lcFirmnumberSql + StringResources.ReadString(8240) +
                         StringResources.ReadString(134392);
 
                 loDt1 = LD_DataTable(lcFirmnumber, lcFinancialYear, lcBranchId, lcDataString, lcQry);
@@ -125,11 +128,11 @@ namespace TelteZa
 
                 lcQry = StringResources.ReadString(27871) +
                         StringResources.ReadString(134604) +
-                        StringResources.ReadString(134693) + lcFirmnumber + StringResources.ReadString(8240) +
+                        StringResources.ReadString(134693) + lcFirmnumberSql + StringResources.ReadString(8240) +
                         StringResources.ReadString(134780) + lcClientcodeSql.Trim() + StringResources.ReadString(17298) +
                         StringResources.ReadString(134873) +
                         StringResources.ReadString(135009) +
-                        StringResources.ReadString(135163) + lcFirmnumber + StringResources.ReadString(8240) +
+                        StringResources.ReadString(135163) + lcFirmnumberSql + StringResources.ReadString(8240) +
                         StringResources.ReadString(135236) + lcClientcodeSql.Trim() + StringResources.ReadString(17298);
 
                 DataTable loClientDt = LD_DataTable(lcFirmnumber, lcFinancialYear, lcBranchId, lcDataString, lcQry);

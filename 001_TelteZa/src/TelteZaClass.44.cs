@@ -365,6 +365,7 @@ namespace TelteZa
                                             lcsecurityDetails.lockInReleaseDate = "";
 
                                             lcsecurityDetailsList.Add(lcsecurityDetails);
+                                            new_num++;
 
                                         }
                                     }
@@ -690,10 +691,10 @@ namespace TelteZa
                                         // parse as Int32.
                                         lcAPIMarginClass.NSERIALNO = Convert.ToInt32(ldt["DOCUMENT_NO"]);
                                         // The BO id is the depository id of the first row followed
-                                        // by the client id of this row. The pledgee BO id is built
-                                        // the same way from tcPledgeeDpcode.
+                                        // by the client id of this row. The pledgee BO id is the
+                                        // pledgee DP id followed by tcPledgeeDpcode.
                                         lcAPIMarginClass.CCLIENTBOID = Convert.ToString(lodtsecuritypledge.Rows[0]["DEPOSITORY_ID"]).Trim() + Convert.ToString(ldt["DPCLIENT"]).Trim();
-                                        lcAPIMarginClass.CPLEDGEEBOID = Convert.ToString(lodtsecuritypledge.Rows[0]["DEPOSITORY_ID"]).Trim() + tcPledgeeDpcode.Trim();
+                                        lcAPIMarginClass.CPLEDGEEBOID = tcPledgeeDpid.Trim() + tcPledgeeDpcode.Trim();
                                         lcAPIMarginClass.DEXECUTIONDATE = lcCDSLTodaysDate;
                                         // The expiry date is resolved from the configured maturity
                                         // setting relative to today's date, the same date used as

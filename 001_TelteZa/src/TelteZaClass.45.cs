@@ -193,7 +193,7 @@ string tcClientcode, string tdTransactiondate, string tcRequestupdatesting)
             ls_Result = OptionHistory(lcFirmNumber, tcClientcode, "02017", "61", lcLDUserName, "*", "", lcDataString, lcFinancialYear, lcBranchId);
             if (ls_Result.Substring(0, 2) == "OK")
             {
-                DbTransaction vloTransaction = oConn.gcConn.BeginTransaction();
+                DbTransaction vloTransaction = null;
                 try
                 {
                     if (string.IsNullOrWhiteSpace(tcRequestupdatesting))

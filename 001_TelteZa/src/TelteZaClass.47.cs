@@ -138,8 +138,8 @@ namespace TelteZa
                             {
                                 if (!string.IsNullOrWhiteSpace((dsDataset.Rows[0]["linkdatetime"].ToString())))
                                 {
-                                    double datediff = (DateTime.Now - (DataRowExtensions.Field<DateTime>(dsDataset.Rows[0], "linkdatetime"))).TotalSeconds;
-                                    if (System.Convert.ToInt64(datediff) < System.Convert.ToInt32(str7))
+                                    double datediff = (DateTime.Now - (DataRowExtensions.Field<DateTime>(dsDataset.Rows[0], "linkdatetime"))).TotalHours;
+                                    if (datediff > System.Convert.ToInt32(str7))
                                     {
                                         return "Your " + tcOption + " link is expired , Ecdp Team will resend you the link  , Please wait for 12 hours or contact customer care";
                                     }
@@ -250,8 +250,8 @@ namespace TelteZa
                             }
                             else if (!string.IsNullOrWhiteSpace(dsDataset.Rows[0]["linkdatetime"].ToString()))
                             {
-                                double datediff = (DateTime.Now - (DataRowExtensions.Field<DateTime>(dsDataset.Rows[0], "linkdatetime"))).TotalSeconds;
-                                if (System.Convert.ToInt64(datediff) < System.Convert.ToInt32(str7))
+                                double datediff = (DateTime.Now - (DataRowExtensions.Field<DateTime>(dsDataset.Rows[0], "linkdatetime"))).TotalHours;
+                                if (datediff > System.Convert.ToInt32(str7))
                                 {
                                     return "Your " + tcOption + " link is expired ,"
                                         + "Please wait for 12 hours or contact customer care";
@@ -282,6 +282,7 @@ namespace TelteZa
                             if (!string.IsNullOrWhiteSpace(mobile))
                             {
                                 lcerr = SendMessage("2", lcFirmnumber, tcClientcode, email, otp.ToString(), mobile, "", "", "");
+                                lcerr2 = "ln";
                             }
                         }
                         else if (tcOption == "CHANGEEMAIL")
@@ -289,6 +290,7 @@ namespace TelteZa
                             if (!string.IsNullOrWhiteSpace(email))
                             {
                                 lcerr2 = SendMessage("1", lcFirmnumber, tcClientcode, email, otp.ToString(), mobile, "", "", "");
+                                lcerr = "ln";
 
                             }
                         }

@@ -200,7 +200,7 @@ namespace TelteZa
 
                         // The nominee part is an empty string when the table is null or has no
                         // rows.
-                        lcMessage = "{ \"Table\":" + lcJsonString + ",\"Table1\":" + strErr + ",\"Table1\":" + (oNomineeGuardiandet == null ? "" : oNomineeGuardiandet.Rows.Count == 0 ? "" : DataTableToJSONWithJSONNet(oNomineeGuardiandet));
+                        lcMessage = "{ \"Table\":" + lcJsonString + ",\"Table1\":" + strErr + ",\"Table2\":" + (oNomineeGuardiandet == null ? "" : oNomineeGuardiandet.Rows.Count == 0 ? "" : DataTableToJSONWithJSONNet(oNomineeGuardiandet)) + "}";
                     }
                 }
                 catch (Exception ex)

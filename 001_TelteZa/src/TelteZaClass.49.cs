@@ -38,9 +38,12 @@ using clientlevel;
 
             string lcIcdmflag = string.Empty;
 
-            // A non-blank reference other than "0" sets the flag to "0", and a blank or "0"
-            // reference sets it to "1". The same reference is converted to Int64 for the update
-            // call.
+            // A blank reference is taken as "0". A reference other than "0" sets the flag to "0",
+            // and "0" sets it to "1". The same reference is converted to Int64 for the update call.
+            if (string.IsNullOrWhiteSpace(tnEkycDocreferenceno))
+            {
+                tnEkycDocreferenceno = "0";
+            }
             if (tnEkycDocreferenceno != "0" && !string.IsNullOrWhiteSpace(tnEkycDocreferenceno))
             {
                 lcIcdmflag = "0";
@@ -284,10 +287,10 @@ using clientlevel;
                         {
                             // Both image lists must contain "IPV" beyond position 0, because
                             // IndexOf > 0 ignores a match at the very start. Each block below cuts
-                            // from one character before the token up to the next comma and removes
-                            // it. Example: "a.jpg,xIPV1.jpg,b.jpg" has "IPV" at index 7, and the
-                            // comma comes 8 characters later, so "xIPV1.jpg" is removed, leaving
-                            // "a.jpg,,b.jpg".
+                            // from one character before the token up to the next comma, or to the
+                            // end when no comma follows, and removes it. Example:
+                            // "a.jpg,xIPV1.jpg,b.jpg" has "IPV" at index 7, and the comma comes 8
+                            // characters later, so "xIPV1.jpg" is removed, leaving "a.jpg,,b.jpg".
                             if (tpDocimageforKYC.ToUpper().IndexOf("IPV") > 0 && tpDocimageforAddress.ToUpper().IndexOf("IPV") > 0)
                             {
                                 // This test repeats the outer condition on the address list. The
@@ -297,6 +300,7 @@ using clientlevel;
                                 {
                                     int indexval = tpDocimageforAddress.ToUpper().IndexOf("IPV");
                                     int lastindexval = tpDocimageforAddress.Substring(indexval).IndexOf(",");
+                                    if (lastindexval < 0) lastindexval = tpDocimageforAddress.Length - indexval;
                                     string idenitifierKRAIPV = tpDocimageforAddress.Substring(indexval - 1, lastindexval + 1);
                                     tpDocimageforAddress = tpDocimageforAddress.Replace(idenitifierKRAIPV, "");
                                 }
@@ -304,6 +308,7 @@ using clientlevel;
                                 {
                                     int indexval = tpDocimageforAddress.ToUpper().IndexOf("IDV");
                                     int lastindexval = tpDocimageforAddress.Substring(indexval).IndexOf(",");
+                                    if (lastindexval < 0) lastindexval = tpDocimageforAddress.Length - indexval;
                                     string idenitifierKRAIPV = tpDocimageforAddress.Substring(indexval - 1, lastindexval + 1);
                                     tpDocimageforAddress = tpDocimageforAddress.Replace(idenitifierKRAIPV, "");
 
@@ -312,6 +317,7 @@ using clientlevel;
                                 {
                                     int indexval = tpDocimageforAddress.ToUpper().IndexOf("KONECT");
                                     int lastindexval = tpDocimageforAddress.Substring(indexval).IndexOf(",");
+                                    if (lastindexval < 0) lastindexval = tpDocimageforAddress.Length - indexval;
                                     string idenitifierKRAIPV = tpDocimageforAddress.Substring(indexval - 1, lastindexval + 1);
                                     tpDocimageforAddress = tpDocimageforAddress.Replace(idenitifierKRAIPV, "");
                                 }

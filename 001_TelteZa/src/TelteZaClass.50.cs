@@ -79,7 +79,7 @@ namespace TelteZa
 			{
 				try
 				{
-					dataTable = ekycdata.getIFSCmaster(this.oConn, tcIfsccode, "", "", "", true, false);
+					dataTable = ekycdata.getIFSCmaster(this.oConn, tcIfsccode, tcBankname, tcBankcity, tcBankstate, true, false);
 					text3 = this.DataTableToJSONWithJSONNet(dataTable, null);
 					text2 = "Yes" + text3;
 				}

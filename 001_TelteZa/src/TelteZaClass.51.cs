@@ -60,7 +60,7 @@ namespace TelteZa
                 }
             }
             objekyc = null;
-            Kill(oConn);
+            Kill(oConn1);
             return lReturn;
         }
         #endregion
@@ -105,7 +105,7 @@ namespace TelteZa
 
             }
             objekyc = null;
-            Kill(oConn);
+            Kill(oConn1);
             return lReturn;
         }
         #endregion
@@ -149,6 +149,8 @@ namespace TelteZa
                         lReturn = "Could not create database connection. You may try later." + System.Environment.NewLine + "Details: " + oConn.gcErrormessage
                                             + System.Environment.NewLine + "Error occured on: " + System.DateTime.Now.ToString();
                         WriteMessageLog(lReturn);
+                        Kill(oConn1);
+                        return lReturn;
                     }
                 }
                 // A DP transfer form is required when CDSL holdings exist ("Y") or NSDL status is
@@ -173,15 +175,20 @@ namespace TelteZa
                 }
                 lReturn = Initconnection(lcFirmNumber, lcFinancialYear, lcBranchId, lcDataString);
                 lReturn = objekyc.UpdateClosestatus(oConn, oConn1, tnAngleselection, tcCDSLClientboid, tcNSDLBoid, tcLDClientcode, tcCDSLHoldingexists, tcNSDLholdingstatus, lcClosurepdftemp, tcDpholdingtrfform, tcDeviceinfo, tcUserid, false, lcFirmNumber, tcEsignmethod, tcEsignPdffilename, tcIdentifier, tcClientname, ref lcZipFullpath, lbUploadforvbl, tcEsigncoordinator);
-                // An empty result with an OK connection message means the connection message
-                // itself is returned. Every other result is treated as carrying the ekyc
-                // reference.
+                // An empty result means the connection message itself is returned. Only a result
+                // with the success prefix is treated as carrying the ekyc reference; any other
+                // text is returned as it is.
                 if (string.IsNullOrEmpty(lReturn) && oConn.gcErrormessage.Substring(0, 2) == "OK")
                 {
                     WriteMessageLog(oConn.gcErrormessage);
                     lReturn = oConn.gcErrormessage;
                 }
-                else
+                else if (string.IsNullOrEmpty(lReturn))
+                {
+                    lReturn = oConn.gcErrormessage;
+                    WriteMessageLog(lReturn);
+                }
+                else if (lReturn.StartsWith("ekyc#success=>"))
                 {
                     // The prefix is stripped so that only the ref remains. For example,
                     // "ekyc#success=>123" with zip "C:\z.zip" and PDF "D:\a\f.pdf" becomes
@@ -326,6 +333,7 @@ namespace TelteZa
             }
             objekyc = null;
             Kill(oConn);
+            Kill(oConn1);
             return lReturn;
         }
         #endregion

@@ -60,12 +60,19 @@ namespace TelteZa
             {
                 lcConnstring = objclientlevelCci.CCMInitconnection(lcpass, lcUid, lcSer);
                 // Any result that does not start with "NN" is turned into a timestamped trace
-                // message and written to the log.
+                // message and written to the log. When the connection did not open, that message
+                // is returned at once and no data call is made.
                 if (lcConnstring.Substring(0, 2) != "NN")
                 {
                     lcConnstring = "NNTrace log:" + Environment.NewLine + "ConnInitialisation option Error: " +
                                    objclientlevelCci.gcErrormessage + " at: " + DateTime.Now.ToString();
                     WriteMessageLog(lcConnstring);
+                    if (objclientlevelCci.gcErrormessage.Substring(0, 2) != "OK")
+                    {
+                        Kill(oConn);
+                        Kill(objclientlevelCci);
+                        return lcConnstring;
+                    }
                 }
             }
 
@@ -153,6 +160,12 @@ namespace TelteZa
                     lcConnstring = "NNTrace log:" + Environment.NewLine + "ConnInitialisation option Error: " +
                                    objclientlevelCci.gcErrormessage + " at: " + DateTime.Now.ToString();
                     WriteMessageLog(lcConnstring);
+                    if (objclientlevelCci.gcErrormessage.Substring(0, 2) != "OK")
+                    {
+                        Kill(oConn);
+                        Kill(objclientlevelCci);
+                        return lcConnstring;
+                    }
                 }
             }
             
@@ -235,6 +248,12 @@ namespace TelteZa
                     lcConnstring = "NNTrace log:" + Environment.NewLine + "ConnInitialisation option Error: " +
                                    objclientlevelCci.gcErrormessage + " at: " + DateTime.Now.ToString();
                     WriteMessageLog(lcConnstring);
+                    if (objclientlevelCci.gcErrormessage.Substring(0, 2) != "OK")
+                    {
+                        Kill(oConn);
+                        Kill(objclientlevelCci);
+                        return lcConnstring;
+                    }
                 }
             }
             
@@ -324,6 +343,12 @@ namespace TelteZa
                     lcConnstring = "NNTrace log:" + Environment.NewLine + "ConnInitialisation option Error: " +
                                    objclientlevelCci.gcErrormessage + " at: " + DateTime.Now.ToString();
                     WriteMessageLog(lcConnstring);
+                    if (objclientlevelCci.gcErrormessage.Substring(0, 2) != "OK")
+                    {
+                        Kill(oConn);
+                        Kill(objclientlevelCci);
+                        return lcConnstring;
+                    }
                 }
             }
             
@@ -400,6 +425,12 @@ namespace TelteZa
                     lcConnstring = "NNTrace log:" + Environment.NewLine + "ConnInitialisation option Error: " +
                                    objclientlevelCci.gcErrormessage + " at: " + DateTime.Now.ToString();
                     WriteMessageLog(lcConnstring);
+                    if (objclientlevelCci.gcErrormessage.Substring(0, 2) != "OK")
+                    {
+                        Kill(oConn);
+                        Kill(objclientlevelCci);
+                        return lcConnstring;
+                    }
                 }
             }
             
@@ -474,6 +505,12 @@ namespace TelteZa
                     lcConnstring = "NNTrace log:" + Environment.NewLine + "ConnInitialisation option Error: " +
                                    objclientlevelCci.gcErrormessage + " at: " + DateTime.Now.ToString();
                     WriteMessageLog(lcConnstring);
+                    if (objclientlevelCci.gcErrormessage.Substring(0, 2) != "OK")
+                    {
+                        Kill(oConn);
+                        Kill(objclientlevelCci);
+                        return lcConnstring;
+                    }
                 }
             }
 

@@ -627,6 +627,7 @@ namespace TelteZa
                 catch (Exception ex)
                 {
                     tbReturn = false;
+                    lcretMessage = "ER - Error As  " + ex.Message.ToString();
                     WriteMessageLog(ex.Message.ToString(), false);
                 }
 

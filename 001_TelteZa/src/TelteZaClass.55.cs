@@ -196,13 +196,13 @@ namespace TelteZa
                         lcSql += " union all ";
                         lcSql += " select acctypedtls as Dpid ";
                         lcSql += " from client1 where party_code='" + tcClientcode + "'";
-                        lcSql = lcSql + " ) a  where acctypedtls IS NOT NULL ORDER BY A.dpid";
+                        lcSql = lcSql + " ) a  where a.Dpid IS NOT NULL ORDER BY A.dpid";
 
                         tloMaxdate = objConnect.GetData(lcSql);
 
                         if (tloMaxdate.Rows.Count > 0)
                         {
-                            lcDpid = tloMaxdate.Rows[0]["Dpid"].ToString() + tloMaxdate.Rows[0]["Dpid"].ToString();
+                            lcDpid = tloMaxdate.Rows[0]["Dpid"].ToString();
 
                             lcSql = "";
                             lcSql = lcSql + "select dpshortname ";
@@ -314,8 +314,8 @@ namespace TelteZa
                 {
                     if (System.Text.RegularExpressions.Regex.Match(ex.StackTrace, "TelteZaClass.cs").Index > 0)
                     {
-                        li = System.Convert.ToInt32(ex.StackTrace.Substring(
-                                        ex.StackTrace.IndexOf("TelteZaClass.cs", 0) + 6));
+                        int.TryParse(ex.StackTrace.Substring(
+                                        ex.StackTrace.IndexOf("TelteZaClass.cs", 0) + 6), out li);
                     }
                 }
 

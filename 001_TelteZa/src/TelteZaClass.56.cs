@@ -348,16 +348,15 @@ namespace TelteZa
                             // city part.
                             tcCity = lcCitypart;
                         }
-                        // Each following line rebuilds the remainder from the full address, so
-                        // every step includes the removals before it. String.Replace removes every
-                        // occurrence, so a word repeated elsewhere in the address is dropped there
-                        // too.
+                        // The state and city parts are removed from the remainder only when the
+                        // master lookup found them. String.Replace removes every occurrence, so a
+                        // word repeated elsewhere in the address is dropped there too.
                         lcRemaining = lcFulladdress.Replace(lcFirstline, "");
                         if (llStateFound) lcRemaining = lcFulladdress.Replace(lcFirstline, "").Replace(lcStatepart, "");
-                        if (llCityFound) lcRemaining = lcFulladdress.Replace(lcFirstline, "").Replace(lcStatepart, "").Replace(lcCitypart, "");
+                        if (llCityFound) lcRemaining = lcRemaining.Replace(lcCitypart, "");
                         // The pincode is stripped from the remainder only when it is all digits.
                         // Otherwise it stays in the address lines.
-                        if (!string.IsNullOrWhiteSpace(lcPincodepart) && lcPincodepart.Trim().All(char.IsDigit)) lcRemaining = lcFulladdress.Replace(lcFirstline, "").Replace(lcStatepart, "").Replace(lcCitypart, "").Replace(lcPincodepart, "");
+                        if (!string.IsNullOrWhiteSpace(lcPincodepart) && lcPincodepart.Trim().All(char.IsDigit)) lcRemaining = lcRemaining.Replace(lcPincodepart, "");
                         if (lcRemaining.StartsWith(StringResources.ReadString(8083)))
                         {
                             // Only one leading character is dropped, so the separator is expected

@@ -44,9 +44,9 @@ namespace TelteZa
                    
                     loTable = loNew.getKYCrequestmanagerapproval(ConnPara, tcIdentifier, tcKycrequestID, tcStatus);
 
-                    if (oConn.gcErrormessage.Substring(0, 2) == "69")
+                    if (ConnPara.gcErrormessage.Substring(0, 2) == "69")
                     {
-                        lcReturnStatus = oConn.gcErrormessage;
+                        lcReturnStatus = ConnPara.gcErrormessage;
                     }
                     else
                     {
@@ -67,6 +67,7 @@ namespace TelteZa
             }
 
             Kill(oConn);
+            Kill(ConnPara);
             loNew = null;
             return lcReturnStatus;
         }
@@ -473,6 +474,13 @@ namespace TelteZa
                 Kill(oConn);
                 return StringResources.ReadString(167877) + IppException.Message + StringResources.ReadString(167884);
             }
+            finally
+            {
+                if (loReader != null)
+                {
+                    loReader.Close();
+                }
+            }
         }
 
         public string getCDSLDPClientCode(string lcDataString, string lcUserName, string lcPassword, string lcFirmNumber, string lcFinancialYear, string lcBranchId, string cClientCode, out int lnFirmnumber, out string lcClientboid, out string lcMarketdate, out string lcHoldingdate)
@@ -548,6 +556,13 @@ namespace TelteZa
             {
                 Kill(oConn);
                 return StringResources.ReadString(167877) + IppException.Message + StringResources.ReadString(167884);
+            }
+            finally
+            {
+                if (loReader != null)
+                {
+                    loReader.Close();
+                }
             }
         }
 

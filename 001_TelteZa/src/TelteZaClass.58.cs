@@ -168,6 +168,11 @@ namespace TelteZa
                 // The exception text is appended directly after the message with no separator.
                 return "Not connected to database" + ex.Message + "(getDPCompany)";
             }
+            finally
+            {
+                if (loReader != null)
+                    loReader.Dispose();
+            }
 
             Kill(oConn);
             return lcRetvalue;
@@ -196,7 +201,7 @@ namespace TelteZa
             // Firm and year are embedded as quoted literals with quotes doubled. The :issuccess
             // and :io_cursor binds are filled by Ld_Datatable.
             lcSPQry = lcSPQry + "'" + (lcFirmNumber ?? string.Empty).Replace("'", "''") + "', ";
-            lcSPQry = lcSPQry + " '" + (lcFinancialYear ?? string.Empty).Replace("'", "''") + "', ";
+            lcSPQry = lcSPQry + " '" + (lcFinancialYear ?? string.Empty).Replace("'", "''") + "'); end;";
             loDt = oConn.Ld_Datatable(lcSPQry);
             // Success is recognised only by the message starting with "OK". This assumes
             // gcErrormessage is non-null and at least two characters long.
@@ -258,10 +263,11 @@ namespace TelteZa
                 }
                 else
                 {
-                    // A new, unpooled connection is opened on every call. An explicit tcDataString
-                    // overrides the stored data source.
+                    // A new, unpooled connection is opened on every call, after the one oConn held
+                    // is closed. An explicit tcDataString overrides the stored data source.
                     lcConnSring = "Data Source=" + ((string.IsNullOrWhiteSpace(tcDataString)) ? this.lcLDDataString : tcDataString) + ";User Id=" + this.lcLDUserName + ";Password=" + this.lcLDPassword + ";Pooling=false;Max Pool Size=400;Connection Timeout=60";
 
+                    oConn.OraVfpDiscconect();
                     oConn.gcConn = new OracleConnection(lcConnSring);
                     oConn.gcConn.Open();
 
@@ -286,7 +292,7 @@ namespace TelteZa
 
                             // The parameter name is upper-cased before lookup. For example,
                             // "dpname" is looked up as DPNAME.
-                            lcSQlQuery = "[T_CRD].[GetParameterValue]('" + _param.ToUpper().Replace("'", "''") + "') from dual";
+                            lcSQlQuery = "T_CRD.GetParameterValue('" + _param.ToUpper().Replace("'", "''") + "') from dual";
                             lcConnSring = "Select " + lcSQlQuery;
 
                             if (lnTrace == 1)
@@ -302,7 +308,7 @@ namespace TelteZa
                             if (ConfigurationManager.AppSettings["PoolingTest"] != null && ConfigurationManager.AppSettings["PoolingTest"] == "NO")
                             {
                                 string lcNoData = "NO DATA";
-                                lcSQlQuery = "[T_CRD].[GetParameterValue]('" + _param.ToUpper().Trim().Replace("'", "''") + "') from dual";
+                                lcSQlQuery = "T_CRD.GetParameterValue('" + _param.ToUpper().Trim().Replace("'", "''") + "') from dual";
                                 // The constant first column pads the row, so the query returns a
                                 // row as long as the function call succeeds.
                                 lcConnSring = "SELECT '" + lcNoData + "', " + lcSQlQuery;
@@ -376,9 +382,9 @@ namespace TelteZa
                                 }
                             }
 
-                            // Any value still starting with "NOTFOUND" at this point is raised as
-                            // a missing configuration.
-                            if (lvMyValue.StartsWith("NOTFOUND"))
+                            // When a single value was asked for, any value still starting with
+                            // "NOTFOUND" at this point is raised as a missing configuration.
+                            if (lbSinglevalue && lvMyValue.StartsWith("NOTFOUND"))
                             {
                                 WriteMessageLog(lvMyValue, true);
                                 throw new Exception("Error: Configuration not found in database.");

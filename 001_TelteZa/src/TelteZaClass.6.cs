@@ -196,7 +196,7 @@ namespace TelteZa
                                     else
                                     {
                                         lcLoginMessage = lcLoginMessage + StringResources.ReadString(4910) + loDataTable.Rows[0][0].ToString();
-                                        if (!string.IsNullOrEmpty(loDataTable.Rows[0][0].ToString()))
+                                        if (!string.IsNullOrEmpty(loDataTable.Rows[0][0].ToString()) && !string.IsNullOrEmpty(lcclientexposurelimit))
                                         {
                                             if (Convert.ToString(loDataTable.Rows[0][0].ToString()).Substring(0, 2) == Convert.ToString(lcclientexposurelimit).Substring(0, 2)
                                                 && Convert.ToString(loDataTable.Rows[0][0].ToString()).Substring(3, 2) == Convert.ToString(lcclientexposurelimit).Substring(3, 2))
@@ -292,6 +292,7 @@ namespace TelteZa
                         lcoraPassword = loDR_SQL[0].ToString();
                     }
                 }
+                loDR_SQL.Close();
                 if (lcoraPassword.Trim() != p_password.Trim())
                 {
                     lcConnSuc = StringResources.ReadString(26740);

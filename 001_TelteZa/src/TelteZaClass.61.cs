@@ -49,11 +49,11 @@ namespace TelteZa
             {
                 loOcrDocumentType = MyKRA.OcrDocumentType.Cheque_With_Signature;
             }
-            else if (cImageFor.ToUpper() == "Passport".ToUpper())
+            else if (cImageFor != null && cImageFor.ToUpper() == "Passport".ToUpper())
             {
                 loOcrDocumentType = MyKRA.OcrDocumentType.Passport;
             }
-            else if (cImageFor.ToUpper() == "Voter_ID".ToUpper())
+            else if (cImageFor != null && cImageFor.ToUpper() == "Voter_ID".ToUpper())
             {
                 loOcrDocumentType = MyKRA.OcrDocumentType.Voter_ID;
             }

@@ -243,11 +243,11 @@ namespace TelteZa
                                 {
                                     loSql = StringTable.StringResources.ReadString(186932) + tcClientcode.Replace("'", "''") + StringTable.StringResources.ReadString(8240);
                                 }
-                                else if (tcOption.Trim().ToUpper() == StringTable.StringResources.ReadString(152335))
+                                else if (tcOption.Trim().ToUpper().Contains(StringTable.StringResources.ReadString(152335)))
                                 {
                                     loSql = StringTable.StringResources.ReadString(187090) + tcClientcode.Replace("'", "''") + StringTable.StringResources.ReadString(8240);
                                 }
-                                else if (tcOption.Trim().ToUpper() == StringTable.StringResources.ReadString(29819))
+                                else if (tcOption.Trim().ToUpper().Contains(StringTable.StringResources.ReadString(29819)))
                                 {
                                     loSql = StringTable.StringResources.ReadString(187254) + tcClientcode.Replace("'", "''") + StringTable.StringResources.ReadString(8240);
                                 }

@@ -68,7 +68,7 @@ namespace TelteZa
                     {
                         lcSql = " Update give_one_time_password set secret_key = '" + lcEncryptedEmailText + "',secretkey='" + lcEncryptedEmailText + "' where mobile= '" + tcClientcode + "'";
                     }
-                    WriteMessageLog(tcOption + " Query:" + lcSql,false);
+                    WriteMessageLog(tcOption + " Query:" + "****" + " mobile:" + tcClientcode,false);
                     oConn.ExecuteQuery(lcSql);
                     lcError = "OK";
                 }
@@ -78,7 +78,7 @@ namespace TelteZa
             {
 
                 lcError = "Error Message:" + ex.Message.ToString() + "-->StackTrace:" + ex.StackTrace.ToString();
-                WriteMessageLog(lcError + Environment.NewLine + "SQL:" + lcSql,false);
+                WriteMessageLog(lcError + Environment.NewLine + "SQL:" + "****",false);
 
             }
 
@@ -103,7 +103,9 @@ namespace TelteZa
                lcErrors= Initconnection(tcFirmnumber, tcFinancialyear, "", tcDbstring);
                 if (lcErrors.Substring(0, 2) == "OK")
                 {
-                    lcSqlStatements = "UPDATE give_one_time_password set greentext='" + DateTime.Now.ToString() + "' where mobile='" + EscapeSqlLiteral(tcclientcode).PadRight(10, ' ') + "'";
+                    string lcNow = DateTime.Now.ToString();
+                    lcSqlStatements = "UPDATE give_one_time_password set greentext='" + lcNow + "' where mobile='" + EscapeSqlLiteral(tcclientcode).PadRight(10, ' ') + "'"
+                     + " and (isnull(idletime,0)<=0 or greentext is null or DATEDIFF(second, greentext, '" + lcNow + "') <= idletime)";
                     oTables = oConn.Ld_Datatable(lcSqlStatements);
                     lcErrors = oConn.gcErrormessage;
 

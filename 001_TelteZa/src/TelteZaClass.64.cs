@@ -74,6 +74,7 @@ namespace TelteZa
             {
                 WriteMessageLog("error--" + MethodBase.GetCurrentMethod().Name + "-" + lcErrorMsg, false);
                 lcErrorMsg = "##ERR:#@" + MethodBase.GetCurrentMethod().Name;
+                return lcErrorMsg;
             }
             ldt = oConn.Ld_Datatable(Errorlog);
 
@@ -86,11 +87,13 @@ namespace TelteZa
             {
                 if (Convert.ToInt32(ldt.Rows[0]["RetryCount"]) > 1)
                 {
+                    Kill(oConn);
                     return "##ERR:#@Account for" + tcMobileno + "is blocked";
                 }
 
                 else if (Convert.ToInt32(ldt.Rows[0]["LoginStatus"]) == 3)
                 {
+                    Kill(oConn);
                     return StringResources.ReadString(194081);
                 }
 
@@ -102,6 +105,7 @@ namespace TelteZa
                         Double elapsedSpan = (DateTime.Now - ldt.Rows[0].Field<DateTime>("LastAttempt")).TotalSeconds;
                         if ((Convert.ToInt64(elapsedSpan)) < (Convert.ToInt32(rtstr)))
                         {
+                            Kill(oConn);
                             return StringResources.ReadString(194225);
                         }
 

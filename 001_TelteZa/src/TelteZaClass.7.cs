@@ -314,7 +314,7 @@ namespace TelteZa
 
                     if (lcPanId != StringResources.ReadString(2477))
                     {
-                        sqlStatement = StringResources.ReadString(30478) + lcFirmNumber + StringResources.ReadString(30742) + lcClientCode + StringResources.ReadString(30821) + lcPanId + StringResources.ReadString(8240);
+                        sqlStatement = StringResources.ReadString(30478) + lcFirmNumber + StringResources.ReadString(30742) + lcClientCode + StringResources.ReadString(30821) + EscapeSqlLiteral(lcPanId) + StringResources.ReadString(8240);
                         try
                         {
                             dR = obe.GetDataReader(sqlStatement);
@@ -342,7 +342,7 @@ namespace TelteZa
                     }
                     if (lcEmailId != StringResources.ReadString(2477))
                     {
-                        sqlStatement = StringResources.ReadString(31118) + lcFirmNumber + StringResources.ReadString(31280) + lcClientCode.PadRight(10, ' ') + StringResources.ReadString(31345) + lcEmailId + StringResources.ReadString(31428);
+                        sqlStatement = StringResources.ReadString(31118) + lcFirmNumber + StringResources.ReadString(31280) + lcClientCode.PadRight(10, ' ') + StringResources.ReadString(31345) + EscapeSqlLiteral(lcEmailId) + StringResources.ReadString(31428);
                         try
                         {
                             dR = obe.GetDataReader(sqlStatement);
@@ -368,7 +368,7 @@ namespace TelteZa
                     //  Validation of Date of Birth
                     if (lcDateOfBirth != StringResources.ReadString(2477))
                     {
-                        sqlStatement = StringResources.ReadString(31679) + lcFirmNumber + StringResources.ReadString(25849) + lcClientCode + StringResources.ReadString(31887) + lcDateOfBirth + StringResources.ReadString(31988);
+                        sqlStatement = StringResources.ReadString(31679) + lcFirmNumber + StringResources.ReadString(25849) + lcClientCode + StringResources.ReadString(31887) + EscapeSqlLiteral(lcDateOfBirth) + StringResources.ReadString(31988);
                         try
                         {
                             dR = obe.GetDataReader(sqlStatement);

@@ -147,16 +147,18 @@ namespace TelteZa
                         // non-blank value, then blank. This mirrors the e-mail body chain further
                         // down, so a new message kind should be added to both.
                         StringBuilder sbMessage = new StringBuilder();
+                        string lcUrlName = Uri.EscapeDataString(lcName ?? "");
+                        string lcUrlOrderID = Uri.EscapeDataString(lcOrderID ?? "");
                         if (lcMessageFor == StringResources.ReadString(34034))
-                            sbMessage.AppendFormat(StringResources.ReadString(34049), lcName, lcOrderID);
+                            sbMessage.AppendFormat(StringResources.ReadString(34049), lcUrlName, lcUrlOrderID);
                         else if (lcMessageFor == StringResources.ReadString(32882))
-                            sbMessage.AppendFormat(StringResources.ReadString(34156), lcName, lcOrderID);
+                            sbMessage.AppendFormat(StringResources.ReadString(34156), lcUrlName, lcUrlOrderID);
                         else if (lcMessageFor == StringResources.ReadString(34281))
-                            sbMessage.AppendFormat(StringResources.ReadString(34298), lcName, lcOrderID);
+                            sbMessage.AppendFormat(StringResources.ReadString(34298), lcUrlName, lcUrlOrderID);
                         else if (!string.IsNullOrWhiteSpace(lcMessageFor))
-                            sbMessage.AppendFormat(StringResources.ReadString(34432), lcName, lcOrderID);
+                            sbMessage.AppendFormat(StringResources.ReadString(34432), lcUrlName, lcUrlOrderID);
                         else
-                            sbMessage.AppendFormat(StringResources.ReadString(34578), lcName, lcOrderID);
+                            sbMessage.AppendFormat(StringResources.ReadString(34578), lcUrlName, lcUrlOrderID);
 
                         // The suffix goes in as a format string with no arguments, so a stored
                         // suffix that contains '{' or '}' throws a FormatException. The outer
@@ -460,6 +462,7 @@ namespace TelteZa
                         {
                             // The log entry carries the stack trace, the message and the URL that
                             // was attempted. The caller only sees the generic text.
+                            reader.Close();
                             lcResult = StringResources.ReadString(794) + ex.StackTrace.ToString().Trim() + ex.Message.ToString() + StringResources.ReadString(35636) + smsUrl;
                             WriteMessageLog(lcResult, true);
                             Kill(oConn);

@@ -224,10 +224,9 @@ namespace BelmeRa.DAL.MobileReport
                             if (Convert.ToInt32(this.Parameter_IPasswordType.Value) == 2) vPdfExportOptions = null;
                             if (Convert.ToInt32(this.Parameter_IPasswordType.Value) == 3) strOpenPassword = item.CITPANNUMBER;
 
-                            // An empty id or PAN leaves the open password unchanged on the shared
-                            // options object, so a value set for an earlier client in this loop
-                            // can carry over.
-                            if (!string.IsNullOrEmpty(strOpenPassword))
+                            // The open password is set for every client, so an empty id or PAN
+                            // clears any value set for an earlier client in this loop.
+                            if (vPdfExportOptions != null)
                                 vPdfExportOptions.PasswordSecurityOptions.OpenPassword = strOpenPassword;
                         }
                         CreateDigitalSignature(report, strFileName, "pdf", vPdfExportOptions, result1);
@@ -243,10 +242,10 @@ namespace BelmeRa.DAL.MobileReport
                         string strM_Vendor3 = string.Empty;
                         // The dispatch line is tilde-separated: a zero prefix, the transport
                         // segment, the PDF path, the file name and the CC, BCC and main email
-                        // addresses, then PAN and branch code. Trim() on the name or email fields
-                        // throws if any of them is null.
-                        strM_Vendor3 = string.Format("0000000000~~~{0}~{1}~{2}~{3}", strM_Transport, strFileNameHTML, item.CFILENAME, item.CEMAILADDRESSCC.Trim());
-                        strM_Vendor3 = string.Format("{0}~{1}~{2}~{3}~{4}", strM_Vendor3, item.CEMAILADDRESSBCC.Trim(), item.CEMAILADDRESS.Trim(), item.CITPANNUMBER, item.CBRANCHCODE);
+                        // addresses, then PAN and branch code. A null email field is written as
+                        // empty.
+                        strM_Vendor3 = string.Format("0000000000~~~{0}~{1}~{2}~{3}", strM_Transport, strFileNameHTML, item.CFILENAME, (item.CEMAILADDRESSCC ?? string.Empty).Trim());
+                        strM_Vendor3 = string.Format("{0}~{1}~{2}~{3}~{4}", strM_Vendor3, (item.CEMAILADDRESSBCC ?? string.Empty).Trim(), (item.CEMAILADDRESS ?? string.Empty).Trim(), item.CITPANNUMBER, item.CBRANCHCODE);
 
                         bool _isFileWritten = WriteFileForDigital(strM_Vendor3, strConvertFileName, string.Concat(strDPIDFinancial, @"\\"), null);
                     }

@@ -259,9 +259,9 @@ namespace BelmeRa.DAL.MobileReport
                                 else if (Convert.ToInt32(this.Parameters[A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(128812)].Value) == 3)                                
                                   Password = vClientID.CITPANNUMBERORIGINAL;  
                                  
-                            // Mode 2 leaves Password empty, so the null options are never
-                            // dereferenced here.
-                            if (!String.IsNullOrEmpty(Password))
+                            // The open password is set for every client, so an empty one clears
+                            // the value set for an earlier client; mode 2 has no options to set.
+                            if (pdfExportOptions != null)
                                 pdfExportOptions.PasswordSecurityOptions.OpenPassword = Password;
                         }
 
@@ -277,12 +277,12 @@ namespace BelmeRa.DAL.MobileReport
                         // year, BO ID, name, time, folder, file, CC, BCC, original address, PAN,
                         // branch.
                         DigitalContent = string.Format(A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(128847), Convert.ToString(vClientID.NFIRMNUMBER).Trim(), vClientID.CFINANCIALYEAR, vClientID.CCLIENTBOID);
-                        // CCLIENTNAME and the address fields are trimmed. If any of them is null,
-                        // the call throws and the run stops in the catch below.
+                        // CCLIENTNAME and the address fields are trimmed. A null address field is
+                        // written as empty; a null name throws and the run stops in the catch below.
                         DigitalContent = string.Format(A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(134638), DigitalContent, vClientID.CCLIENTNAME.Trim(), System.DateTime.Now.ToString(A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(854)));
 
-                        DigitalContent = string.Format(A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(128961), DigitalContent,ClientBoIDFolder, vClientID.CFILENAME, vClientID.CEMAILADDRESSCC.Trim());
-                        DigitalContent = string.Format(A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(129012), DigitalContent, vClientID.CEMAILADDRESSBCC.Trim(), vClientID.CEMAILADDRESSORIGINAL.Trim(),  vClientID.CITPANNUMBERORIGINAL, vClientID.CBRANCHCODE);
+                        DigitalContent = string.Format(A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(128961), DigitalContent,ClientBoIDFolder, vClientID.CFILENAME, (vClientID.CEMAILADDRESSCC ?? string.Empty).Trim());
+                        DigitalContent = string.Format(A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(129012), DigitalContent, (vClientID.CEMAILADDRESSBCC ?? string.Empty).Trim(), (vClientID.CEMAILADDRESSORIGINAL ?? string.Empty).Trim(),  vClientID.CITPANNUMBERORIGINAL, vClientID.CBRANCHCODE);
                         // This writes one line per client. WriteFileForDigital returns false
                         // instead of throwing when the write fails, and that result is not checked
                         // here.

@@ -36,6 +36,8 @@ namespace BelmeRa.DAL
 
     {
 
+        private float? totalCellDesignWidth;
+
         public override void CreateDocument(bool buildPagesInBackground)
 
         {
@@ -84,8 +86,8 @@ namespace BelmeRa.DAL
 
                     {
 
-                        // The total is recomputed on every print of the cell from the full list,
-                        // not from the rows shown in the current group.
+                        // The total is recomputed on every print of the cell from the held list,
+                        // which per-client PDF output narrows to that client's rows.
                         decimal totalCount = c038c6ffa6e7158e10d2a8f7d73b1f18f.Sum(c => c.NQUANTITY);
 
                         // A whole total prints without a separator or decimals, while a fractional
@@ -110,7 +112,11 @@ namespace BelmeRa.DAL
 
 
                 // This handler runs each time the cell is placed on a page. A whole-number total
-                // takes 20 units off the cell's width on every call.
+                // sets the cell 20 units narrower than its designed width.
+                bool attachWidthHandler = totalCellDesignWidth == null;
+                if (attachWidthHandler)
+                    totalCellDesignWidth = cb243d3103b5c06ade7cf92e2777a14c1.WidthF;
+                if (attachWidthHandler)
                 cb243d3103b5c06ade7cf92e2777a14c1.PrintOnPage += (s, e) =>
 
                 {
@@ -126,7 +132,7 @@ namespace BelmeRa.DAL
                         {
 
 
-                            (s as XRTableCell).WidthF = (s as XRTableCell).WidthF -20;
+                            (s as XRTableCell).WidthF = totalCellDesignWidth.Value - 20;
 
                         }
 
@@ -330,6 +336,7 @@ namespace BelmeRa.DAL
                                 // DataSource is swapped per client so that each ExportToPdf
                                 // renders only that client's rows.
                                 DataSource = holdByclient;
+                                c038c6ffa6e7158e10d2a8f7d73b1f18f = holdByclient;
 
                                 // Each client's file is named after its BOID inside the
                                 // pDepository folder. For example, folder "D:\out" and BOID "120"

@@ -311,7 +311,7 @@ namespace BelmeRa.DAL
                                 strPasswordContent = c.CITPANNUMBERORIGINAL;
                             }
 
-                            if (!string.IsNullOrEmpty(strPasswordContent))
+                            if (pdfExportOptions != null)
                                 pdfExportOptions.PasswordSecurityOptions.OpenPassword = strPasswordContent;
 
 
@@ -321,13 +321,14 @@ namespace BelmeRa.DAL
 
 
                         XtraReport report = this;
+                        c038c6ffa6e7158e10d2a8f7d73b1f18f = data;
 
                         CreateDigitalSignature(report, fileoutput, "PDF", pdfExportOptions, data);
                         var content = string.Empty;
                         content = string.Format("{0}~~~{1}~~~{2}", Convert.ToString(c.NFIRMNUMBER).Trim(), c.CFINANCIALYEAR, c.CCLIENTBOID);
                         content = string.Format("{0}~~~{1}~~~{2}", content, c.CCLIENTNAME.Trim(), System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss"));
-                        content = string.Format("{0}~~~{1}~~~{2}~~~{3}", content, strPassword, string.Empty, c.CEMAILADDRESSCC.Trim());
-                        content = string.Format("{0}~~~{1}~~~{2}~~~{3}~~~{4}", content, c.CEMAILADDRESSBCC.Trim(), c.CEMAILADDRESSORIGINAL.Trim(), c.CITPANNUMBERORIGINAL, c.CBRANCHCODE);
+                        content = string.Format("{0}~~~{1}~~~{2}~~~{3}", content, strPassword, string.Empty, (c.CEMAILADDRESSCC ?? string.Empty).Trim());
+                        content = string.Format("{0}~~~{1}~~~{2}~~~{3}~~~{4}", content, (c.CEMAILADDRESSBCC ?? string.Empty).Trim(), (c.CEMAILADDRESSORIGINAL ?? string.Empty).Trim(), c.CITPANNUMBERORIGINAL, c.CBRANCHCODE);
 
                         var response = WriteFileForDigital(content, result, FolderName + @"\", null);
 

@@ -11,14 +11,14 @@ namespace LdMobileBOService
         /// </summary>
         public static string GetNoInWords(this double d)
         {
-            d = Math.Abs(d);
+            d = Math.Round(Math.Abs(d), 2, MidpointRounding.AwayFromZero);
            
             string strnumber = "";
 
 
             #region Conversion To Rupee
 
-            // The cast truncates toward zero, so the rupee part never rounds up from the paise.
+            // The amount is already rounded to paise, so the cast gives the rupee part matching the paise.
             string strValue = ((long)d).ToString();
 
 

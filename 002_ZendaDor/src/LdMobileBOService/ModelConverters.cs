@@ -456,10 +456,13 @@ namespace LdMobileBOService
             {
                 try
                 {
-                    // There is no blank check here, so null or empty input fails TryParse and
-                    // returns 0, not null.
+                    // Null, empty or whitespace input returns null, while DBNull still returns 0.
                     if (!DBNull.Value.Equals(vColumnname))
                     {
+                        if (string.IsNullOrWhiteSpace(Convert.ToString(vColumnname)))
+                        {
+                            return null;
+                        }
                         Int64 Num;
                         Num = 0;
                         if (long.TryParse(string.Empty + vColumnname, out Num))

@@ -18,7 +18,7 @@ namespace LdMobileBOService
 
         /// <summary>
         /// A single shared Random seeded once avoids repeated values from instances created in the
-        /// same tick. System.Random is not thread-safe, so concurrent calls may corrupt it.
+        /// same tick. System.Random is not thread-safe, so calls to it are made under a lock.
         /// </summary>
         private static System.Random _random = new System.Random();
         /// <summary>
@@ -148,7 +148,12 @@ namespace LdMobileBOService
         {
             // For example, 482913 with time of day 09:15:42.1234567 gives "4829130915421234567".
             // Names are not guaranteed unique and carry no extension.
-            return string.Format(@"{0}{1}", _random.Next(1, 1000000), Convert.ToString(System.DateTime.UtcNow.TimeOfDay).Replace(":", "").Replace(".", ""));
+            int number;
+            lock (_random)
+            {
+                number = _random.Next(1, 1000000);
+            }
+            return string.Format(@"{0}{1}", number, Convert.ToString(System.DateTime.UtcNow.TimeOfDay).Replace(":", "").Replace(".", ""));
         }
         /// <summary>
         /// Writes the exception to the error log of the business layer.

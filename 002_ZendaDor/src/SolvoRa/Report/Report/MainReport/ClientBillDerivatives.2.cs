@@ -55,8 +55,8 @@ namespace SolvoRa.Report.Report.MainReport
             }// end if
 
             // The CCIN number is always taken from the first exchange row.
-            if (!string.IsNullOrWhiteSpace(sebiDetail.FirstOrDefault().CCINNUMBER.ToString()))
-                xrLabel26.Text = "CCIN NO: " + sebiDetail.FirstOrDefault().CCINNUMBER.ToString();
+            if (!string.IsNullOrWhiteSpace(Convert.ToString(sebiDetail.FirstOrDefault()?.CCINNUMBER)))
+                xrLabel26.Text = "CCIN NO: " + Convert.ToString(sebiDetail.FirstOrDefault()?.CCINNUMBER);
             else
                 xrLabel26.Text = string.Empty;
 
@@ -79,9 +79,10 @@ namespace SolvoRa.Report.Report.MainReport
             var abc = lstgridDisplay.GroupBy(x => new
             {
                 BrokerCode =
-            x.BROKERCODE, Accountcode = x.ACCCODE, ACCNAME = x.ACCNAME.Trim()
+            x.BROKERCODE, Accountcode = x.ACCCODE, ACCNAME = x.ACCNAME?.Trim()
             }).Select(x => x.First()).ToList();
 
+            if (moRpt.Tables.Count > 4)
             foreach (var item in abc)
             {
                 // Settlement rows come from the fifth table and are matched on NSETTLEMENT. If

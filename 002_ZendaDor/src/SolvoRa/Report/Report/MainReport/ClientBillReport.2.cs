@@ -55,10 +55,9 @@ namespace SolvoRa.Report.Report.MainReport
                 _LstExchangeDetails = FillExchangemaster(moRpt.Tables[2]);
             }
 
-            // FirstOrDefault runs twice here and assumes the exchange list has at least one row;
-            // an empty exchange table or an export with fewer than three tables ends in the catch,
-            // not in an empty reference number.
-            if (!string.IsNullOrWhiteSpace(_LstExchangeDetails.FirstOrDefault().CCINNUMBER.ToString()))
+            // FirstOrDefault runs twice here; an empty or missing exchange list gives an empty
+            // reference number.
+            if (_LstExchangeDetails != null && _LstExchangeDetails.Any() && !string.IsNullOrWhiteSpace(_LstExchangeDetails.FirstOrDefault().CCINNUMBER.ToString()))
             {
                     lblCMRefNo.Text = Constants.Generic.CCINNUMBEREncrypt + _LstExchangeDetails.FirstOrDefault().CCINNUMBER.ToString();
             }
@@ -86,11 +85,11 @@ namespace SolvoRa.Report.Report.MainReport
                 })
                 .ToList();
 
-            foreach (var item in _dataSource)
+            if (moRpt.Tables.Count > 4)
+            foreach (var item in lstGetClientBill)
             {
-                // Table index 4 is read although the guard above checks only for three tables, so
-                // the export has to hold at least five tables or this line throws and the catch
-                // below writes the log instead of binding data.
+                // Table index 4 is read only when the export holds at least five tables; with
+                // three or four the settlement details are left as they are.
                 var _rows = moRpt.Tables[4].AsEnumerable()
                 .Where(row => Convert.ToInt64(row[Constants.Params.NSETTLEMENT]) == item.NSETTLEMENT);
 

@@ -250,6 +250,8 @@ namespace SolvoRa.Report.Report.MainReport
             bill.CMAINSELLBOOKTYPECODE = rawText("CMAINSELLBOOKTYPECODE");
             bill.NMAINSELLVALLAN = number("NMAINSELLVALLAN");
             bill.CMAINSELLBOOKTYPE = rawText("CMAINSELLBOOKTYPE");
+            bill.NCLIENTBALANCE = number("NCLIENTBALANCE");
+            bill.NCLIENTWITHHOLDANBALANCE = number("NCLIENTWITHHOLDANBALANCE");
             return bill;
         }
     }

@@ -42,9 +42,9 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports
                     c37eceebd800b9a527eb7bfd2644272e6 = c37eceebd800b9a527eb7bfd2644272e6 + 1;
                     c70d6921dbb22585236529a2c6f04e53e = c4ec8af3269ce58da1270cc16d265c965(c98c96d38d95ab166209ff2ae39df2ff7, c37eceebd800b9a527eb7bfd2644272e6, c5b3305faa986c3d16062954c27a0fd24, A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(146674));
                 }
-                // A break is forced before the band whenever the last check did not reach thirty.
-                // When it did, no break is set here.
-                if (!c70d6921dbb22585236529a2c6f04e53e)
+                // A break is forced before the band whenever the last check reached thirty.
+                // When it did not, no break is set here.
+                if (c70d6921dbb22585236529a2c6f04e53e)
                 {
                     this.cb7b2109cacdfcb763a56bd355772e484.PageBreak = DevExpress.XtraReports.UI.PageBreak.BeforeBand;
                 }

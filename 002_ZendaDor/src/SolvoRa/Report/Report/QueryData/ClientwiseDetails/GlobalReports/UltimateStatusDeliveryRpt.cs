@@ -21,6 +21,7 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports
         int CurrentLine = 0;
         bool shownewpage = false;
         bool firstrecord = true;
+        bool _layoutApplied = false;
         DataTable _dt = new DataTable();
         UltimateStatusDeliveryCriteria _UltimateStatusDeliveryCriteria = null;
         private string LclientName = string.Empty;
@@ -126,11 +127,11 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports
             // The criteria object is created fresh just above, so FormType here is whatever
             // UltimateStatusDeliveryCriteria sets on construction; neither branch runs unless that
             // default matches one of these types.
-            if (_UltimateStatusDeliveryCriteria.FormType == PelriZa.Model.FormTypeName.RTRS || _UltimateStatusDeliveryCriteria.FormType == PelriZa.Model.FormTypeName.ControlStatement)
+            if (!_layoutApplied && (_UltimateStatusDeliveryCriteria.FormType == PelriZa.Model.FormTypeName.RTRS || _UltimateStatusDeliveryCriteria.FormType == PelriZa.Model.FormTypeName.ControlStatement))
             {
                 GroupField gfXrGroupField = new GroupField("FolioNo");
-                // Each call adds another group field to GroupHeader1, so if the report asks for
-                // data more than once the grouping and the bindings below are added again.
+                // The group field and the bindings below are added only on the first data
+                // request, so a later request does not add them again.
                 GroupHeader1.GroupFields.Add(gfXrGroupField);
                 // In dashboard mode the terminal, branch and account cells show the report
                 // parameters, the same value on every row, instead of per-row columns.
@@ -149,7 +150,7 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports
                 xrTableCell16.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Text", null, "CertNo") });
                 xrTableCell30.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Text", null, "DistFrom") });
             }
-            else if (_UltimateStatusDeliveryCriteria.FormType == PelriZa.Model.FormTypeName.ScripWise)
+            else if (!_layoutApplied && _UltimateStatusDeliveryCriteria.FormType == PelriZa.Model.FormTypeName.ScripWise)
             {
                 // Statement rows are grouped by holder here instead of by folio, and the column
                 // headings and bindings below swap to match.
@@ -176,6 +177,8 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports
                 xrTableCell8.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Text", null, "CertNo") });
 
             }
+
+            _layoutApplied = true;
 
             // The terminal code is read from the TermCode parameter at this point, so it must be
             // set before data is demanded.

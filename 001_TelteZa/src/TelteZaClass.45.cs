@@ -42,7 +42,7 @@ namespace TelteZa
             var prefix = "#CLPLEDGE";
             var finalTxt = @"MESSAGE = 301~IP_ADD = 127.0.0.1~USERNAME = admin~PASSWORD = admin1234~UPDATE = Y~APN_RESTRICT_FLAG = Y~" + prefix + "~" + NsdlSubmitForm + "#CLPLEDGE#EXIT~";
             var currentFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory.ToString(), "NSDLQueue");
-            var fileName = "Pledgedetail" + DateTime.Now.ToString("ddMMyyhhmmss") + ".txt";
+            var fileName = "Pledgedetail" + DateTime.Now.ToString("ddMMyyHHmmss") + ".txt";
             File.WriteAllText(Path.Combine(currentFolder, fileName), finalTxt);
             var filepath = Path.Combine(currentFolder, fileName);
             return filepath;

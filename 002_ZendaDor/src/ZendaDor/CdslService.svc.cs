@@ -120,7 +120,7 @@ namespace ZendaDor
             if (lcMenuName.ToUpper().Contains("XLS") || lcMenuName.ToUpper().Contains("PDF") && tlEmail)
             {
                 lcClientCode = oLdClass.Decodethestring(lcClientCode.Trim(), true);
-                string lcdata = "Report" + DateTime.Now.ToString("yyyyMMddhhmmss") + (lcMenuName.ToUpper().Contains("XLS") ? ".xls" : ".pdf");
+                string lcdata = "Report" + DateTime.Now.ToString("yyyyMMddHHmmss") + "_" + Guid.NewGuid().ToString("N") + (lcMenuName.ToUpper().Contains("XLS") ? ".xls" : ".pdf");
                 string lcpath = string.Format("{0}{1}", AppDomain.CurrentDomain.BaseDirectory, lcdata);
                 string lcpdf = lcMenuName.ToUpper().Contains("XLS") ? "XLS" : "PDF";
 
@@ -142,7 +142,7 @@ namespace ZendaDor
                 {
                     string lcCompanyDetails = oLdClass.getCompanyDetails(lcFirmNumber, lcFinancialYear, lcBranchId, lcDataString);
                     MemoryStream lofile = oLdClass.getCompanyLogo(lcFirmNumber, lcFinancialYear, lcBranchId, lcDataString);
-                    string lcdata = "Report" + DateTime.Now.ToString("yyyyMMddhhmmss") + (lcMenuName.ToUpper().Contains("XLS") ? ".xls" : ".pdf");
+                    string lcdata = "Report" + DateTime.Now.ToString("yyyyMMddHHmmss") + "_" + Guid.NewGuid().ToString("N") + (lcMenuName.ToUpper().Contains("XLS") ? ".xls" : ".pdf");
                     string lcpath = string.Format("{0}{1}", AppDomain.CurrentDomain.BaseDirectory, lcdata);
 
                     string[] lcCompaniesDetails = lcCompanyDetails.Split(new[] { "##--##" }, StringSplitOptions.None);

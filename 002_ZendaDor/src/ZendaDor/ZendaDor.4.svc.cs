@@ -87,7 +87,7 @@ namespace ZendaDor
                     if (!string.IsNullOrWhiteSpace(tcSegmentActivationdetails))
                     {
                         //KRA & Exchange Segments
-                        lcsegmentactvationpath = "segmentactivation" + tcClientcode.Trim() + DateTime.Now.ToString("ddMMyyyyhhmmss") + ".pdf";
+                        lcsegmentactvationpath = "segmentactivation" + tcClientcode.Trim() + DateTime.Now.ToString("ddMMyyyyHHmmss") + ".pdf";
                         lcsegmentactvationpath = string.Format(EncodedStrings.Get(1319), System.AppDomain.CurrentDomain.BaseDirectory.ToString() + EncodedStrings.Get(11328), lcsegmentactvationpath);
                         RekycSegment lbreport = new RekycSegment(lcCompanydetails, tcSegmentActivationdetails, tcSchemedetails, EncodedStrings.Get(2044));
 
@@ -102,7 +102,7 @@ namespace ZendaDor
                     if (!string.IsNullOrWhiteSpace(tcSegmentDeActivationdetails))
                     {
                         //Commodity Segments
-                        lcsegmentdeactvationpath = "segmentdeactivation" + tcClientcode.Trim() + DateTime.Now.ToString("ddMMyyyyhhmmss") + ".pdf";
+                        lcsegmentdeactvationpath = "segmentdeactivation" + tcClientcode.Trim() + DateTime.Now.ToString("ddMMyyyyHHmmss") + ".pdf";
                         lcsegmentdeactvationpath = string.Format(EncodedStrings.Get(1319), System.AppDomain.CurrentDomain.BaseDirectory.ToString() + EncodedStrings.Get(11328), lcsegmentdeactvationpath);
                         RekycSegment lbreport1 = new RekycSegment(lcCompanydetails, tcSegmentDeActivationdetails, tcSchemedetails, "N");
 
@@ -260,7 +260,7 @@ namespace ZendaDor
                     }
 
                     //Kyc and Address INSERT or UPDATE or CorrAddress
-                    lcaddressPath = EncodedStrings.Get(13097) + tcClientcode.Trim() + DateTime.Now.ToString("ddMMyyyyhhmmss") + ".pdf";
+                    lcaddressPath = EncodedStrings.Get(13097) + tcClientcode.Trim() + DateTime.Now.ToString("ddMMyyyyHHmmss") + ".pdf";
                     lcaddressPath = string.Format(EncodedStrings.Get(1319), System.AppDomain.CurrentDomain.BaseDirectory.ToString() + EncodedStrings.Get(11328), lcaddressPath);
 
                     ReKYC2_CVLKra lbrepkyc = new ReKYC2_CVLKra(_logo, lcCompanydetails, lcrekycpath, llLastFourDigits, lcKRAtokenvalue, tcClientcode, lcworkingPath, Path.GetFileName(tcClientSignaturefile).Replace("~", ""));
@@ -291,7 +291,7 @@ namespace ZendaDor
                 {
                     if (tnUpdatEmail == EncodedStrings.Get(9085) || tnUpdateMobile == EncodedStrings.Get(9085) || tnUpdateDemat == EncodedStrings.Get(9085) || tnUpdateBank == EncodedStrings.Get(9085) || tnUpdatenominee == 1 || tnUpadateFatca == EncodedStrings.Get(9085) || tnUpdateOtherdetails == EncodedStrings.Get(9085))
                     {
-                        lcaddressPath = EncodedStrings.Get(13097) + tcClientcode.Trim() + DateTime.Now.ToString("ddMMyyyyhhmmss") + ".pdf";
+                        lcaddressPath = EncodedStrings.Get(13097) + tcClientcode.Trim() + DateTime.Now.ToString("ddMMyyyyHHmmss") + ".pdf";
                         lcaddressPath = string.Format(EncodedStrings.Get(1319), System.AppDomain.CurrentDomain.BaseDirectory.ToString() + EncodedStrings.Get(11328), lcaddressPath);
 
                         ReKYC2 lbrep1 = new ReKYC2(_logo, lcCompanydetails, tcMobile, tcEmailaddress, lcCamspanvalidation, lcPannumber, lcdepositoryID, lcdpname, llshowcams, tblBank, lcEsigncoordinator, tcNomineedetails, tcNomineeopted, tcNomineeOptout);
@@ -347,7 +347,7 @@ namespace ZendaDor
                     {
                         string lcletterdetails = tcClientcode + "~" + tcClientname + "~" + lcCorraddresssummary + "~" + lcPannumber + "~" + tcEmailaddress + "~" +
                             tblKycdata.Rows[0][EncodedStrings.Get(14053)] + "~" + tblKycdata.Rows[0][EncodedStrings.Get(14096)];
-                        string Usefile = "ekyccompliance" + tcClientcode.Trim() + DateTime.Now.ToString("ddMMyyyyhhmmss") + ".pdf";
+                        string Usefile = "ekyccompliance" + tcClientcode.Trim() + DateTime.Now.ToString("ddMMyyyyHHmmss") + ".pdf";
                         lcEconfirmationpath = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory.ToString(), EncodedStrings.Get(10865), Usefile);
                         ReKYC_ECN rt = new ReKYC_ECN(lcletterdetails, lcCompanydetails, _logo, false);
                         if (System.IO.File.Exists(lcEconfirmationpath))
@@ -359,7 +359,7 @@ namespace ZendaDor
                     {
                         string lcletterdetails = tcClientcode + "~" + tcClientname + "~" + lcCorraddresssummary + "~" + tcMobile + "~" + tcEmailaddress + "~" + lcBankaccountno + "~" +
                             tblKycdata.Rows[0][EncodedStrings.Get(14053)] + "~" + tblKycdata.Rows[0][EncodedStrings.Get(14096)];
-                        string Usefile = EncodedStrings.Get(14146) + tcClientcode.Trim() + DateTime.Now.ToString("ddMMyyyyhhmmss") + ".pdf";
+                        string Usefile = EncodedStrings.Get(14146) + tcClientcode.Trim() + DateTime.Now.ToString("ddMMyyyyHHmmss") + ".pdf";
                         lcIBTLetterpath = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory.ToString(), EncodedStrings.Get(10865), Usefile);
                         ReKYC_IBT loIBT = new ReKYC_IBT(lcletterdetails, lcCompanydetails, _logo, false);
                         if (System.IO.File.Exists(lcIBTLetterpath))
@@ -417,7 +417,7 @@ namespace ZendaDor
                     {
                         if (!string.IsNullOrWhiteSpace(lcproofdocuments))
                         {
-                            string lcprooffile = EncodedStrings.Get(14288) + tcClientcode.Trim() + DateTime.Now.ToString("ddMMyyyyhhmmss") + ".pdf";
+                            string lcprooffile = EncodedStrings.Get(14288) + tcClientcode.Trim() + DateTime.Now.ToString("ddMMyyyyHHmmss") + ".pdf";
                             lcproofdocpath = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory.ToString(), EncodedStrings.Get(10865), lcprooffile);
                             ReKYC2_ProofDoc loProofdoc = new ReKYC2_ProofDoc(_logo, lcCompanydetails, lcdepositoryID, lcdpname, "", lcproofdocuments, lcworkingPath, Path.GetFileName(tcClientSignaturefile).Replace("~", ""), llLastFourDigits, lcEsigncoordinator);
                             loProofdoc.Parameters[EncodedStrings.Get(13110)].Value = lrcCompanydetails[0];
@@ -444,7 +444,7 @@ namespace ZendaDor
                                     {
                                         lcdoctitle = Convert.ToString(lcproofs[i].Split('#')[0]);
                                     }
-                                    string lcprooffile = EncodedStrings.Get(14288) + tcClientcode.Trim() + DateTime.Now.ToString("ddMMyyyyhhmmss") + i + ".pdf";
+                                    string lcprooffile = EncodedStrings.Get(14288) + tcClientcode.Trim() + DateTime.Now.ToString("ddMMyyyyHHmmss") + i + ".pdf";
                                     lcproofdocpath = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory.ToString(), EncodedStrings.Get(10865), lcprooffile);
                                     ReKYC2_SingleProddoc loSingleproof = new ReKYC2_SingleProddoc(_logo, lcCompanydetails, lcdepositoryID, lcdpname, lcworkingPath, lcproofs[i].Split('#')[1], lcdoctitle, llLastFourDigits, lcEsigncoordinator, llmovetotemp);
                                     loSingleproof.Parameters[EncodedStrings.Get(13110)].Value = lrcCompanydetails[0] + (lcEsigncoordinator == EncodedStrings.Get(2044) ? EncodedStrings.Get(14308) + lcdpname : "");

@@ -44,7 +44,7 @@ namespace ZendaDor
                 
                 var lcDateArray = Value.Split(new string[] { "||" }, StringSplitOptions.None); 
 
-                lcFileName = "MarginReport" + lcClientCode.Trim() + DateTime.Now.ToString("dd-MM-yyyy-hhmmss") + (lcMenuName.ToUpper().Contains("XLS") ? ".xls" : ".pdf");
+                lcFileName = "MarginReport" + lcClientCode.Trim() + DateTime.Now.ToString("dd-MM-yyyy-HHmmss") + (lcMenuName.ToUpper().Contains("XLS") ? ".xls" : ".pdf");
                 lcExcelPath = String.Format(@"{0}\ImgUploads\{1}", AppDomain.CurrentDomain.BaseDirectory, lcFileName);
 
                 SpanMarginReport report = new SpanMarginReport(objDT, xlsOutStream, lcConsolidate, lcExchange, llIntraday, llMtfvalue);

@@ -186,10 +186,9 @@ namespace BelmeRa.DAL.MobileReport
                 // taken in CDEPOSITORYIDFORMS order.
                 var result = data.OrderBy(o => o.CDEPOSITORYIDFORMS).GroupBy(o => o.CCLIENTBOID).Select(o => o.First()).ToList();
                 // The timestamp becomes the dispatch list name, so all accounts in one run share
-                // one list; two runs in the same second write to the same file. The 12-hour "hh"
-                // format has no AM/PM marker, so runs twelve hours apart in the same day produce
-                // the same name.
-                string strConvertFileName = string.Format("{0:ddMMMyyyyhhmmss}", DateTime.Now);
+                // one list; two runs in the same second write to the same file. The hour is
+                // written in 24-hour form, so runs twelve hours apart get different names.
+                string strConvertFileName = string.Format("{0:ddMMMyyyyHHmmss}", DateTime.Now);
                 FileList.Add(strConvertFileName + ".txt");
 
                 foreach (var item in result)

@@ -203,7 +203,7 @@ namespace ZendaDor.Reports
 			// When no NSDL id exists, a CDSL id contributes its first 8 characters. For a
 			// 16-character id, Substring(0,8) gives the first half and Substring(8,8) above gives
 			// the second half.
-			xrLabel71.Text = "Demat Account No : " + ( string.IsNullOrWhiteSpace(sNsdlBOid)? (!string.IsNullOrWhiteSpace(sCdslBOid) ? sCdslBOid.Substring(0,8) : "") : sPermanentAddress);
+			xrLabel71.Text = "Demat Account No : " + ( string.IsNullOrWhiteSpace(sNsdlBOid)? (!string.IsNullOrWhiteSpace(sCdslBOid) ? sCdslBOid.Substring(0,8) : "") : sNsdlBOid);
 			DematAccountLabel.Text = xrLabel71.Text;
 			txtEkycrefno.Text = "E-KYC Ref. No. : " + sEkycrefno;
 			DpAddressLabel.Text = sEkycrefno;

@@ -234,9 +234,9 @@ namespace ZendaDor.Reports
                if (arr.GetValue(0).ToString() == c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(46704)) Parameters[c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(46795)].Value = c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(46816);
                else Parameters[c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(46795)].Value = c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(46823);
                Parameters[c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(6339)].Value = c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(46830);
-               // This branch reads index 3 without a length check. A parameter string with fewer
-               // than four comma-separated parts throws IndexOutOfRangeException here.
-               if (arr.GetValue(3).ToString() == c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(9085)) ((Band)cashGroupBand).PageBreak = PageBreak.AfterBand;
+               // This branch reads index 3 only when present. A parameter string with fewer
+               // than four comma-separated parts gives no page break.
+               if (arr.Length > 3 && arr.GetValue(3).ToString() == c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(9085)) ((Band)cashGroupBand).PageBreak = PageBreak.AfterBand;
                else ((Band)cashGroupBand).PageBreak = PageBreak.None;
                GroupField GFType = new GroupField(c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(46273));//cash group
                GroupField GFType1 = new GroupField(c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(46294));//customerCode group
@@ -312,8 +312,8 @@ namespace ZendaDor.Reports
                Parameters[c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(46759)].Value = c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(336);
                Parameters[c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(46795)].Value = c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(46906);
                Parameters[c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(6339)].Value = c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(47053);
-               // Same unchecked index 3 as the other branch: fewer than four parts throws.
-               if (arr.GetValue(3).ToString() == c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(9085)) ((Band)cashGroupBand).PageBreak = PageBreak.AfterBand;
+               // Same index 3 rule as the other branch: fewer than four parts gives no page break.
+               if (arr.Length > 3 && arr.GetValue(3).ToString() == c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(9085)) ((Band)cashGroupBand).PageBreak = PageBreak.AfterBand;
                else ((Band)cashGroupBand).PageBreak = PageBreak.None;
 
                GroupField GFType = new GroupField(c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(46219));//cash group

@@ -16,7 +16,7 @@ namespace ZendaDor.Reports
     {
         private void CashSegGlobalReport_DataSourceDemanded(object sender, System.EventArgs e)
         {
-            if (hdSetDate.Value == (object)true)
+            if (true.Equals(hdSetDate.Value))
             {
                 xrLabel2.Visible = true;
                 xrLabel25.Visible = true;
@@ -159,11 +159,10 @@ namespace ZendaDor.Reports
                                           };
                         for (var i = 0; i < ds.Tables[0].Rows.Count; i++)
                         {
-                            // The join yields rows in Tables[0] order, so position i lines up with
-                            // row i only while every DedTypeCode in Tables[0] matches exactly one
-                            // row in Tables[1]. A code with no match, or two matches, shifts later
-                            // names onto the wrong rows or makes ElementAt run past the end.
-                            ds.Tables[0].Rows[i].SetField("DedName", joinedTable.ElementAt(i).pr1);
+                            // Each row takes the name of the first Tables[1] row with the same
+                            // DedTypeCode, or no name when there is no such row.
+                            var dedRow = deparmentNames.FirstOrDefault(dep => dep.Field<string>("DedTypeCode") == ds.Tables[0].Rows[i].Field<string>("DedTypeCode"));
+                            ds.Tables[0].Rows[i].SetField("DedName", dedRow == null ? null : dedRow.Field<string>("DedName"));
                         }
 
                         this.xrLabel20.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Text", null, "DedName") });
@@ -185,10 +184,10 @@ namespace ZendaDor.Reports
                                           };
                         for (var i = 0; i < ds.Tables[0].Rows.Count; i++)
                         {
-                            // Same positional rule as the deduction lookup: each CompDeptCode in
-                            // Tables[0] must match exactly one row in Tables[1], or names land on
-                            // the wrong rows or ElementAt runs out of range.
-                            ds.Tables[0].Rows[i].SetField("CompDept", joinedTable.ElementAt(i).pr1);
+                            // Same rule as the deduction lookup: each row takes the name of the
+                            // first Tables[1] row with the same CompDeptCode, or no name.
+                            var deptRow = deparmentNames.FirstOrDefault(dep => dep.Field<string>("CompDeptCode") == ds.Tables[0].Rows[i].Field<string>("CompDeptCode"));
+                            ds.Tables[0].Rows[i].SetField("CompDept", deptRow == null ? null : deptRow.Field<string>("CompDeptName"));
                         }
 
                         this.xrLabel20.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Text", null, "PaidDate") });
@@ -281,8 +280,8 @@ namespace ZendaDor.Reports
                         {
                             this.GroupHeader1.PageBreak = DevExpress.XtraReports.UI.PageBreak.None;
                         }
-                        // Benefit 0115 groups by GroupName and binds xrLabel20 to it; that binding
-                        // is added again to DedName a few lines below.
+                        // Benefit 0115 groups by GroupName and binds xrLabel20 to it; other codes
+                        // bind xrLabel20 to DedName a few lines below.
                         if (strBenifits == "0115")
                         {
                             var fieldgrp = new GroupField("GroupName");
@@ -300,7 +299,8 @@ namespace ZendaDor.Reports
                         }
                         this.xrLabel6.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Text", null, "PaidDate") });
                         this.xrLabel4.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Text", null, "CompDept") });
-                        this.xrLabel20.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Text", null, "DedName") });
+                        if (strBenifits != "0115")
+                            this.xrLabel20.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Text", null, "DedName") });
                         // The extra text is shown only for type 1000, using the ExtraText
                         // parameter converted to a string.
                         if (strGProType == "1000")

@@ -295,6 +295,7 @@ namespace ZendaDor.Reports
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
 

@@ -120,7 +120,7 @@ namespace ZendaDor.Reports {
         /// note columns still fills the row.
         /// </summary>
         private double CALC(DataRow row, DataTable dt, string Column1, string Column2) {
-            return (dt.Columns.Contains(Column1) && dt.Columns.Contains(Column2)) ? (DoubleLS(row[Column1]) - DoubleLS(row[Column2])) : 0;
+            return (dt.Columns.Contains(Column1) && dt.Columns.Contains(Column2)) ? (DoubleLS(row[Column1]) * DoubleLS(row[Column2])) : 0;
         }
 
         /// <summary> 

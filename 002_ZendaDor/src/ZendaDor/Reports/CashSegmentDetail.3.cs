@@ -98,7 +98,7 @@ namespace ZendaDor.Reports
 				// Quotes in the ISIN and settlement are doubled so they stay inside the SQL string
 				// literals; a null value becomes an empty literal.
 				string query =
-					$"SELECT ICInstrType,ExpiryDate,ScripCode,Series,CPID,ID,IGRPNO,Name,Relationship,GCat,SumOfS,SumOfP,SettNo,PQTY,SQTY,AvgPRate,AvgSRate,Ttype,MKEtTag,OTag,SumOfSTT,SumOfSETCHG,SumOfNSCCHG,SumOfSEBICHG,SumOfSTAXS,SumOfSTAXP,SumOfSTAMPDUTY,STPLEDGESETDATE FROM BENDETR WHERE xXXXXXXXXXX='1' "
+					$"SELECT ICInstrType,ExpiryDate,ScripCode,Series,CPID,ID,IGRPNO,Name,Relationship,GCat,SumOfS,SumOfP,SettNo,PQTY,SQTY,AvgPRate,AvgSRate,Ttype,MKEtTag,OTag,SumOfSTT,SumOfSETCHG,SumOfNSCCHG,SumOfSEBICHG,SumOfSTAXS,SumOfSTAXP,SumOfSTAMPDUTY,STPLEDGESETDATE,SETTvXXXXXX,CTRADERCATEGORY FROM BENDETR WHERE xXXXXXXXXXX='1' "
 					+ $"AND CPID='{csc.CISINCODE?.Replace("'", "''")}' "
 					+ $"AND SETTvXXXXXX BETWEEN '{fromDate.ToString("yyyy-MM-dd 00:00:00.000")}' AND '{fromDate.ToString("yyyy-MM-dd 23:59:59.997")}' " + "AND CPID<> '' "
 					+ $"AND ICInstrType = '{csc.CSETTLEMENT?.Replace("'", "''")}' " + $"AND Dtack BETWEEN '2020-04-01 00:00:00.000' AND '2020-12-31 23:59:59.997' ";

@@ -154,8 +154,9 @@ namespace ZendaDor.Reports {
                 this.Parameters["InSaleS"].Value = "ພະນັກງານຂາຍ  :";
                 this.Parameters["InBranch"].Value = "ສາຂາ    :";
                 this.Parameters["InDate"].Value = "ແຕ່ວັນທີ   :";
-                custom.Tables[1].Columns["BranchName"].ColumnName = "SaleName";
+                custom.Tables[1].Columns["BranchName"].ColumnName = "SaleName_Swap";
                 custom.Tables[1].Columns["SaleName"].ColumnName = "BranchName";
+                custom.Tables[1].Columns["SaleName_Swap"].ColumnName = "SaleName";
                 /// *************** dcSaleBranch ***************** //
                 DevExpress.XtraReports.UI.GroupField BranchGroup = new DevExpress.XtraReports.UI.GroupField("BranchName");
                 this.dcSaleBranch.GroupFields.Add(BranchGroup);
@@ -186,8 +187,9 @@ namespace ZendaDor.Reports {
                 else {
                     this.Parameters["Title"].Value = "REPACMENT STATEMENT" + customValue.GetValue(4).ToString().ToUpper();
                 }
-                custom.Tables[0].Columns["BranchName"].ColumnName = "SaleName";
+                custom.Tables[0].Columns["BranchName"].ColumnName = "SaleName_Swap";
                 custom.Tables[0].Columns["SaleName"].ColumnName = "BranchName";
+                custom.Tables[0].Columns["SaleName_Swap"].ColumnName = "SaleName";
                 if ((customValue.GetValue(3).ToString() == "Portrait")) {
                     this.ReportHeader.PageBreak = DevExpress.XtraReports.UI.PageBreak.BeforeBandExceptFirstEntry;
                 }

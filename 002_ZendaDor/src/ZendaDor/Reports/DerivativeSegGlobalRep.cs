@@ -18,6 +18,7 @@ namespace ZendaDor.Reports
         /// intBand is initialised to zero and is not read by any method in this class.
         /// </summary>
         int intBand = 0;
+        private bool groupingBuilt = false;
         MemoryStream memLogo = null;
         DataSet moDataSet = new DataSet();
         private System.ComponentModel.IContainer components = null;
@@ -224,7 +225,7 @@ namespace ZendaDor.Reports
             // "Party,Type,Item,FreeChrgs" selects the party grouping with those three captions.
             string[] sortArray = this.CustomeParameter.Value.ToString().Split(',');
 
-            if (sortArray.Count() > 2)
+            if (sortArray.Count() > 3)
             {
                 if (sortArray.GetValue(3).ToString() == "FreeChrgs")
                 {
@@ -251,9 +252,11 @@ namespace ZendaDor.Reports
                 base.Parameters["lcReportHeader5"].Value = "Down-TO Delivery";
                 base.Parameters["lcReportHeader6"].Value = "Up-TO Delivery";
 
-                // Group fields are added to GroupHeader6 here, each time a data source is
+                // Group fields are added to GroupHeader6 here, the first time a data source is
                 // demanded. Their order sets the nesting, so OPartyName is the outer level and
                 // ONousName the inner level.
+                if (!groupingBuilt)
+                {
                 GroupField groupField = new DevExpress.XtraReports.UI.GroupField("OPartyName");
                 this.GroupHeader6.GroupFields.Add(groupField);
                 GroupField groupField2 = new DevExpress.XtraReports.UI.GroupField("ONousName");
@@ -269,6 +272,7 @@ namespace ZendaDor.Reports
                 new DevExpress.XtraReports.UI.XRBinding("Text",null,"OPartyName")});
                 lbl1.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
                 new DevExpress.XtraReports.UI.XRBinding("Text",null,"ONousName")});
+                }
                 // These column captions are the reverse of the else branch, which sets
                 // "Particular" and "Lot". The lcReportHeader3 and lcReportHeader4 parameters are
                 // also set in the opposite way, so labels and parameters must be changed together.
@@ -295,15 +299,21 @@ namespace ZendaDor.Reports
                     base.Parameters["lcReportHeader6"].Value = "DD-Delv.";
                 // Outside the order grouping, GroupHeader6 groups on the item only. The captions
                 // come directly from the setting rather than from bound fields.
+                if (!groupingBuilt)
+                {
                 GroupField groupField2 = new DevExpress.XtraReports.UI.GroupField("OItemName");
                 this.GroupHeader6.GroupFields.Add(groupField2);
                 LabelPartyName.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
                 new DevExpress.XtraReports.UI.XRBinding("Text",null,"OPartyName")});
                 xrLabel21.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
                 new DevExpress.XtraReports.UI.XRBinding("Text",null,"ONousName")});
-                lblNType.Text = sortArray[1];
-                lbl1.Text = sortArray[2];
-                label2.Text = sortArray[3];
+                }
+                if (sortArray.Length > 1)
+                    lblNType.Text = sortArray[1];
+                if (sortArray.Length > 2)
+                    lbl1.Text = sortArray[2];
+                if (sortArray.Length > 3)
+                    label2.Text = sortArray[3];
                 xrLabel22.Text = "Particular";
                 label1.Text = "Lot";
 
@@ -313,7 +323,7 @@ namespace ZendaDor.Reports
                     // with Convert.ToString, so a null value prints as empty text.
                     xrLabel23.Text = Convert.ToString(base.Parameters["pcDate"].Value);
                     xrLabel23.Visible = true;
-                    if (sortArray.GetValue(3).ToString() == "FreeChrgs")
+                    if (sortArray.Length > 3 && sortArray.GetValue(3).ToString() == "FreeChrgs")
                     {
                         // For the party grouping with "FreeChrgs", the item group header repeats
                         // on every page. This matches the page break set on
@@ -325,6 +335,7 @@ namespace ZendaDor.Reports
 
             // The data source is assigned last, after group fields, bindings and captions are set.
             // This way the report is laid out against the final configuration.
+            groupingBuilt = true;
             this.DataSource = moDataSet;
         }
         #endregion

@@ -41,24 +41,24 @@ namespace ZendaDor.Reports
             // "1,234.50".
             cf9cad02a3cf5ab3cb7c9dbbad860fc59.Text = Convert.ToString( String.Format("{0:n2}", Convert.ToDouble(string.IsNullOrWhiteSpace(ccea929beca9263679ba77d90de0a9cc0.Text) ? "0.0" : ccea929beca9263679ba77d90de0a9cc0.Text)));
             // The amount is rounded to cents first, then to a whole figure with halves going away
-            // from zero: 12.5 gives "13.00" and -12.5 gives "-13.00". No blank substitution
-            // happens here, so this cell must already hold a number.
-            cc78b2a3fa3fbb65fdf276d18df6fc190.Text = Convert.ToString(String.Format("{0:n2}", System.Math.Round(System.Math.Round(Convert.ToDouble(cb8064bdac2c302390fa637a8906702b7.Text),2),0, MidpointRounding.AwayFromZero)));
+            // from zero: 12.5 gives "13.00" and -12.5 gives "-13.00". A blank source is read
+            // as "0.0", as above.
+            cc78b2a3fa3fbb65fdf276d18df6fc190.Text = Convert.ToString(String.Format("{0:n2}", System.Math.Round(System.Math.Round(Convert.ToDouble(string.IsNullOrWhiteSpace(cb8064bdac2c302390fa637a8906702b7.Text) ? "0.0" : cb8064bdac2c302390fa637a8906702b7.Text),2),0, MidpointRounding.AwayFromZero)));
             // This field is only ever added to here, never reset, so it keeps growing each time
             // this handler runs. The text being parsed was just produced by n2 formatting, so
             // parsing relies on the same current culture, for example "1,234.00" in en-US.
             this.c40b6c715235b13c379e67d9bc1b6a2f4 = this.c40b6c715235b13c379e67d9bc1b6a2f4 + Convert.ToDouble(cc78b2a3fa3fbb65fdf276d18df6fc190.Text.ToString().Trim() == "" ? "0.0" + cc78b2a3fa3fbb65fdf276d18df6fc190.Text : cc78b2a3fa3fbb65fdf276d18df6fc190.Text);
             c774b136007883feaeb0fe3bd595b5b1c.Text = Convert.ToString(String.Format("{0:n2}", Convert.ToDouble(string.IsNullOrWhiteSpace(cad9c1fdcf54f386497ed3131bf3e79cc.Text) ? "0.0" : cad9c1fdcf54f386497ed3131bf3e79cc.Text)));
-            c941e337af93a8d073697a3e2d15392a7.Text = Convert.ToString( String.Format("{0:n2}", System.Math.Round(System.Math.Round(Convert.ToDouble(cf529365593720532147891b5aae112a0.Text),2), 0, MidpointRounding.AwayFromZero)));
+            c941e337af93a8d073697a3e2d15392a7.Text = Convert.ToString( String.Format("{0:n2}", System.Math.Round(System.Math.Round(Convert.ToDouble(string.IsNullOrWhiteSpace(cf529365593720532147891b5aae112a0.Text) ? "0.0" : cf529365593720532147891b5aae112a0.Text),2), 0, MidpointRounding.AwayFromZero)));
             this.c40b6c715235b13c379e67d9bc1b6a2f4 = this.c40b6c715235b13c379e67d9bc1b6a2f4 + Convert.ToDouble(c941e337af93a8d073697a3e2d15392a7.Text.ToString().Trim() == "" ? "0.0" + c941e337af93a8d073697a3e2d15392a7.Text : c941e337af93a8d073697a3e2d15392a7.Text);
             cc4d548ae3936515b8e47899b5340d70a.Text = Convert.ToString( String.Format("{0:n2}", Convert.ToDouble(string.IsNullOrWhiteSpace(cb831200424f0cb620e3cd2a1a67a6048.Text) ? "0.0" : cb831200424f0cb620e3cd2a1a67a6048.Text)));
-            c093eec3e1999b313111fdb4ef1efbc55.Text = Convert.ToString( String.Format("{0:n2}", System.Math.Round(System.Math.Round(Convert.ToDouble(cc9c779e5fac830597dd7dd494f243cef.Text), 2), 0, MidpointRounding.AwayFromZero)));
+            c093eec3e1999b313111fdb4ef1efbc55.Text = Convert.ToString( String.Format("{0:n2}", System.Math.Round(System.Math.Round(Convert.ToDouble(string.IsNullOrWhiteSpace(cc9c779e5fac830597dd7dd494f243cef.Text) ? "0.0" : cc9c779e5fac830597dd7dd494f243cef.Text), 2), 0, MidpointRounding.AwayFromZero)));
             this.c40b6c715235b13c379e67d9bc1b6a2f4 = this.c40b6c715235b13c379e67d9bc1b6a2f4 + Convert.ToDouble(c093eec3e1999b313111fdb4ef1efbc55.Text.ToString().Trim() == "" ? "0.0" + c093eec3e1999b313111fdb4ef1efbc55.Text : c093eec3e1999b313111fdb4ef1efbc55.Text);
             c38d961579978e8508e03602c96dbfaca.Text = Convert.ToString(String.Format("{0:n2}", Convert.ToDouble(string.IsNullOrWhiteSpace(c21af6a80a22f5763cdf262a313241a91.Text) ? "0.0" : c21af6a80a22f5763cdf262a313241a91.Text)));
-            c1585a46eab7915639cf2ed503d69d25c.Text = c38d961579978e8508e03602c96dbfaca.Text; c38d961579978e8508e03602c96dbfaca.Text = "";
+            c8ea991e6130820ae3fad4439ea727514.Text = Convert.ToString( String.Format("{0:n2}", System.Math.Round(System.Math.Round(Convert.ToDouble(string.IsNullOrWhiteSpace(ce63f6b2828c5eb2d15ca735f10140421.Text) ? "0.0" : ce63f6b2828c5eb2d15ca735f10140421.Text),2), 0, MidpointRounding.AwayFromZero)));
             this.c40b6c715235b13c379e67d9bc1b6a2f4 = this.c40b6c715235b13c379e67d9bc1b6a2f4 + Convert.ToDouble(c8ea991e6130820ae3fad4439ea727514.Text.ToString().Trim() == "" ? "0.0" + c8ea991e6130820ae3fad4439ea727514.Text : c8ea991e6130820ae3fad4439ea727514.Text);
             c54062934c1752da61eb604d290a4f029.Text = Convert.ToString( String.Format("{0:n2}", Convert.ToDouble(string.IsNullOrWhiteSpace(cca568d1fad90b7dc06af7d9759e644d6.Text) ? "0.0" : cca568d1fad90b7dc06af7d9759e644d6.Text)));
-            c1585a46eab7915639cf2ed503d69d25c.Text = Convert.ToString( String.Format("{0:n2}", System.Math.Round(System.Math.Round(Convert.ToDouble(cffeead6c62a4a7258b64432184bd7c2a.Text),2), 0, MidpointRounding.AwayFromZero)));
+            c1585a46eab7915639cf2ed503d69d25c.Text = Convert.ToString( String.Format("{0:n2}", System.Math.Round(System.Math.Round(Convert.ToDouble(string.IsNullOrWhiteSpace(cffeead6c62a4a7258b64432184bd7c2a.Text) ? "0.0" : cffeead6c62a4a7258b64432184bd7c2a.Text),2), 0, MidpointRounding.AwayFromZero)));
             this.c40b6c715235b13c379e67d9bc1b6a2f4 = this.c40b6c715235b13c379e67d9bc1b6a2f4 + Convert.ToDouble(c1585a46eab7915639cf2ed503d69d25c.Text.ToString().Trim() == "" ? "0.0" + c1585a46eab7915639cf2ed503d69d25c.Text : c1585a46eab7915639cf2ed503d69d25c.Text);
             // Math.Round without a mode rounds halves to even, so a total of 2.5 shows as "2.00"
             // and 3.5 as "4.00". The per-row amounts use AwayFromZero instead.

@@ -157,14 +157,15 @@ namespace ZendaDor.Reports
                 xrLabel5.Text = "ISIN";
                 GroupHeader1.Visible = true;
                 xrGroupHeader2.Visible = false;
-                // Client-wise grouping is by Scripcode, while scrip-wise grouping is by ScripName.
+                // Client-wise and scrip-wise grouping are both by Scripname, the scrip name read
+                // from the table.
                 // Each mode shows only its own group header.
-                GroupField fld = new DevExpress.XtraReports.UI.GroupField("Scripcode");
+                GroupField fld = new DevExpress.XtraReports.UI.GroupField("Scripname");
                 GroupHeader1.GroupFields.Add(fld);
 
                 xrLabel2.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[]
                 {
-                    new DevExpress.XtraReports.UI.XRBinding("Text", null, "ScripName")
+                    new DevExpress.XtraReports.UI.XRBinding("Text", null, "Scripname")
                 });
 
                 xrLabel44.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[]
@@ -183,17 +184,17 @@ namespace ZendaDor.Reports
 
                 // Scrip-wise rows carry the client code and CD account number in the two columns
                 // that hold scrip name and ISIN in client-wise mode.
-                GroupField fld = new DevExpress.XtraReports.UI.GroupField("ScripName");
+                GroupField fld = new DevExpress.XtraReports.UI.GroupField("Scripname");
                 xrGroupHeader2.GroupFields.Add(fld);
 
                 xrLabel2.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[]
                 {
-                    new DevExpress.XtraReports.UI.XRBinding("Text", null, "ClientCode")
+                    new DevExpress.XtraReports.UI.XRBinding("Text", null, "Clicode")
                 });
 
                 xrLabel44.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[]
                 {
-                    new DevExpress.XtraReports.UI.XRBinding("Text", null, "CdAccountno")
+                    new DevExpress.XtraReports.UI.XRBinding("Text", null, "Cdbenno")
                 });
 
             }
@@ -270,8 +271,8 @@ namespace ZendaDor.Reports
         private void GroupFooter2BeforePrint(object sender, PrintEventArgs e)
         {
             // Writes the total only when the current key matches the captured one. sumOfAmount is
-            // never reset here, so each group's figure builds on the earlier groups' amounts. For
-            // example, 100 in the first group and 50 in the second print as 100 and then 150.
+            // reset at the group header, so each group's figure covers only its own rows. For
+            // example, 100 in the first group and 50 in the second print as 100 and then 50.
             val = xrLabel2.Text;
             if (val == total)
             {
@@ -285,6 +286,7 @@ namespace ZendaDor.Reports
             // Remembers the group key shown at the group header. The detail and footer handlers
             // compare xrLabel2 against it to decide whether the row belongs to the current group.
             total = xrLabel2.Text;
+            sumOfAmount = 0d;
         }
         /// <summary>
         /// Only the designer container is disposed here. The logo stream belongs to the caller.

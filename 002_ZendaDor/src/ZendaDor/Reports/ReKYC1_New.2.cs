@@ -1,5 +1,6 @@
 using System;
 using System.Drawing.Printing;
+using System.Linq;
 using DevExpress.XtraReports.UI;
 using SolvoRa.Report;
 
@@ -33,7 +34,7 @@ namespace ZendaDor.Reports
                 txtCorpCountry.Text = corParts[6];
                 // The eighth field holds a proof-of-address code, not display text. The chain
                 // below maps each known code to the text printed in the proof box.
-                var corProofCode = corParts[7];
+                var corProofCode = corParts.ElementAtOrDefault(7);
                 // Only the first matching code is used. When no code matches, txtCorProff is left
                 // unchanged rather than cleared, so a stale value from earlier printing could
                 // remain.
@@ -98,10 +99,11 @@ namespace ZendaDor.Reports
                     txtCorProff.Text = A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(74008);
                 }
                 // The proof reference, issue date and expiry date follow the proof code at indexes
-                // 8 to 10. They are copied as raw text, without parsing or date formatting.
-                txtCorRefID.Text = corParts[8];
-                txtCorIssueDate.Text = corParts[9];
-                txtCorExpiryDate.Text = corParts[10];
+                // 8 to 10. They are copied as raw text, without parsing or date formatting; a box
+                // whose field is missing keeps its text.
+                txtCorRefID.Text = corParts.ElementAtOrDefault(8) ?? txtCorRefID.Text;
+                txtCorIssueDate.Text = corParts.ElementAtOrDefault(9) ?? txtCorIssueDate.Text;
+                txtCorExpiryDate.Text = corParts.ElementAtOrDefault(10) ?? txtCorExpiryDate.Text;
 
             }
 
@@ -120,7 +122,7 @@ namespace ZendaDor.Reports
                 txtPerCountry.Text = perParts[6];
                 // Same code-to-text mapping as the correspondence proof, in the same order. With
                 // no match, txtPerProff keeps its prior text.
-                var perProofCode = perParts[7];
+                var perProofCode = perParts.ElementAtOrDefault(7);
                 if (perProofCode == A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(3676))
                 {
                     txtPerProff.Text = A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(73375);
@@ -181,9 +183,9 @@ namespace ZendaDor.Reports
                 {
                     txtPerProff.Text = A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(74008);
                 }
-                txtPerRefID.Text = perParts[8];
-                txtPerIssueDate.Text = perParts[9];
-                txtPerExpiryDate.Text = perParts[10];
+                txtPerRefID.Text = perParts.ElementAtOrDefault(8) ?? txtPerRefID.Text;
+                txtPerIssueDate.Text = perParts.ElementAtOrDefault(9) ?? txtPerIssueDate.Text;
+                txtPerExpiryDate.Text = perParts.ElementAtOrDefault(10) ?? txtPerExpiryDate.Text;
             }
 
         }
@@ -202,7 +204,10 @@ namespace ZendaDor.Reports
                 tcFatcaReidence.Text = fatcaParts[1];
                 tcFatcaCountryOfBirth.Text = fatcaParts[2];
                 tcFatcaCityOfBirth.Text = fatcaParts[3];
-                txtFatcaNetWorth.Text = string.Format(A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(73105), Convert.ToDouble(fatcaParts[4]));
+                double netWorth;
+                txtFatcaNetWorth.Text = double.TryParse(fatcaParts[4], out netWorth)
+                    ? string.Format(A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(73105), netWorth)
+                    : fatcaParts[4];
                 // The net-worth date is shown as stored, with no parsing.
                 tdFatcaNetWorthDate.Text = fatcaParts[5];
             }            

@@ -154,7 +154,7 @@ namespace ZendaDor.Reports
 
                 txtOccupation.Text = name[15];
 
-                txtAnnualIncome.Text = String.Format("{0:0}", Convert.ToDouble(name[16]));
+                txtAnnualIncome.Text = string.IsNullOrWhiteSpace(name[16]) ? "" : String.Format("{0:0}", Convert.ToDouble(name[16]));
 
             }
             #endregion

@@ -43,7 +43,7 @@ namespace ZendaDor.Reports
                         txtMoherName.Text =Info[12] + "|" + Info[13];
                         txtFatherSpouseName.Text = Info[11] + "|" + Info[7];
                         txtOccupation.Text = Info[15];
-                        txtAnnualIncome.Text = string.Format("{0:#,0.00}", Convert.ToDouble(Info[16]));
+                        txtAnnualIncome.Text = string.IsNullOrWhiteSpace(Info[16]) ? "" : string.Format("{0:#,0.00}", Convert.ToDouble(Info[16]));
                         txtPANNumber.Text = this.strClientPanNumber;
                     }
                     

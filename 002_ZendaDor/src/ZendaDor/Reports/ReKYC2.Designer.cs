@@ -73,7 +73,7 @@ namespace ZendaDor.Reports
                         txtCorpPinCode.Text = addressInfo[4];
                         txtCorpState.Text = addressInfo[5];
                         txtCorpCountry.Text = addressInfo[6];
-                        switch (addressInfo[7])
+                        switch (addressInfo.ElementAtOrDefault(7))
                         {
                             case "Passport":
                                 txtCorProff.Text = "1";
@@ -116,9 +116,9 @@ namespace ZendaDor.Reports
                                 txtCorProff.Text = "Others";
                                 break;
                         }
-                        txtCorRefID.Text = addressInfo[8];
-                        txtCorIssueDate.Text = addressInfo[9];
-                        txtCorExpiryDate.Text = addressInfo[10];                        
+                        txtCorRefID.Text = addressInfo.ElementAtOrDefault(8) ?? txtCorRefID.Text;
+                        txtCorIssueDate.Text = addressInfo.ElementAtOrDefault(9) ?? txtCorIssueDate.Text;
+                        txtCorExpiryDate.Text = addressInfo.ElementAtOrDefault(10) ?? txtCorExpiryDate.Text;
                     }
 
                     String PerInfo = Convert.ToString(nomineeParamTwo.Value);
@@ -132,7 +132,7 @@ namespace ZendaDor.Reports
                         txtPerPinCode.Text = perInfo[4];
                         txtPerState.Text = perInfo[5];
                         txtPerCountry.Text = perInfo[6];
-                        switch (perInfo[7])
+                        switch (perInfo.ElementAtOrDefault(7))
                         {
                             case "Passport":
                                 txtPerProff.Text = "1";
@@ -174,9 +174,9 @@ namespace ZendaDor.Reports
                                 txtPerProff.Text = "Others";
                                 break;
                         }
-                        txtPerRefID .Text = perInfo[8];
-                        txtPerIssueDate.Text = perInfo[9];
-                        txtPerExpiryDate.Text = perInfo[10];
+                        txtPerRefID .Text = perInfo.ElementAtOrDefault(8) ?? txtPerRefID.Text;
+                        txtPerIssueDate.Text = perInfo.ElementAtOrDefault(9) ?? txtPerIssueDate.Text;
+                        txtPerExpiryDate.Text = perInfo.ElementAtOrDefault(10) ?? txtPerExpiryDate.Text;
                     }
                 }
             }
@@ -284,8 +284,8 @@ namespace ZendaDor.Reports
                         txtDPCode.Text = dematInfo[0];
                         txtDPID.Text = dematInfo[1];
                         txtNameAsPerDemat.Text = dematInfo[2];
-                        this.xrLabel8.Text = dematInfo[7];
-                        ctxtDefaultDP.Text = Convert.ToString(dematInfo[6]);
+                        this.xrLabel8.Text = dematInfo.ElementAtOrDefault(7) ?? this.xrLabel8.Text;
+                        ctxtDefaultDP.Text = dematInfo.ElementAtOrDefault(6) ?? ctxtDefaultDP.Text;
                     }
                 }
             }

@@ -84,8 +84,9 @@ namespace ZendaDor.Reports
                     xrPictureBox2.ImageUrl = Path.Combine(tcFilepath, tcSignfile);
                     xrPictureBox2.Sizing = ImageSizeMode.StretchImage;
                 }
-                // Company details arrive as one '~'-separated string and need at least eight
-                // fields (indices 0 to 7), or the lines below throw IndexOutOfRangeException. For
+                // Company details arrive as one '~'-separated string. Empty details leave the
+                // address cells unset; other details need at least eight fields (indices 0 to 7),
+                // or the lines below throw IndexOutOfRangeException. For
                 // example, "Name~Addr1~Addr2~City~Phone~RegOffice~Corr1~Corr2" puts fields 0, 1
                 // and 2 on the address line, 5 under Registered Office, 4 under Phone and 6, 7 and
                 // 3 under Correspondence Office.
@@ -100,10 +101,13 @@ namespace ZendaDor.Reports
                 {
                     tcCompanyName.Value = lcCompanyDetails1[0];
                 }
+                if (!string.IsNullOrWhiteSpace(lcCompanyDetails))
+                {
                 xrTableCell1.Text = "ADDRESS: " + lcCompanyDetails1[0] + "  " + lcCompanyDetails1[1] + "  " + lcCompanyDetails1[2];
                 xrTableCell7.Text = "Registered Office:" + lcCompanyDetails1[5];
                 xrTableCell2.Text = "Phone No: " + lcCompanyDetails1[4];
                 xrTableCell5.Text = "Correspondence Office:" + lcCompanyDetails1[6] + "  " + lcCompanyDetails1[7] + "  " + lcCompanyDetails1[3];
+                }
                 AppendImages(tcFileName);
 
             }
@@ -218,6 +222,10 @@ namespace ZendaDor.Reports
                             if(cDocumentDirectory[i].IndexOf("~") > 0)
                             { 
                             tcSignfile = cDocumentDirectory[i].Substring(cDocumentDirectory[i].IndexOf("~") + 1);
+                            }
+                            else
+                            {
+                            tcSignfile = cDocumentDirectory[i];
                             }
                             xrPictureBox2.ImageUrl = System.IO.Path.Combine(tcFilepath, tcSignfile);
                             xrPictureBox2.Sizing = ImageSizeMode.StretchImage;

@@ -161,11 +161,14 @@ namespace ZendaDor.Reports
                     picLogo.Image = System.Drawing.Image.FromStream(saTreaty);
                     picLogo.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
                 }
+                if (!string.IsNullOrWhiteSpace(cmpDet))
+                {
                 string[] parts = cmpDet.Split(new[] { "~" }, StringSplitOptions.None);
                 lblCompanyName.Text = parts[0];
                 lblSubject.Text = "Page 1 of " + parts[0];
                 lblCompanyReg.Text = parts[1] + " Reg No:" + parts[2];
                 lblCompanyAddress.Text = parts[3];
+                }
                 lblDate1.Text = lblDate2.Text = (DateTime.Now.ToString("dd-MMM-yyyy"));
 
 

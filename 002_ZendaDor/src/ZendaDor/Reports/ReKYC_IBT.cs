@@ -59,10 +59,13 @@ namespace ZendaDor.Reports
                     picLogo.Image = System.Drawing.Image.FromStream(saLogo);
                     picLogo.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
                 }
+                if (!string.IsNullOrWhiteSpace(cmpDet))
+                {
                 string[] parts = cmpDet.Split(new[] { "~" }, StringSplitOptions.None);
                 lblCompanyName.Text = parts[0];
                 lblCompanyReg.Text = parts[1] + " Reg No:" + parts[2];
                 lblCompanyAddress.Text = parts[3];
+                }
                 lblDate.Text = DateTime.Now.ToString("dd-MMM-yyyy");
             }
         }

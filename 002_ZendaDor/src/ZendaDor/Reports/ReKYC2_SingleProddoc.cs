@@ -72,11 +72,12 @@ namespace ZendaDor.Reports
                         ImageStreampictureBox.Image = Image.FromStream(ls);
                         ImageStreampictureBox.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
                     }
-                    // Needs at least 8 "@@@"-separated fields (0 name, 1-2 registered address, 3
-                    // correspondence tail, 4 officer, 5 phone, 6-7 correspondence address); fewer
-                    // throws IndexOutOfRangeException, rethrown below. A null string throws
+                    // Reads 8 "@@@"-separated fields (0 name, 1-2 registered address, 3
+                    // correspondence tail, 4 officer, 5 phone, 6-7 correspondence address); missing
+                    // fields are left blank. A null string throws
                     // NullReferenceException here, since the guard above only skips the logo.
                     String[] x = this.lcCompanydetails.Split(new string[] { "@@@" }, StringSplitOptions.None);
+                    Array.Resize(ref x, Math.Max(x.Length, 8));
                     if (x[0].Trim() != lcDPName.Trim())
                     {
                         // The trading-member suffix is added only when the flag is exactly "Y" and

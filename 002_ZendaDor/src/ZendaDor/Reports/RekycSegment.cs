@@ -162,11 +162,18 @@ namespace ZendaDor.Reports
                                     {
                                         if (row[0] == A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(107548) && row[1] == reportType)
                                         {
-                                            // When this row matches, the segment name is appended
-                                            // to a file under the application base directory
-                                            // before the band is shown. An I/O failure here stops
-                                            // the fill and is rethrown by the catch.
-                                            System.IO.File.AppendAllText(System.AppDomain.CurrentDomain.BaseDirectory + A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(10730), A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(107557) + segmentName + A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(107578));
+                                            // In debug builds, when this row matches, the segment
+                                            // name is appended to a file under the application base
+                                            // directory before the band is shown. An I/O failure
+                                            // here is ignored and does not stop the fill.
+#if DEBUG
+                                            try
+                                            {
+                                                System.IO.File.AppendAllText(System.AppDomain.CurrentDomain.BaseDirectory + A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(10730), A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(107557) + segmentName + A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(107578));
+                                            }
+                                            catch (System.IO.IOException) { }
+                                            catch (UnauthorizedAccessException) { }
+#endif
                                             segment3Row1Band.Visible = true;
                                             segment3Row1Value.Text = values[11];
                                         }

@@ -54,9 +54,9 @@ namespace ZendaDor.Reports
                 xrLabel43.Visible = false;
             }
 
-            // This reads the first history row before the row-count check further down, so it
-            // throws when history is empty.
-            lcCompanayPANNo = moRpt.Tables[EnumReportTable.History].Rows[0][EnumHistoryFields.CompanyPanNo].ToString().Trim();
+            // The company PAN is read from the first history row only when history has rows.
+            if (moRpt.Tables[EnumReportTable.History] != null && moRpt.Tables[EnumReportTable.History].Rows.Count > 0)
+                lcCompanayPANNo = moRpt.Tables[EnumReportTable.History].Rows[0][EnumHistoryFields.CompanyPanNo].ToString().Trim();
             //Compliance Officer Informaion
             if (moRpt.Tables[EnumReportTable.SharedData] != null && moRpt.Tables[EnumReportTable.SharedData].Rows.Count > 0)
             {
@@ -77,6 +77,8 @@ namespace ZendaDor.Reports
                 lcLastLine4 = moRpt.Tables[EnumReportTable.History].Rows[0][EnumHistoryFields.LastLine4].ToString().Trim();
                 lcLastLine5 = moRpt.Tables[EnumReportTable.History].Rows[0][EnumHistoryFields.LastLine5].ToString().Trim();
             }
+            else
+                lcHeader1 = lcHeader2 = lcHeader3 = lcLastLine1 = String.Empty;
             // An empty stored header falls back to the built-in undertaking text, so a header line
             // is never printed blank.
             if (lcHeader1.Trim() != String.Empty)
@@ -136,9 +138,9 @@ namespace ZendaDor.Reports
 
             ctxtSpecialMessage.Text = Convert.ToString(Parameters["Parameter32"].Value);
 
-            // A pre-booking message is shown only when the client table has that column, and then
-            // the first client's text is used for the whole report.
-            if (moRpt.Tables[EnumReportTable.Client].Columns.Contains("PreBookingMsg"))
+            // A pre-booking message is shown only when the client table has that column and a row,
+            // and then the first client's text is used for the whole report.
+            if (moRpt.Tables[EnumReportTable.Client].Columns.Contains("PreBookingMsg") && moRpt.Tables[EnumReportTable.Client].Rows.Count > 0)
                 ctxtFooterLine14.Text = "IMPORTANT: " + moRpt.Tables[EnumReportTable.Client].Rows[0]["PreBookingMsg"].ToString();
 
             ctxtFooterLine15.Text = "Company PAN No: " + lcCompanayPANNo;
@@ -179,9 +181,9 @@ namespace ZendaDor.Reports
 
                 // Shared data and history are copied whole and not narrowed by client, so header,
                 // footer and compliance lookups still find their first row.
-                DataTable dt3 = moRpt.Tables[3].Select().CopyToDataTable();
+                DataTable dt3 = moRpt.Tables[3].Copy();
 
-                DataTable dt4 = moRpt.Tables[4].Select().CopyToDataTable();
+                DataTable dt4 = moRpt.Tables[4].Copy();
 
                 dsFinal.Tables.Add(dt);
                 dsFinal.Tables.Add(dt1);

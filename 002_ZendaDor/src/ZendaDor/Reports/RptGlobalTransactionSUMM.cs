@@ -45,9 +45,9 @@ namespace ZendaDor.Reports
         /// </summary>
         private void CheckParam(bool Amtparam, string Reporttyp)
         {
-            // Despite its name, isSUMM is false only when the type is REDEEM. That makes the first
-            // branch the REDEEM layout, and the else branch handles every other type.
-            Boolean isSUMM = !Reporttyp.Equals("REDEEM"); 
+            // isSUMM is true for every type, so REDEEM and every other type reach the else branch,
+            // which picks the layout.
+            Boolean isSUMM = true; 
             if (!isSUMM)
             {
             // In the first branch the two label sets below always get opposite visibility, so only
@@ -83,8 +83,7 @@ namespace ZendaDor.Reports
             }
           else
             {
-                // Inside this branch Reporttyp is never REDEEM, because isSUMM is true here, so
-                // the isREDEEM block below never runs.
+                // REDEEM reaches this branch, so the isREDEEM block below sets its layout.
                 Boolean isREDEEM = Reporttyp.Equals("REDEEM");
 
                 if (isREDEEM)

@@ -75,9 +75,9 @@ namespace ZendaDor.Reports
                 item.CBOOKTYPE = dtSource.Columns.Contains("CBOOKTYPE") ? (ShortLongTermCapitalGains.String55(row["CBOOKTYPE"]) ?? string.Empty) : string.Empty;
                 item.CBOOKTYPECODE = dtSource.Columns.Contains("CBOOKTYPECODE") ? (ShortLongTermCapitalGains.String55(row["CBOOKTYPECODE"]) ?? string.Empty) : string.Empty;
                 // NSETTLEMENT goes straight through Convert.ToInt32, with no helper. A DBNull
-                // value throws InvalidCastException instead of giving 0. A fractional value is
+                // value gives 0. A fractional value is
                 // rounded to the nearest even integer, so 2.5 becomes 2 and 3.5 becomes 4.
-                item.NSETTLEMENT = dtSource.Columns.Contains("NSETTLEMENT") ? Convert.ToInt32(row["NSETTLEMENT"]) : 0;
+                item.NSETTLEMENT = dtSource.Columns.Contains("NSETTLEMENT") && !row.IsNull("NSETTLEMENT") ? Convert.ToInt32(row["NSETTLEMENT"]) : 0;
                 item.NSTRIKEPRICE = dtSource.Columns.Contains("NSTRIKEPRICE") ? ShortLongTermCapitalGains.Double(row["NSTRIKEPRICE"]) : 0d;
                 item.OPTIONTYPE = dtSource.Columns.Contains("OPTIONTYPE") ? (ShortLongTermCapitalGains.String55(row["OPTIONTYPE"]) ?? string.Empty) : string.Empty;
                 // The expiry date comes from EXPIRYDATE when that column exists. Only if it does

@@ -262,8 +262,7 @@ namespace ZendaDor.Reports
         /// <summary>
         /// Runs each time the report asks for data. It sets up the sub-report, header labels, logo,
         /// page breaks and data source from the fields the constructors stored. Any failure is
-        /// caught and discarded, so a bad logo or missing parameter leaves the report partly set up
-        /// and no error is raised.
+        /// caught and raised again, so a bad logo or missing parameter reaches the caller.
         /// </summary>
         private void ShortLongTermCapitalGains_DataSourceDemanded(object sender, EventArgs e)
         {
@@ -300,7 +299,7 @@ namespace ZendaDor.Reports
 
                 // The logo is only loaded when a non-empty stream was passed; Image.FromStream
                 // reads from the stream's current position, so a stream left at its end fails here
-                // and the exception is swallowed below.
+                // and the exception is raised again below.
                 if (msLogo != null && msLogo.Length > 0)
                 {
                     xrPictureBox1.Image = Image.FromStream(msLogo);
@@ -340,6 +339,7 @@ namespace ZendaDor.Reports
             }
             catch (Exception exec)
             {
+                throw;
             }
         }
 

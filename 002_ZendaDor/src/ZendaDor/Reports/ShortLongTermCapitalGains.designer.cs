@@ -35,10 +35,10 @@ using System.Linq;
         }
 
         private void AccumulateSaleTotals_BeforePrint(object sender, PrintEventArgs e) {
-            c73ea92cf3edc0b28ba2bfe13d7e64f4e += Convert.ToDouble("0" + cca87eaec49b8dd292eb0cc8b5a5ad634.Text.ToString());
-            cdf4576eae5710a5aa8392555f714a7df += Convert.ToDouble("0" + cd863a5accb3b147247afee4e5cad5af3.Text.ToString());
-            c6583287f662d3f7a00183dc889119484 += Convert.ToDouble("0" + ca2ef90ec411d561cd920bb3463d434c6.Text.ToString());
-            c2b2bb348e02c93b6adbeddd1745e741b += Convert.ToDouble("0" + cbf0ea09ec81be4347f6fedbd5ea56fd7.Text.ToString());
+            c73ea92cf3edc0b28ba2bfe13d7e64f4e += Convert.ToDouble(string.IsNullOrWhiteSpace(cca87eaec49b8dd292eb0cc8b5a5ad634.Text) ? "0" : cca87eaec49b8dd292eb0cc8b5a5ad634.Text.ToString());
+            cdf4576eae5710a5aa8392555f714a7df += Convert.ToDouble(string.IsNullOrWhiteSpace(cd863a5accb3b147247afee4e5cad5af3.Text) ? "0" : cd863a5accb3b147247afee4e5cad5af3.Text.ToString());
+            c6583287f662d3f7a00183dc889119484 += Convert.ToDouble(string.IsNullOrWhiteSpace(ca2ef90ec411d561cd920bb3463d434c6.Text) ? "0" : ca2ef90ec411d561cd920bb3463d434c6.Text.ToString());
+            c2b2bb348e02c93b6adbeddd1745e741b += Convert.ToDouble(string.IsNullOrWhiteSpace(cbf0ea09ec81be4347f6fedbd5ea56fd7.Text) ? "0" : cbf0ea09ec81be4347f6fedbd5ea56fd7.Text.ToString());
         }
 
         private void ResetSaleTotals_BeforePrint(object sender, PrintEventArgs e) {

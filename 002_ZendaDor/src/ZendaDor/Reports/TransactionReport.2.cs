@@ -21,19 +21,25 @@ namespace ZendaDor.Reports
             {
                 picReportHeader.Image = Image.FromStream(ReportLogo);
             }
+            Y_BuyTot = 0;
+            X_SaleTot = 0;
+            bool readFromFile = false;
             if (!string.IsNullOrEmpty(Convert.ToString(FileName.Value)))
             {
                 string FilePath = AppDomain.CurrentDomain.BaseDirectory + "\\" + Convert.ToString(FileName.Value) + ".xml";
                 if (System.IO.File.Exists(FilePath))
                     using (XmlReader reader = XmlReader.Create(FilePath, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit }))
+                    {
                         ds_Transactions.ReadXml(reader);
+                        readFromFile = true;
+                    }
             }
             lblDate.Text = Convert.ToString(sDate.Value);
             lblPeriodTo.Text = Convert.ToString(eDate.Value);
             lblPeriodFrom.Text = Convert.ToString(sPeriod.Value);
-            // This replaces any data read from the XML file just above with dataSet, so the file
-            // contents are not what gets bound.
-            ds_Transactions = dataSet;
+            // When no XML file was read just above, dataSet is used as the data to bind.
+            if (!readFromFile)
+                ds_Transactions = dataSet;
             lstTransactions = FillTransactions(ds_Transactions);
             // The layout depends on reportType. HalfOrdWise groups by order and then by customer,
             // branch and price. PriceWise swaps the order and customer roles and relabels the
@@ -240,11 +246,10 @@ namespace ZendaDor.Reports
 
         private void FooterPaper_BeforePrint(object sender, PrintEventArgs e)
         {
-            // These totals add up across every footer printed, because they are fields that are
-            // never reset here. The "" + prefix is there to turn a null Text into an empty string
-            // before the conversion.
-            Y_BuyTot += Convert.ToDouble("" + xrFooterBuyQty.Text.ToString());
-            X_SaleTot += Convert.ToDouble("" + xrFooterSaleQty.Text.ToString());
+            // These totals add up across every footer printed in a run; they are reset when the
+            // report starts printing. Blank text counts as 0.
+            Y_BuyTot += DoubleLS(xrFooterBuyQty.Text);
+            X_SaleTot += DoubleLS(xrFooterSaleQty.Text);
             Z_Dif = Convert.ToDouble(Y_BuyTot - X_SaleTot);
 
             ldm_Transaction_vs_Paper.Text = string.Format("{0:0.00}", Y_BuyTot);

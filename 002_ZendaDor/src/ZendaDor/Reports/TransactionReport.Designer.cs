@@ -23,7 +23,7 @@ namespace ZendaDor.Reports
         private double DeductAndConvert(DataRow r, DataTable m, string deductCol, string fromCol)
         {
             if (m.Columns.Contains(fromCol) && m.Columns.Contains(deductCol))
-                return DoubleLS(r[deductCol]) - DoubleLS(r[fromCol]);
+                return DoubleLS(r[fromCol]) - DoubleLS(r[deductCol]);
             return 0.0;
         }
 

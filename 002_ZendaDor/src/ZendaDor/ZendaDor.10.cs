@@ -61,13 +61,14 @@ namespace ZendaDor
                     else
                     {
                         // Removes the folder prefix from the returned path before checking the
-                        // file. If the stripped path does not exist, the byte field keeps its
-                        // earlier value and no error is recorded.
+                        // file. If the file does not exist in the file folder, the byte field keeps
+                        // its earlier value and no error is recorded.
                         c43c88d03e71cefcf57220b4f2182a1f6 = c43c88d03e71cefcf57220b4f2182a1f6.Replace("filebaseditor/file/", "");
+                        string pdfFile = AppDomain.CurrentDomain.BaseDirectory + "filebaseditor/file/" + c43c88d03e71cefcf57220b4f2182a1f6;
 
-                        if (File.Exists(c43c88d03e71cefcf57220b4f2182a1f6))
+                        if (File.Exists(pdfFile))
                         {
-                            using (FileStream pFileStream = new FileStream(c43c88d03e71cefcf57220b4f2182a1f6, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+                            using (FileStream pFileStream = new FileStream(pdfFile, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                             {
                                 System.IO.BinaryReader r = new System.IO.BinaryReader(pFileStream);
                                 // Convert.ToInt32 throws an OverflowException for files longer
@@ -123,10 +124,11 @@ namespace ZendaDor
                     else
                     {
                         cb471363cd56b5530b7d0a4c28700f1a2 = cb471363cd56b5530b7d0a4c28700f1a2.Replace("filebaseditor/file/", "");
+                        string pdfFile = AppDomain.CurrentDomain.BaseDirectory + "filebaseditor/file/" + cb471363cd56b5530b7d0a4c28700f1a2;
 
-                        if (File.Exists(cb471363cd56b5530b7d0a4c28700f1a2))
+                        if (File.Exists(pdfFile))
                         {
-                            using (FileStream pFileStream = new FileStream(cb471363cd56b5530b7d0a4c28700f1a2, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+                            using (FileStream pFileStream = new FileStream(pdfFile, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                             {
                                 System.IO.BinaryReader r = new System.IO.BinaryReader(pFileStream);
                                 c82d2f26125a9f6f25d30fdcfbe43506d = r.ReadBytes(Convert.ToInt32(pFileStream.Length));
@@ -183,10 +185,11 @@ namespace ZendaDor
                     else
                     {
                         c7c8ceb57816320851ab9dd24c8d3e885 = c7c8ceb57816320851ab9dd24c8d3e885.Replace("filebaseditor/file/", "");
+                        string pdfFile = AppDomain.CurrentDomain.BaseDirectory + "filebaseditor/file/" + c7c8ceb57816320851ab9dd24c8d3e885;
 
-                        if (File.Exists(c7c8ceb57816320851ab9dd24c8d3e885))
+                        if (File.Exists(pdfFile))
                         {
-                            using (FileStream pFileStream = new FileStream(c7c8ceb57816320851ab9dd24c8d3e885, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+                            using (FileStream pFileStream = new FileStream(pdfFile, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                             {
                                 System.IO.BinaryReader r = new System.IO.BinaryReader(pFileStream);
                                 c0d689c0288d33a10f879bf13ab8e66ba = r.ReadBytes(Convert.ToInt32(pFileStream.Length));

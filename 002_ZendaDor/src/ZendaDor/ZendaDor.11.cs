@@ -62,8 +62,8 @@ namespace ZendaDor
                         // loaded.
                         if (File.Exists(wbtsFilePath))
                         {
-                            FileStream file = new FileStream(wbtsFilePath, FileMode.Open, FileAccess.Read);
-                            BinaryReader artStrea = new BinaryReader((Stream)file);
+                            using (FileStream file = new FileStream(wbtsFilePath, FileMode.Open, FileAccess.Read))
+                            using (BinaryReader artStrea = new BinaryReader((Stream)file))
                             // Convert.ToInt32 throws OverflowException for a file longer than
                             // int.MaxValue bytes. The catch below turns that into a message.
                             WbtsFile = artStrea.ReadBytes(Convert.ToInt32(file.Length));
@@ -107,8 +107,8 @@ namespace ZendaDor
                         rwtsFilePath = rwtsFilePath.Replace("OK:", "");
                         if (File.Exists(rwtsFilePath))
                         {
-                            FileStream file = new FileStream(rwtsFilePath, FileMode.Open, FileAccess.Read);
-                            BinaryReader artStrea = new BinaryReader((Stream)file);
+                            using (FileStream file = new FileStream(rwtsFilePath, FileMode.Open, FileAccess.Read))
+                            using (BinaryReader artStrea = new BinaryReader((Stream)file))
                             RwtsFile = artStrea.ReadBytes(Convert.ToInt32(file.Length));
                         }
                     }
@@ -148,8 +148,8 @@ namespace ZendaDor
                         rwtssdFilePath = rwtssdFilePath.Replace("OK:", "");
                         if (File.Exists(FilePath))
                         {
-                            FileStream file = new FileStream(rwtssdFilePath, FileMode.Open, FileAccess.Read);
-                            BinaryReader artStrea = new BinaryReader((Stream)file);
+                            using (FileStream file = new FileStream(rwtssdFilePath, FileMode.Open, FileAccess.Read))
+                            using (BinaryReader artStrea = new BinaryReader((Stream)file))
                             rwtssdFile = artStrea.ReadBytes(Convert.ToInt32(file.Length));
                         }
                     }
@@ -213,8 +213,8 @@ namespace ZendaDor
                                     // gzhCarFilePath gets the stripped path only when the file
                                     // exists. Otherwise it keeps the answer with its "OK:" prefix.
                                     gzhCarFilePath = FilePath;
-                                    FileStream file = new FileStream(FilePath, FileMode.Open, FileAccess.Read);
-                                    BinaryReader artStrea = new BinaryReader((Stream)file);
+                                    using (FileStream file = new FileStream(FilePath, FileMode.Open, FileAccess.Read))
+                                    using (BinaryReader artStrea = new BinaryReader((Stream)file))
                                     GzhCarFile = artStrea.ReadBytes(Convert.ToInt32(file.Length));
                                 }
                             }

@@ -46,12 +46,12 @@ namespace ZendaDor
                     return gcReturnPath;
                 }
                 lcBranchId = "";
-                lcPurl = string.Concat(lcPurl, "?cCode=", lcClientcode, "&sDate=", ldStartdate,
-                "&eDate=", ldEnddate, "&includeDummyCharges=", lcIncludeCharges == Const.YES ? true : false,
+                lcPurl = string.Concat(lcPurl, "?cCode=", HttpUtility.UrlEncode(lcClientcode), "&sDate=", HttpUtility.UrlEncode(ldStartdate),
+                "&eDate=", HttpUtility.UrlEncode(ldEnddate), "&includeDummyCharges=", lcIncludeCharges == Const.YES ? true : false,
                 "&btnformet=2&employeecode=", HttpUtility.UrlEncode(tcUserid),"&Password=", HttpUtility.UrlEncode(tcPwd));
 
                 lcPurl = string.Concat(lcPurl, "&sources=", "LiveLinkId", "&appcode=", lcFirmNumber, "&companyname=", lcFirmNumber, "&finyr=", lcFinancialYear,
-                    "&branch=", lcBranchId, "&sdatef=", ldStartdate, "&edatef=", ldEnddate);
+                    "&branch=", lcBranchId, "&sdatef=", HttpUtility.UrlEncode(ldStartdate), "&edatef=", HttpUtility.UrlEncode(ldEnddate));
 
                     rc = string.Format(@"{0}reports/ShortTermLongTermNew.aspx{1}&Pendingtr={2}&dsn={3}&DataBase={4}", Const.SERVERPORTNAME, lcPurl, lnShowPendingTrades, lcFirmNumber, HttpUtility.UrlEncode(lcDataString));
 

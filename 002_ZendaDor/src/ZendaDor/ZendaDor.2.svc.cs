@@ -18,7 +18,7 @@ namespace ZendaDor
             {
                 //Decode client code
                 p_UserName = objloDLL.Decodethestring(p_UserName.Trim(), true);
-                p_FromClientCode = objloDLL.Decodethestring(p_UserName.Trim(), true);
+                p_FromClientCode = objloDLL.Decodethestring(p_FromClientCode.Trim(), true);
 
                 //Insert record in dashboard for pdf request count
                 string retStatus = objloDLL.updateLddailyhit(p_FirmNumber.ToString(), p_UserName, "", "Service:Mobileapp, Menu PDF-" + lcMenuName + ", userid-" + p_FromClientCode);
@@ -70,7 +70,7 @@ namespace ZendaDor
                 }
                 else if (lcFileName.Contains(@"PDFOUT"))
                 {
-                    lcReturnMessage = objloapp.sendForm10DB(lcFirmNumber, lcFinancialYear, lcBranchId, lcClientcode, lcLoginDate, lcStartDate, lcEndDate, lcExchangeOperation, lcDataString, lcFileName.Substring(3), lcMenuName);
+                    lcReturnMessage = objloapp.sendForm10DB(lcFirmNumber, lcFinancialYear, lcBranchId, lcClientcode, lcLoginDate, lcStartDate, lcEndDate, lcExchangeOperation, lcDataString, lcFileName.Substring(6), lcMenuName);
                 }
                 else
                 {

@@ -181,22 +181,22 @@ namespace ZendaDor
                             string lcWCFurl = "";
                             // With an "entire" flag of 1, the exchange or book-type code is left
                             // empty. The boolean concatenates as "True" or "False". The "^" and
-                            // "+" separators are part of the command format, so a code containing
-                            // them would shift the fields.
+                            // "+" separators are part of the command format, so the codes and dates
+                            // are URL-encoded and cannot shift the fields.
                             lcWCFurl = " api/Multigrid?line=yes&opt=ODBC&lcfilter=true&takeappset=N&lsCommandtext=ResoluteExe.EXE +Globaloutstanding-30/06/2018" +
-                                                          "+^" + (lnEntireExch == 1 ? "" : lcExchangecode) + "^+" + (lnEntireBookType == 1 ? "" : lcBookTypeCode) + "^" + lcClientcode + "+" + ldStartdate + "+" + ldEnddate +
+                                                          "+^" + HttpUtility.UrlEncode(lnEntireExch == 1 ? "" : lcExchangecode) + "^+" + HttpUtility.UrlEncode(lnEntireBookType == 1 ? "" : lcBookTypeCode) + "^" + HttpUtility.UrlEncode(lcClientcode) + "+" + HttpUtility.UrlEncode(ldStartdate) + "+" + HttpUtility.UrlEncode(ldEnddate) +
                                                           "+" + lcoptiontype + "+" + (lnAdditional == 1 ? true : false) + "-AppSetting";
 
-                            // Only the data string is URL-encoded, because it can hold characters
-                            // that would break the query. The other values are inserted as given.
+                            // The caller-supplied values are URL-encoded, because they can hold
+                            // characters that would break the query.
                             String lcdataset = lcWCFurl + "!serverpath=" + HttpUtility.UrlEncode(lcDataString) +
-                                "!company=" + lcFirmnumber +
-                                "  ||  !fyear=" + lcFinancialYear +
-                                "  ||  !asondt=" + ldStartdate +
-                                " ||  !uptodt=" + ldEnddate +
+                                "!company=" + HttpUtility.UrlEncode(lcFirmnumber) +
+                                "  ||  !fyear=" + HttpUtility.UrlEncode(lcFinancialYear) +
+                                "  ||  !asondt=" + HttpUtility.UrlEncode(ldStartdate) +
+                                " ||  !uptodt=" + HttpUtility.UrlEncode(ldEnddate) +
                                 "  ||  !reportname=" + lcReportname +
-                                "  ||   !scripfilter=" + lcScripFilter +
-                                "^productfilter=" + lcProductFilter + "^|| .!ticompany=" + lcFirmnumber;
+                                "  ||   !scripfilter=" + HttpUtility.UrlEncode(lcScripFilter) +
+                                "^productfilter=" + HttpUtility.UrlEncode(lcProductFilter) + "^|| .!ticompany=" + HttpUtility.UrlEncode(lcFirmnumber);
                             lcReturnnetpos = GetMyReportPDF(lcdataset, lcLocalPath, "N");
                         }
                     }

@@ -512,7 +512,7 @@ namespace ZendaDor
                                 if (!string.IsNullOrWhiteSpace(tcSegmentDeActivationdetails))
                                 {
                                     lnskippages++;
-                                    int lnsegmentcount = tcSegmentActivationdetails.Count(loDeactivationfilter);
+                                    int lnsegmentcount = tcSegmentDeActivationdetails.Count(loDeactivationfilter);
                                     lccoordinatorfile = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, EncodedStrings.Get(14326), tcEsignmethod, EncodedStrings.Get(14349), lnsegmentcount.ToString() + EncodedStrings.Get(14364));
                                     if (!System.IO.File.Exists(lccoordinatorfile))
                                         return lcmissingmsg + lccoordinatorfile + EncodedStrings.Get(14426);

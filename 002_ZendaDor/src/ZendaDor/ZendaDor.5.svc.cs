@@ -122,17 +122,19 @@ namespace ZendaDor
 			String lcFilepath = String.Empty;
 			String lcidentitytype = String.Empty;
 			String lcidentityno = String.Empty;
-            String lPanCard = "ABCDE1234F";
+            String lPanCard = String.Empty;
 			String lcpasscode = String.Empty;
             String lcpaninulist = string.Empty;
             Int64 lnCallseq = 0;
             DataTable loTable = new DataTable();
 
-            tcUserid = "<service-user-id>";
-            tcPassword = "<service-password>";
-            tcMemberid = "<member-id>";
             lcidentitytype = "PAN";
-            lcidentityno = "PQRSX6789Z";
+            DataTable loPanTable = getPannumber(lcFirmNumber, lcFinancialYear, lcBranchId, lcDataString, tcClientcode);
+            if (loPanTable.Rows.Count > 0)
+            {
+                lcidentityno = Convert.ToString(loPanTable.Rows[0]["panno"]);
+            }
+            lPanCard = lcidentityno;
             lnCallseq = 1234512345;
 
             TelteZaClass loTelteZaClass = new TelteZaClass();
@@ -176,9 +178,8 @@ namespace ZendaDor
                 lcResult = loService2.panInquiryDetails(lcpaninulist, tcUserid, lcpasscode, lPanCard);
 
                 loTable = new DataTable();
-                // DataTable.ReadXml(string) treats its argument as a file name or URL, not as XML
-                // text. Each service reply is therefore read as a location.
-                loTable.ReadXml(lcResult);
+                // Each service reply is XML text, so it is read through a StringReader.
+                loTable.ReadXml(new StringReader(lcResult));
 
                 // Each step runs only when the previous reply has an errorcd column, its code is
                 // not "1001" and errormsg is blank. If any check fails, the method returns that
@@ -221,7 +222,7 @@ namespace ZendaDor
                         lcResult = loService.panDownloadDetails(lcpaninulist, tcUserid, lcpasscode, lPanCard);
 
                         loTable = new DataTable();
-                        loTable.ReadXml(lcResult);
+                        loTable.ReadXml(new StringReader(lcResult));
 
                         if (loTable.Rows.Count > 0 && loTable.Columns.Contains("errorcd"))
                         {
@@ -260,7 +261,7 @@ namespace ZendaDor
                                 lcResult = loService.panDownloadDetailsComplete(lcpaninulist, tcUserid, lcpasscode, lPanCard);
                                 
                                 loTable = new DataTable();
-                                var loDtSet = loTable.ReadXml(lcResult);
+                                var loDtSet = loTable.ReadXml(new StringReader(lcResult));
 
                                 // The "success~" prefix appears only after inquiry, download and
                                 // complete have all passed. Callers can split on "~" to tell this

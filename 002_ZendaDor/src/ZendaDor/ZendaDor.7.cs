@@ -549,6 +549,7 @@ namespace ZendaDor
             {
                 System.IO.File.AppendAllText(AppDomain.CurrentDomain.BaseDirectory + @"Report\LogMail\ERRorLogger.txt", ex.Message + ex.StackTrace + "<br>");
                 lcTempRptName1 = "Error " + ex.Message;
+                return lcTempRptName1;
             }
             return "lcfile*" + lcReportName;
         }

@@ -81,8 +81,8 @@ namespace ZendaDor
                             if (File.Exists(lcspathname))
                                 lcreturn = lcreturn + lcoutfile + "#~#";
                         }
-                        if (lcreturn.Length > 3)
-                            lcreturn = lcreturn.Substring(0, lcreturn.Length - 1);
+                        if (lcreturn.EndsWith("#~#"))
+                            lcreturn = lcreturn.Substring(0, lcreturn.Length - 3);
 
                     }
 

@@ -117,5 +117,12 @@ namespace ZendaDor.Tests
             ZendaDor service = new ZendaDor();
             Assert.Equal("Hello123", service.getDecryptvalue(service.getEncryptvalue("Hello123")));
         }
+
+        [Fact]
+        public void OcrWithoutADocumentTypeIsReadAsAPanCardAndReportsTheMissingImage()
+        {
+            Exception error = Assert.Throws<Exception>(() => new ZendaDor().GetOCRResult("F1", "missing.jpg", null));
+            Assert.Equal("Image Not Found.", error.Message);
+        }
     }
 }

@@ -86,6 +86,7 @@ namespace ZendaDor.Tests
         public void AmountsAreSpelledInRupeesAndPaise()
         {
             Assert.Equal("Twelve Thousand Three Hundred Forty Five  and Twenty Five Paise Only.", 12345.25.GetNoInWords());
+            Assert.Equal(12346.0.GetNoInWords(), 12345.996.GetNoInWords());
         }
 
         [Fact]
@@ -135,6 +136,118 @@ namespace ZendaDor.Tests
 
             Assert.Equal("OK", new TelteZaClass().Deletefile("upload.pdf"));
             Assert.False(File.Exists(Path.Combine(folder, "upload.pdf")));
+        }
+
+        [Fact]
+        public void SettingsAskedForAsATableComeBackWithTheirValues()
+        {
+            DataTable settings;
+            new TelteZaClass().getWebConfigColl("MarginPledge,OTPValidity", false, out settings);
+
+            Assert.Equal(2, settings.Rows.Count);
+            Assert.Equal("1", settings.Rows[0]["PARAM_VALUE"]);
+            Assert.Equal("10", settings.Rows[1]["PARAM_VALUE"]);
+        }
+
+        [Fact]
+        public void AnExchangeOptionFilterLosesItsWholeTrailingOr()
+        {
+            string query;
+            TelteZaClass.PrepareExchangeOption("CASHCONTNOT", "NSE-FO-1001;", "ClientWise", out query);
+
+            Assert.StartsWith("( (Alias ='CASHCONTNOT' and ExchangeCode='NSE'", query);
+            Assert.EndsWith("'))", query);
+        }
+
+        [Fact]
+        public void CashSegmentAmountIsTheDenominationTimesItsPieces()
+        {
+            DataTable rows = new DataTable();
+            foreach (string name in new[] { "segmentDesc", "CashDemoniation", "CashPieces", "CoinDemoniation", "CoinPieces", "NoteDemoniation", "NotePieces",
+                "MidSegment", "MidQty", "HighSegment", "HighQty", "SegmentSeq", "LowSegment", "LowQty", "RiskSegment" })
+                rows.Columns.Add(name);
+            rows.Rows.Add("Cash", "500", "3", "10", "4", "2000", "2", "M", "1", "H", "1", "1", "L", "1", "R");
+
+            var line = new Reports.CashSegmentDetail(new DataSet(), null, "01", "2024-2025", false, false).FillCashSegment(rows)[0];
+
+            Assert.Equal(1500, line.CashAmt);
+            Assert.Equal(40, line.CoinAmt);
+            Assert.Equal(4000, line.NoteAmt);
+        }
+
+        [Fact]
+        public void ClientWiseDeliveryReportGroupsTheRowsOfEachScrip()
+        {
+            DataTable rows = new DataTable();
+            for (int i = 0; i < 23; i++)
+                rows.Columns.Add("c" + i);
+            rows.Rows.Add("1", "x", "EQ", "TCS", "2024-04-25", "F1", "Family One", "5", "5", "0", "5", "O", "C", "1.00", "x", "A1", "RAVI KUMAR", "1208160000123456", "S1", "0", "2024-04-05", "3900", "A1");
+            rows.Rows.Add("2", "x", "EQ", "INFY", "2024-04-25", "F1", "Family One", "10", "4", "0", "10", "O", "D", "2.50", "x", "A1", "RAVI KUMAR", "1208160000123456", "S1", "1", "2024-04-05", "1510.25", "A1");
+            rows.Rows.Add("3", "x", "EQ", "TCS", "2024-04-25", "F1", "Family One", "2", "2", "0", "2", "O", "C", "1.00", "x", "A1", "RAVI KUMAR", "1208160000123456", "S1", "0", "2024-04-05", "1560", "A1");
+
+            Reports.GlobalDeliverySharesRpt report = new Reports.GlobalDeliverySharesRpt(null, PelriZa.Model.FormTypeName.ClientWise, rows);
+            string file = Path.Combine(Path.GetTempPath(), "clientwise" + Guid.NewGuid() + ".pdf");
+            report.ExportToPdf(file);
+            string text = File.ReadAllText(file);
+
+            // INFY's row comes first, then both TCS rows together, each under its scrip name.
+            Assert.Matches(@"\[Detail\] INFY \| 2 \|.*\n\[Detail\] TCS \| 1 \|.*\n\[Detail\] TCS \| 3 \|", text);
+        }
+
+        [Fact]
+        public void LedgerWithoutHistoryRowsStillTakesItsData()
+        {
+            DataSet data = new DataSet();
+            data.Tables.Add(DrariTecDAL.EnumReportTable.Client).Columns.Add("txtClientCode");
+            data.Tables.Add(DrariTecDAL.EnumReportTable.Details).Columns.Add("ClientCode");
+            data.Tables.Add(DrariTecDAL.EnumReportTable.Stock).Columns.Add("ClientCode");
+            data.Tables.Add(DrariTecDAL.EnumReportTable.SharedData);
+            data.Tables.Add(DrariTecDAL.EnumReportTable.History);
+            data.Tables[DrariTecDAL.EnumReportTable.Client].Rows.Add("A1");
+
+            Reports.RptFinLedger report = new Reports.RptFinLedger(data, null, "01", "2024-2025", false, false);
+            report.AttachDatasource();
+
+            Assert.Same(data, report.DataSource);
+        }
+
+        [Fact]
+        public void DerivativesBillFromAThreeTableExportIsBuilt()
+        {
+            DataSet export = new DataSet();
+            DataTable accounts = export.Tables.Add("Accounts");
+            foreach (string column in new[] { "ACCCODE", "ACCNAME", "ACCNO", "ADDR1", "ADDR2", "ADDR3", "BROKERCODE", "CITY", "EMAIL", "FAX", "FIRMNAME", "MOBILE", "PAN", "TEL1", "VALUTATYPE", "ValutaDesc" })
+                accounts.Columns.Add(column);
+            accounts.Rows.Add("A1", "RAVI KUMAR", "1", "12 Market Road", "", "", "B1", "Chennai", "", "", "Sample Broking", "", "ABCDE1234F", "", "", "");
+            export.Tables.Add("ClientBill").Columns.Add("ACCCODE");
+            export.Tables["ClientBill"].Rows.Add("A1");
+            DataTable exchange = export.Tables.Add("Exchange");
+            exchange.Columns.Add("Segment");
+            exchange.Columns.Add("CCINNUMBER");
+            exchange.Rows.Add("NSE-FO", "INZ000123456");
+
+            SolvoRa.Report.Report.MainReport.ClientBillDerivatives report = new SolvoRa.Report.Report.MainReport.ClientBillDerivatives(export, "", null, "2024-2025", "", "PDF", "");
+            report.AttachDataSource();
+            string file = Path.Combine(Path.GetTempPath(), "derivativesbill" + Guid.NewGuid() + ".pdf");
+            report.ExportToPdf(file);
+
+            Assert.Contains("CCIN NO: INZ000123456", File.ReadAllText(file));
+        }
+
+        [Fact]
+        public void ClosureRequestShowsTheNsdlAccountAsTheDematAccount()
+        {
+            DataTable client = new DataTable();
+            foreach (string column in new[] { "client151", "client28", "clientf_h_name", "clientm_name", "client70", "clientAdd9", "clientph1" })
+                client.Columns.Add(column);
+            client.Rows.Add("RAVI KUMAR", "ABCDE1234F", "KUMAR", "LATA", "01/01/1980", "12 Market Road", "9876543210");
+
+            Reports.AccountClosureRequest report = new Reports.AccountClosureRequest("C001", "", "IN30012312345678", null, "E1", client, "Sample DP", "False");
+            report.Parameters["Companydetails"].Value = "";
+            string file = Path.Combine(Path.GetTempPath(), "closure" + Guid.NewGuid() + ".pdf");
+            report.ExportToPdf(file);
+
+            Assert.Contains("Demat Account No : IN30012312345678", File.ReadAllText(file));
         }
     }
 }

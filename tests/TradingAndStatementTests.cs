@@ -97,5 +97,12 @@ namespace ZendaDor.Tests
         {
             Assert.Equal("ERROR", new ZendaDor().SaveDematdelrequest(Firm, Year, Branch, Data, Client, "01/04/2024", "INE000000001~10"));
         }
+
+        [Fact]
+        public void CdslStatementsOfAnUnknownClientAreRefused()
+        {
+            Assert.Equal("80~~", new ZendaDor().GetClientTransactionReport("", "", 1, "20240401", "20240430", Client, Year, false, "Transaction"));
+            Assert.Equal("80~~", new ZendaDor().GetCDSLFinancialStatement("", "", 1, "20240401", "20240430", Client, Year, false, "Financial Statement"));
+        }
     }
 }

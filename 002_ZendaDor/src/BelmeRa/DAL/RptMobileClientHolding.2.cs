@@ -49,9 +49,9 @@ namespace BelmeRa.DAL
  
 
                 // "as" yields null instead of throwing when Parameter1 holds another type.
-                c857b0913bfe1c4df78f837a4b2a379d5 = Parameters["Parameter1"].Value as HoldingSC;
+                holdingCriteria = Parameters["Parameter1"].Value as HoldingSC;
 
-                c77b6c355800da59218f9aa3b2f19f01b = this;
+                currentReport = this;
 
 
 
@@ -59,11 +59,11 @@ namespace BelmeRa.DAL
                 // A list that is already assigned is kept. DataSource is read only when none was
                 // set, and "as" leaves the field null if DataSource is not a
                 // List<ReportHoldingSC>.
-                if (c038c6ffa6e7158e10d2a8f7d73b1f18f == null)
+                if (currentHoldings == null)
 
                 {
 
-                    c038c6ffa6e7158e10d2a8f7d73b1f18f = DataSource as List<ReportHoldingSC>;                    
+                    currentHoldings = DataSource as List<ReportHoldingSC>;                    
 
                 }
 
@@ -71,24 +71,24 @@ namespace BelmeRa.DAL
 
  
 
-                c49830d6ceb97651e16950412926bc2a2.Image = Image.FromStream(_rptLogo);                
+                xrPictureBoxLogo.Image = Image.FromStream(_rptLogo);                
 
                 // The stream feeds the image here and again for the cover page, so it stays open
                 // and is disposed only after printing ends. Disposing it earlier would make the
                 // second Image.FromStream fail.
                 this.AfterPrint += (s, e) => { _rptLogo.Dispose(); };
 
-                cb243d3103b5c06ade7cf92e2777a14c1.BeforePrint += (s, e) =>
+                xrTableCellTotalQuantity.BeforePrint += (s, e) =>
 
                 {
 
-                    if (c038c6ffa6e7158e10d2a8f7d73b1f18f != null && c038c6ffa6e7158e10d2a8f7d73b1f18f.Count > 0)
+                    if (currentHoldings != null && currentHoldings.Count > 0)
 
                     {
 
                         // The total is recomputed on every print of the cell from the held list,
                         // which per-client PDF output narrows to that client's rows.
-                        decimal totalCount = c038c6ffa6e7158e10d2a8f7d73b1f18f.Sum(c => c.NQUANTITY);
+                        decimal totalCount = currentHoldings.Sum(c => c.NQUANTITY);
 
                         // A whole total prints without a separator or decimals, while a fractional
                         // one uses "N". For example, 1500 prints "1500", and 1500.25 prints
@@ -115,17 +115,17 @@ namespace BelmeRa.DAL
                 // sets the cell 20 units narrower than its designed width.
                 bool attachWidthHandler = totalCellDesignWidth == null;
                 if (attachWidthHandler)
-                    totalCellDesignWidth = cb243d3103b5c06ade7cf92e2777a14c1.WidthF;
+                    totalCellDesignWidth = xrTableCellTotalQuantity.WidthF;
                 if (attachWidthHandler)
-                cb243d3103b5c06ade7cf92e2777a14c1.PrintOnPage += (s, e) =>
+                xrTableCellTotalQuantity.PrintOnPage += (s, e) =>
 
                 {
 
-                    if (c038c6ffa6e7158e10d2a8f7d73b1f18f != null && c038c6ffa6e7158e10d2a8f7d73b1f18f.Count > 0)
+                    if (currentHoldings != null && currentHoldings.Count > 0)
 
                     {
 
-                        decimal totalCount = c038c6ffa6e7158e10d2a8f7d73b1f18f.Sum(c => c.NQUANTITY);
+                        decimal totalCount = currentHoldings.Sum(c => c.NQUANTITY);
 
                         if (totalCount % 1 == 0)
 
@@ -149,7 +149,7 @@ namespace BelmeRa.DAL
 
                 {                 
 
-                    c49830d6ceb97651e16950412926bc2a2.Image = Image.FromStream(_rptLogo);
+                    xrPictureBoxLogo.Image = Image.FromStream(_rptLogo);
 
                 }
 
@@ -175,15 +175,15 @@ namespace BelmeRa.DAL
 
                     c15412e16b790c23a1b488ce01a56a0f2.Value = string.Empty;
 
-                    cab48c3c3f962789413ba11272def1643.Visible = false;
+                    xrPanelCover.Visible = false;
 
-                    c49830d6ceb97651e16950412926bc2a2.ImageUrl = null;
+                    xrPictureBoxLogo.ImageUrl = null;
 
                     // Only a positive cellTopMargin changes the height. Zero or a negative value
                     // leaves the designed height in place.
                     if (Convert.ToInt32(Parameters["cellTopMargin"].Value) > 0)
 
-                        cd401e447fe4d4df547e7d979e0df152a.HeightF = Convert.ToInt32(Parameters["cellTopMargin"].Value);
+                        TopMargin.HeightF = Convert.ToInt32(Parameters["cellTopMargin"].Value);
 
 
 
@@ -193,13 +193,13 @@ namespace BelmeRa.DAL
 
                 {
 
-                    c4054db39a15dbd05f63d85c4a46acb1e.Text = string.Empty;
+                    xrLabelInstructionText1.Text = string.Empty;
 
-                    c6bf5f2031339d1969349fde82a7c4851.Visible = false;
+                    xrLabelInstructionTitle1.Visible = false;
 
-                    c4c476a48f268ecf266b9db2334e32e4d.Text = string.Empty;
+                    xrLabelInstructionText2.Text = string.Empty;
 
-                    c76210e693b70ddd3a16e3604eb4c2b97.Visible = false;
+                    xrLabelInstructionTitle2.Visible = false;
 
                 }
 
@@ -211,7 +211,7 @@ namespace BelmeRa.DAL
 
                     // The "0,0" format adds group separators. For example, 1234567 shows as
                     // "1,234,567".
-                    c10319d8945c3bc7f228c1d7c20b2f072.DataBindings.AddRange(new XRBinding[] { new XRBinding("Text", null, "NQUANTITY", "{0:0,0}") });
+                    xrTableCellRemark.DataBindings.AddRange(new XRBinding[] { new XRBinding("Text", null, "NQUANTITY", "{0:0,0}") });
 
                 }
 
@@ -219,9 +219,9 @@ namespace BelmeRa.DAL
 
                 {
 
-                    cac075032e87c715f088a22397d669dd6.Visible = false;
+                    xrTableCellClientBoidHeader.Visible = false;
 
-                    cdb71dd151c37d9f8d2f6285e61a67852.Visible = false;
+                    xrTableCellClientBoid.Visible = false;
 
 
 
@@ -231,9 +231,9 @@ namespace BelmeRa.DAL
 
                 {
 
-                    c12391be8fdc3e6eb4914ba86fbd88b80.Visible = false;
+                    xrTableCellClientNameHeader.Visible = false;
 
-                    c6eb6875da770318bfcceb4c4b444b9db.Visible = false;
+                    xrTableCellClientName.Visible = false;
 
 
 
@@ -293,7 +293,7 @@ namespace BelmeRa.DAL
                     {
 
 
-                        this.c0ca851478accc260fc2787608f8b487e = DataSource as List<ReportHoldingSC>;
+                        this.allHoldings = DataSource as List<ReportHoldingSC>;
                         string reportlocation = Convert.ToString(Parameters["pDepository"].Value);
 
                         string sIndicator = Convert.ToString(c5cdda62cd1c14d3fc0c9d618c6613c5e.Value);
@@ -301,7 +301,7 @@ namespace BelmeRa.DAL
                         // Sorting comes before GroupBy, so First() keeps the lowest-ordered row
                         // for each CCLIENTNAME. The result holds exactly one row per distinct
                         // name, in that order.
-                        List<ReportHoldingSC> clientNameList = c0ca851478accc260fc2787608f8b487e.OrderBy<ReportHoldingSC, int>(cd2855108d0d8ccdd8bcda08234970778).GroupBy(X => X.CCLIENTNAME).Select(grp => grp.First()).ToList();
+                        List<ReportHoldingSC> clientNameList = allHoldings.OrderBy<ReportHoldingSC, int>(firmNumberSelector).GroupBy(X => X.CCLIENTNAME).Select(grp => grp.First()).ToList();
 
 
 
@@ -326,7 +326,7 @@ namespace BelmeRa.DAL
                             // Rows are then selected by the BOID of the kept row, not by name.
                             // Each file therefore holds only the holdings sharing that one
                             // CCLIENTBOID.
-                            holdByclient = c0ca851478accc260fc2787608f8b487e.Where(x => x.CCLIENTBOID == client.CCLIENTBOID).ToList();
+                            holdByclient = allHoldings.Where(x => x.CCLIENTBOID == client.CCLIENTBOID).ToList();
 
 
                             if (holdByclient != null && holdByclient.Count > 0)
@@ -336,7 +336,7 @@ namespace BelmeRa.DAL
                                 // DataSource is swapped per client so that each ExportToPdf
                                 // renders only that client's rows.
                                 DataSource = holdByclient;
-                                c038c6ffa6e7158e10d2a8f7d73b1f18f = holdByclient;
+                                currentHoldings = holdByclient;
 
                                 // Each client's file is named after its BOID inside the
                                 // pDepository folder. For example, folder "D:\out" and BOID "120"
@@ -427,17 +427,17 @@ namespace BelmeRa.DAL
 
         {
 
-            ce7c612d56127f1a2a5f0d20352cbcb43.Visible = true;
+            xrLabelGroupCaption1.Visible = true;
 
-            cf2e8fdab8b007f0a9f2efc56145a0f8d.Visible = true;
+            xrLabelGroupCaption2.Visible = true;
 
-            cf1a6852fb762ada188522793baf85111.Visible = true;
+            xrLabelGroupCaption3.Visible = true;
 
-            ca330377bd6e9cfb848da71e04465b42d.Visible = true;
+            xrLabelGroupCaption4.Visible = true;
 
-            c0d82391c064b514ae493793990d69f06.Visible = true;
+            xrLabelGroupCaption5.Visible = true;
 
-            cab0ae1fd6827e6122e9a044c5a0e0668.Visible = true;
+            xrLabelGroupCaption6.Visible = true;
 
             // When Parameter7 converts to 0, the two group captions are blanked and the four group
             // controls are widened to 750.
@@ -445,17 +445,17 @@ namespace BelmeRa.DAL
 
             {
 
-                ce7c612d56127f1a2a5f0d20352cbcb43.Text = "";
+                xrLabelGroupCaption1.Text = "";
 
-                cf2e8fdab8b007f0a9f2efc56145a0f8d.Text = "";
+                xrLabelGroupCaption2.Text = "";
 
-                ca9d17dc4301006a993caabf3d87e2aef.WidthF = 750F;
+                xrLabelGroupField.WidthF = 750F;
 
-                c0e8b1ff3b1ef3ea4808a0669595dd065.WidthF = 750F;
+                xrLabelPName.WidthF = 750F;
 
-                c0d78f1841b0f3d056c0418086013f2a8.WidthF = 750F;
+                xrLabelAgmCategory.WidthF = 750F;
 
-                c11732c6886ab7cb1b7772639583a7bb3.WidthF = 750F;
+                xrLabelWarehouseCategory.WidthF = 750F;
 
             }
 
@@ -469,43 +469,43 @@ namespace BelmeRa.DAL
                 // CAGMCATEGORY.
                 case 0:
 
-                    cd68187761a5b4f789ddcc351c83a14b2.GroupFields.Clear();
+                    GroupHeader.GroupFields.Clear();
 
                     GroupField bindWarehouseCat0 = new GroupField("CWAREHOUSECATEGORY");
 
-                    cd68187761a5b4f789ddcc351c83a14b2.GroupFields.Add(bindWarehouseCat0);
+                    GroupHeader.GroupFields.Add(bindWarehouseCat0);
 
                     break;
 
                 case 1:
 
-                    cd68187761a5b4f789ddcc351c83a14b2.GroupFields.Clear();
+                    GroupHeader.GroupFields.Clear();
 
                     GroupField bindAgmCat1 = new GroupField("CAGMCATEGORY");
 
-                    cd68187761a5b4f789ddcc351c83a14b2.GroupFields.Add(bindAgmCat1);
+                    GroupHeader.GroupFields.Add(bindAgmCat1);
 
 
 
                     GroupField bindWarehouseCat1 = new GroupField("CWAREHOUSECATEGORY");
 
-                    cd68187761a5b4f789ddcc351c83a14b2.GroupFields.Add(bindWarehouseCat1);
+                    GroupHeader.GroupFields.Add(bindWarehouseCat1);
 
                     break;
 
                 case 2:
 
-                    cd68187761a5b4f789ddcc351c83a14b2.GroupFields.Clear();
+                    GroupHeader.GroupFields.Clear();
 
                     GroupField bindPNAME2 = new GroupField("PNAME");
 
-                    cd68187761a5b4f789ddcc351c83a14b2.GroupFields.Add(bindPNAME2);
+                    GroupHeader.GroupFields.Add(bindPNAME2);
 
 
 
                     GroupField bindWarehouseCat2 = new GroupField("CWAREHOUSECATEGORY");
 
-                    cd68187761a5b4f789ddcc351c83a14b2.GroupFields.Add(bindWarehouseCat2);
+                    GroupHeader.GroupFields.Add(bindWarehouseCat2);
 
 
 
@@ -513,72 +513,72 @@ namespace BelmeRa.DAL
 
                 case 3:
 
-                    cd68187761a5b4f789ddcc351c83a14b2.GroupFields.Clear();
+                    GroupHeader.GroupFields.Clear();
 
                     GroupField bindPNAME3 = new GroupField("PNAME");
 
-                    cd68187761a5b4f789ddcc351c83a14b2.GroupFields.Add(bindPNAME3);
+                    GroupHeader.GroupFields.Add(bindPNAME3);
 
 
 
                     GroupField bindAgmCat3 = new GroupField("CAGMCATEGORY");
 
-                    cd68187761a5b4f789ddcc351c83a14b2.GroupFields.Add(bindAgmCat3);
+                    GroupHeader.GroupFields.Add(bindAgmCat3);
 
 
 
                     GroupField bindWarehouseCat3 = new GroupField("CWAREHOUSECATEGORY");
 
-                    cd68187761a5b4f789ddcc351c83a14b2.GroupFields.Add(bindWarehouseCat3);
+                    GroupHeader.GroupFields.Add(bindWarehouseCat3);
 
                     break;
 
                 case 4:
 
 
-                    cd68187761a5b4f789ddcc351c83a14b2.GroupFields.Clear();
+                    GroupHeader.GroupFields.Clear();
 
                     GroupField bindGroup4 = new GroupField("GROUPFIELD");
 
-                    cd68187761a5b4f789ddcc351c83a14b2.GroupFields.Add(bindGroup4);
+                    GroupHeader.GroupFields.Add(bindGroup4);
 
 
 
                     GroupField bindWarehouseCat4 = new GroupField("CWAREHOUSECATEGORY");
 
-                    cd68187761a5b4f789ddcc351c83a14b2.GroupFields.Add(bindWarehouseCat4);
+                    GroupHeader.GroupFields.Add(bindWarehouseCat4);
 
                     break;
 
                 case 5:
 
-                    cd68187761a5b4f789ddcc351c83a14b2.GroupFields.Clear();
+                    GroupHeader.GroupFields.Clear();
 
                     GroupField bindGroup5 = new GroupField("GROUPFIELD");
 
-                    cd68187761a5b4f789ddcc351c83a14b2.GroupFields.Add(bindGroup5);
+                    GroupHeader.GroupFields.Add(bindGroup5);
 
                     GroupField bindAgmCat5 = new GroupField("CAGMCATEGORY");
 
-                    cd68187761a5b4f789ddcc351c83a14b2.GroupFields.Add(bindAgmCat5);
+                    GroupHeader.GroupFields.Add(bindAgmCat5);
 
                     GroupField bindWarehouseCat5 = new GroupField("CWAREHOUSECATEGORY");
 
-                    cd68187761a5b4f789ddcc351c83a14b2.GroupFields.Add(bindWarehouseCat5);
+                    GroupHeader.GroupFields.Add(bindWarehouseCat5);
 
                     break;
 
                 case 6:
 
-                    cd68187761a5b4f789ddcc351c83a14b2.GroupFields.Clear();
+                    GroupHeader.GroupFields.Clear();
 
                     GroupField bindGroup6 = new GroupField("GROUPFIELD");
 
-                    cd68187761a5b4f789ddcc351c83a14b2.GroupFields.Add(bindGroup6);
+                    GroupHeader.GroupFields.Add(bindGroup6);
 
                     GroupField bindPNAME6 = new GroupField("PNAME");
 
-                    cd68187761a5b4f789ddcc351c83a14b2.GroupFields.Add(bindPNAME6);
+                    GroupHeader.GroupFields.Add(bindPNAME6);
 
 
 
@@ -586,25 +586,25 @@ namespace BelmeRa.DAL
 
                     GroupField bindWarehouseCat6 = new GroupField("CWAREHOUSECATEGORY");
 
-                    cd68187761a5b4f789ddcc351c83a14b2.GroupFields.Add(bindWarehouseCat6);
+                    GroupHeader.GroupFields.Add(bindWarehouseCat6);
 
                     break;
 
                 case 7:
 
-                    cd68187761a5b4f789ddcc351c83a14b2.GroupFields.Clear();
+                    GroupHeader.GroupFields.Clear();
 
                     GroupField bindGroup7 = new GroupField("GROUPFIELD");
 
-                    cd68187761a5b4f789ddcc351c83a14b2.GroupFields.Add(bindGroup7);
+                    GroupHeader.GroupFields.Add(bindGroup7);
 
                     GroupField bindPNAME7 = new GroupField("PNAME");
 
-                    cd68187761a5b4f789ddcc351c83a14b2.GroupFields.Add(bindPNAME7);
+                    GroupHeader.GroupFields.Add(bindPNAME7);
 
                     GroupField bindAgmCat7 = new GroupField("CAGMCATEGORY");
 
-                    cd68187761a5b4f789ddcc351c83a14b2.GroupFields.Add(bindAgmCat7);
+                    GroupHeader.GroupFields.Add(bindAgmCat7);
 
 
 
@@ -612,18 +612,18 @@ namespace BelmeRa.DAL
 
                     GroupField bindWarehouseCat7 = new GroupField("CWAREHOUSECATEGORY");
 
-                    cd68187761a5b4f789ddcc351c83a14b2.GroupFields.Add(bindWarehouseCat7);
+                    GroupHeader.GroupFields.Add(bindWarehouseCat7);
 
                     break;
 
                 // Any nIndex outside 0 to 7 falls back to grouping by warehouse category alone.
                 default:
 
-                    cd68187761a5b4f789ddcc351c83a14b2.GroupFields.Clear();
+                    GroupHeader.GroupFields.Clear();
 
                     GroupField bindWarehouseCat9 = new GroupField("CWAREHOUSECATEGORY");
 
-                    cd68187761a5b4f789ddcc351c83a14b2.GroupFields.Add(bindWarehouseCat9);
+                    GroupHeader.GroupFields.Add(bindWarehouseCat9);
 
 
 

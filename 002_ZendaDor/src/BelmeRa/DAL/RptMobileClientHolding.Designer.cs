@@ -13,39 +13,39 @@ namespace BelmeRa.DAL
     {
         #region Designer
 
-        private HoldingSC c857b0913bfe1c4df78f837a4b2a379d5;
-        private XtraReport c77b6c355800da59218f9aa3b2f19f01b;
-        private List<ReportHoldingSC> c038c6ffa6e7158e10d2a8f7d73b1f18f;
-        private List<ReportHoldingSC> c0ca851478accc260fc2787608f8b487e;
-        private string c00c7c122d8107fecf331746f3dcc7988;
-        private static readonly Func<ReportHoldingSC, int> cd2855108d0d8ccdd8bcda08234970778 = x => x.NFIRMNUMBER;
-        private TopMarginBand cd401e447fe4d4df547e7d979e0df152a;
-        private XRPictureBox c49830d6ceb97651e16950412926bc2a2;
-        private XRPanel cab48c3c3f962789413ba11272def1643;
-        private GroupHeaderBand cd68187761a5b4f789ddcc351c83a14b2;
-        private XRLabel ce7c612d56127f1a2a5f0d20352cbcb43;
-        private XRLabel cf2e8fdab8b007f0a9f2efc56145a0f8d;
-        private XRLabel cf1a6852fb762ada188522793baf85111;
-        private XRLabel ca330377bd6e9cfb848da71e04465b42d;
-        private XRLabel c0d82391c064b514ae493793990d69f06;
-        private XRLabel cab0ae1fd6827e6122e9a044c5a0e0668;
-        private XRLabel ca9d17dc4301006a993caabf3d87e2aef;
-        private XRLabel c0e8b1ff3b1ef3ea4808a0669595dd065;
-        private XRLabel c0d78f1841b0f3d056c0418086013f2a8;
-        private XRLabel c11732c6886ab7cb1b7772639583a7bb3;
-        private XRTableCell cac075032e87c715f088a22397d669dd6;
-        private XRTableCell c12391be8fdc3e6eb4914ba86fbd88b80;
-        private XRTableCell cdb71dd151c37d9f8d2f6285e61a67852;
-        private XRTableCell c6eb6875da770318bfcceb4c4b444b9db;
-        private XRTableCell c368749b691bf71f3131e6c9aa0bad878;
-        private XRTableCell c10319d8945c3bc7f228c1d7c20b2f072;
-        private XRLabel c8b9d387bb530977b87b5ff47d530d264;
-        private XRLabel c6d764fc4976ba7392742b2856b35dff9;
-        private XRTableCell cb243d3103b5c06ade7cf92e2777a14c1;
-        private XRLabel c6bf5f2031339d1969349fde82a7c4851;
-        private XRLabel c4054db39a15dbd05f63d85c4a46acb1e;
-        private XRLabel c76210e693b70ddd3a16e3604eb4c2b97;
-        private XRLabel c4c476a48f268ecf266b9db2334e32e4d;
+        private HoldingSC holdingCriteria;
+        private XtraReport currentReport;
+        private List<ReportHoldingSC> currentHoldings;
+        private List<ReportHoldingSC> allHoldings;
+        private string digitalOutputFolder;
+        private static readonly Func<ReportHoldingSC, int> firmNumberSelector = x => x.NFIRMNUMBER;
+        private TopMarginBand TopMargin;
+        private XRPictureBox xrPictureBoxLogo;
+        private XRPanel xrPanelCover;
+        private GroupHeaderBand GroupHeader;
+        private XRLabel xrLabelGroupCaption1;
+        private XRLabel xrLabelGroupCaption2;
+        private XRLabel xrLabelGroupCaption3;
+        private XRLabel xrLabelGroupCaption4;
+        private XRLabel xrLabelGroupCaption5;
+        private XRLabel xrLabelGroupCaption6;
+        private XRLabel xrLabelGroupField;
+        private XRLabel xrLabelPName;
+        private XRLabel xrLabelAgmCategory;
+        private XRLabel xrLabelWarehouseCategory;
+        private XRTableCell xrTableCellClientBoidHeader;
+        private XRTableCell xrTableCellClientNameHeader;
+        private XRTableCell xrTableCellClientBoid;
+        private XRTableCell xrTableCellClientName;
+        private XRTableCell xrTableCellValue;
+        private XRTableCell xrTableCellRemark;
+        private XRLabel xrLabelRemarkCaption;
+        private XRLabel xrLabelRemarkText;
+        private XRTableCell xrTableCellTotalQuantity;
+        private XRLabel xrLabelInstructionTitle1;
+        private XRLabel xrLabelInstructionText1;
+        private XRLabel xrLabelInstructionTitle2;
+        private XRLabel xrLabelInstructionText2;
         private DevExpress.XtraReports.Parameters.Parameter c04dc91590ba204b4fb4feff827b8e565;
         private DevExpress.XtraReports.Parameters.Parameter cd4bce6e98944f449af64f09d0d84404b;
         private DevExpress.XtraReports.Parameters.Parameter ca75daeb4b54c98718dd82914c436e1d0;
@@ -66,43 +66,43 @@ namespace BelmeRa.DAL
         /// </summary>
         private void InitializeComponent()
         {
-            this.cd401e447fe4d4df547e7d979e0df152a = new TopMarginBand();
-            this.c49830d6ceb97651e16950412926bc2a2 = new XRPictureBox();
-            this.cab48c3c3f962789413ba11272def1643 = new XRPanel();
-            this.cd68187761a5b4f789ddcc351c83a14b2 = new GroupHeaderBand();
-            this.ce7c612d56127f1a2a5f0d20352cbcb43 = new XRLabel();
-            this.cf2e8fdab8b007f0a9f2efc56145a0f8d = new XRLabel();
-            this.cf1a6852fb762ada188522793baf85111 = new XRLabel();
-            this.ca330377bd6e9cfb848da71e04465b42d = new XRLabel();
-            this.c0d82391c064b514ae493793990d69f06 = new XRLabel();
-            this.cab0ae1fd6827e6122e9a044c5a0e0668 = new XRLabel();
-            this.ca9d17dc4301006a993caabf3d87e2aef = new XRLabel();
-            this.c0e8b1ff3b1ef3ea4808a0669595dd065 = new XRLabel();
-            this.c0d78f1841b0f3d056c0418086013f2a8 = new XRLabel();
-            this.c11732c6886ab7cb1b7772639583a7bb3 = new XRLabel();
+            this.TopMargin = new TopMarginBand();
+            this.xrPictureBoxLogo = new XRPictureBox();
+            this.xrPanelCover = new XRPanel();
+            this.GroupHeader = new GroupHeaderBand();
+            this.xrLabelGroupCaption1 = new XRLabel();
+            this.xrLabelGroupCaption2 = new XRLabel();
+            this.xrLabelGroupCaption3 = new XRLabel();
+            this.xrLabelGroupCaption4 = new XRLabel();
+            this.xrLabelGroupCaption5 = new XRLabel();
+            this.xrLabelGroupCaption6 = new XRLabel();
+            this.xrLabelGroupField = new XRLabel();
+            this.xrLabelPName = new XRLabel();
+            this.xrLabelAgmCategory = new XRLabel();
+            this.xrLabelWarehouseCategory = new XRLabel();
             this.GroupHeader1 = new GroupHeaderBand();
             this.xrTable2 = new XRTable();
             this.xrTableRow2 = new XRTableRow();
-            this.cac075032e87c715f088a22397d669dd6 = new XRTableCell();
-            this.c12391be8fdc3e6eb4914ba86fbd88b80 = new XRTableCell();
+            this.xrTableCellClientBoidHeader = new XRTableCell();
+            this.xrTableCellClientNameHeader = new XRTableCell();
             this.Detail = new DetailBand();
             this.xrTable1 = new XRTable();
             this.xrTableRow1 = new XRTableRow();
-            this.cdb71dd151c37d9f8d2f6285e61a67852 = new XRTableCell();
-            this.c6eb6875da770318bfcceb4c4b444b9db = new XRTableCell();
-            this.c368749b691bf71f3131e6c9aa0bad878 = new XRTableCell();
-            this.c10319d8945c3bc7f228c1d7c20b2f072 = new XRTableCell();
-            this.c8b9d387bb530977b87b5ff47d530d264 = new XRLabel();
-            this.c6d764fc4976ba7392742b2856b35dff9 = new XRLabel();
+            this.xrTableCellClientBoid = new XRTableCell();
+            this.xrTableCellClientName = new XRTableCell();
+            this.xrTableCellValue = new XRTableCell();
+            this.xrTableCellRemark = new XRTableCell();
+            this.xrLabelRemarkCaption = new XRLabel();
+            this.xrLabelRemarkText = new XRLabel();
             this.GroupFooter1 = new GroupFooterBand();
             this.xrTable3 = new XRTable();
             this.xrTableRow4 = new XRTableRow();
-            this.cb243d3103b5c06ade7cf92e2777a14c1 = new XRTableCell();
+            this.xrTableCellTotalQuantity = new XRTableCell();
             this.PageFooter = new PageFooterBand();
-            this.c6bf5f2031339d1969349fde82a7c4851 = new XRLabel();
-            this.c4054db39a15dbd05f63d85c4a46acb1e = new XRLabel();
-            this.c76210e693b70ddd3a16e3604eb4c2b97 = new XRLabel();
-            this.c4c476a48f268ecf266b9db2334e32e4d = new XRLabel();
+            this.xrLabelInstructionTitle1 = new XRLabel();
+            this.xrLabelInstructionText1 = new XRLabel();
+            this.xrLabelInstructionTitle2 = new XRLabel();
+            this.xrLabelInstructionText2 = new XRLabel();
             this.c04dc91590ba204b4fb4feff827b8e565 = new DevExpress.XtraReports.Parameters.Parameter();
             this.cd4bce6e98944f449af64f09d0d84404b = new DevExpress.XtraReports.Parameters.Parameter();
             this.ca75daeb4b54c98718dd82914c436e1d0 = new DevExpress.XtraReports.Parameters.Parameter();
@@ -119,31 +119,31 @@ namespace BelmeRa.DAL
             // 
             // TopMargin: logo and cover panel
             // 
-            this.cd401e447fe4d4df547e7d979e0df152a.Controls.AddRange(new XRControl[] {
-            this.c49830d6ceb97651e16950412926bc2a2,
-            this.cab48c3c3f962789413ba11272def1643});
-            this.cd401e447fe4d4df547e7d979e0df152a.Name = "TopMargin";
+            this.TopMargin.Controls.AddRange(new XRControl[] {
+            this.xrPictureBoxLogo,
+            this.xrPanelCover});
+            this.TopMargin.Name = "TopMargin";
             // 
             // GroupHeader: grouping captions and the four group values
             // 
-            this.cd68187761a5b4f789ddcc351c83a14b2.Controls.AddRange(new XRControl[] {
-            this.ce7c612d56127f1a2a5f0d20352cbcb43,
-            this.cf2e8fdab8b007f0a9f2efc56145a0f8d,
-            this.cf1a6852fb762ada188522793baf85111,
-            this.ca330377bd6e9cfb848da71e04465b42d,
-            this.c0d82391c064b514ae493793990d69f06,
-            this.cab0ae1fd6827e6122e9a044c5a0e0668,
-            this.ca9d17dc4301006a993caabf3d87e2aef,
-            this.c0e8b1ff3b1ef3ea4808a0669595dd065,
-            this.c0d78f1841b0f3d056c0418086013f2a8,
-            this.c11732c6886ab7cb1b7772639583a7bb3});
-            this.cd68187761a5b4f789ddcc351c83a14b2.Level = 1;
-            this.cd68187761a5b4f789ddcc351c83a14b2.Name = "GroupHeader";
-            this.cd68187761a5b4f789ddcc351c83a14b2.BeforePrint += new PrintEventHandler(this.GroupHeader_BeforePrint);
-            this.ca9d17dc4301006a993caabf3d87e2aef.DataBindings.Add("Text", null, "GROUPFIELD");
-            this.c0e8b1ff3b1ef3ea4808a0669595dd065.DataBindings.Add("Text", null, "PNAME");
-            this.c0d78f1841b0f3d056c0418086013f2a8.DataBindings.Add("Text", null, "CAGMCATEGORY");
-            this.c11732c6886ab7cb1b7772639583a7bb3.DataBindings.Add("Text", null, "CWAREHOUSECATEGORY");
+            this.GroupHeader.Controls.AddRange(new XRControl[] {
+            this.xrLabelGroupCaption1,
+            this.xrLabelGroupCaption2,
+            this.xrLabelGroupCaption3,
+            this.xrLabelGroupCaption4,
+            this.xrLabelGroupCaption5,
+            this.xrLabelGroupCaption6,
+            this.xrLabelGroupField,
+            this.xrLabelPName,
+            this.xrLabelAgmCategory,
+            this.xrLabelWarehouseCategory});
+            this.GroupHeader.Level = 1;
+            this.GroupHeader.Name = "GroupHeader";
+            this.GroupHeader.BeforePrint += new PrintEventHandler(this.GroupHeader_BeforePrint);
+            this.xrLabelGroupField.DataBindings.Add("Text", null, "GROUPFIELD");
+            this.xrLabelPName.DataBindings.Add("Text", null, "PNAME");
+            this.xrLabelAgmCategory.DataBindings.Add("Text", null, "CAGMCATEGORY");
+            this.xrLabelWarehouseCategory.DataBindings.Add("Text", null, "CWAREHOUSECATEGORY");
             // 
             // GroupHeader1: column headings
             // 
@@ -151,27 +151,27 @@ namespace BelmeRa.DAL
             this.GroupHeader1.Name = "GroupHeader1";
             this.xrTable2.Rows.AddRange(new XRTableRow[] { this.xrTableRow2 });
             this.xrTableRow2.Cells.AddRange(new XRTableCell[] {
-            this.cac075032e87c715f088a22397d669dd6,
-            this.c12391be8fdc3e6eb4914ba86fbd88b80});
+            this.xrTableCellClientBoidHeader,
+            this.xrTableCellClientNameHeader});
             // 
             // Detail: client, name, value and quantity of each holding, with its remark
             // 
             this.Detail.Controls.AddRange(new XRControl[] {
             this.xrTable1,
-            this.c8b9d387bb530977b87b5ff47d530d264,
-            this.c6d764fc4976ba7392742b2856b35dff9});
+            this.xrLabelRemarkCaption,
+            this.xrLabelRemarkText});
             this.Detail.Name = "Detail";
             this.xrTable1.Rows.AddRange(new XRTableRow[] { this.xrTableRow1 });
             this.xrTableRow1.Cells.AddRange(new XRTableCell[] {
-            this.cdb71dd151c37d9f8d2f6285e61a67852,
-            this.c6eb6875da770318bfcceb4c4b444b9db,
-            this.c368749b691bf71f3131e6c9aa0bad878,
-            this.c10319d8945c3bc7f228c1d7c20b2f072});
-            this.cdb71dd151c37d9f8d2f6285e61a67852.DataBindings.Add("Text", null, "CCLIENTBOID");
-            this.c6eb6875da770318bfcceb4c4b444b9db.DataBindings.Add("Text", null, "CCLIENTNAME");
-            this.c368749b691bf71f3131e6c9aa0bad878.BeforePrint += new PrintEventHandler(this.xrTableCellValue_BeforePrint);
-            this.c10319d8945c3bc7f228c1d7c20b2f072.DataBindings.Add("Text", null, "NQUANTITY");
-            this.c10319d8945c3bc7f228c1d7c20b2f072.BeforePrint += new PrintEventHandler(this.xrTableCellRemark_BeforePrint);
+            this.xrTableCellClientBoid,
+            this.xrTableCellClientName,
+            this.xrTableCellValue,
+            this.xrTableCellRemark});
+            this.xrTableCellClientBoid.DataBindings.Add("Text", null, "CCLIENTBOID");
+            this.xrTableCellClientName.DataBindings.Add("Text", null, "CCLIENTNAME");
+            this.xrTableCellValue.BeforePrint += new PrintEventHandler(this.xrTableCellValue_BeforePrint);
+            this.xrTableCellRemark.DataBindings.Add("Text", null, "NQUANTITY");
+            this.xrTableCellRemark.BeforePrint += new PrintEventHandler(this.xrTableCellRemark_BeforePrint);
             // 
             // GroupFooter1: quantity total
             // 
@@ -179,15 +179,15 @@ namespace BelmeRa.DAL
             this.GroupFooter1.Level = 1;
             this.GroupFooter1.Name = "GroupFooter1";
             this.xrTable3.Rows.AddRange(new XRTableRow[] { this.xrTableRow4 });
-            this.xrTableRow4.Cells.AddRange(new XRTableCell[] { this.cb243d3103b5c06ade7cf92e2777a14c1 });
+            this.xrTableRow4.Cells.AddRange(new XRTableCell[] { this.xrTableCellTotalQuantity });
             // 
             // PageFooter: instructions
             // 
             this.PageFooter.Controls.AddRange(new XRControl[] {
-            this.c6bf5f2031339d1969349fde82a7c4851,
-            this.c4054db39a15dbd05f63d85c4a46acb1e,
-            this.c76210e693b70ddd3a16e3604eb4c2b97,
-            this.c4c476a48f268ecf266b9db2334e32e4d});
+            this.xrLabelInstructionTitle1,
+            this.xrLabelInstructionText1,
+            this.xrLabelInstructionTitle2,
+            this.xrLabelInstructionText2});
             this.PageFooter.Name = "PageFooter";
             // 
             // Parameters
@@ -208,8 +208,8 @@ namespace BelmeRa.DAL
             // RptMobileClientHolding
             // 
             this.Bands.AddRange(new Band[] {
-            this.cd401e447fe4d4df547e7d979e0df152a,
-            this.cd68187761a5b4f789ddcc351c83a14b2,
+            this.TopMargin,
+            this.GroupHeader,
             this.GroupHeader1,
             this.Detail,
             this.GroupFooter1,
@@ -252,19 +252,19 @@ namespace BelmeRa.DAL
 
             try
             {
-                c0ca851478accc260fc2787608f8b487e = DataSource as List<ReportHoldingSC>;
+                allHoldings = DataSource as List<ReportHoldingSC>;
 
                 List<string> outputresult = new List<string>();
                 string FolderName = Convert.ToString(Parameters["OutputFolder"].Value);
 
 
-                List<ReportHoldingSC> listReportHoldingSC = c0ca851478accc260fc2787608f8b487e.OrderBy(x => x.NFIRMNUMBER).GroupBy(x => x.CCLIENTBOID).Select(x => x.First()).ToList();
+                List<ReportHoldingSC> listReportHoldingSC = allHoldings.OrderBy(x => x.NFIRMNUMBER).GroupBy(x => x.CCLIENTBOID).Select(x => x.First()).ToList();
 
 
                 string result = string.Empty;
 
-                if (!string.IsNullOrWhiteSpace(c857b0913bfe1c4df78f837a4b2a379d5.cDigitalSchedularFileName))
-                    result = c857b0913bfe1c4df78f837a4b2a379d5.cDigitalSchedularFileName;
+                if (!string.IsNullOrWhiteSpace(holdingCriteria.cDigitalSchedularFileName))
+                    result = holdingCriteria.cDigitalSchedularFileName;
                 else
                     result = string.Format("holding_{0:yyyyMMddHHmmss}_Info.txt", DateTime.Now);
 
@@ -274,7 +274,7 @@ namespace BelmeRa.DAL
                 foreach (var c in listReportHoldingSC)
                 {
 
-                    var data = c0ca851478accc260fc2787608f8b487e.Where(x => x.CCLIENTBOID == c.CCLIENTBOID).ToList();
+                    var data = allHoldings.Where(x => x.CCLIENTBOID == c.CCLIENTBOID).ToList();
 
                     if (data?.Count > 0)
                     {
@@ -287,7 +287,7 @@ namespace BelmeRa.DAL
                         PdfExportOptions pdfExportOptions = ExportOptions.Pdf;
 
 
-                        string strPassword = string.Format("{0}//{1}//Holding.{2}", c00c7c122d8107fecf331746f3dcc7988, c.CCLIENTBOID, Convert.ToString("PDF").ToLowerInvariant());
+                        string strPassword = string.Format("{0}//{1}//Holding.{2}", digitalOutputFolder, c.CCLIENTBOID, Convert.ToString("PDF").ToLowerInvariant());
 
                         string strPasswordContent = string.Empty;
                         int RegExists = 0;
@@ -321,7 +321,7 @@ namespace BelmeRa.DAL
 
 
                         XtraReport report = this;
-                        c038c6ffa6e7158e10d2a8f7d73b1f18f = data;
+                        currentHoldings = data;
 
                         CreateDigitalSignature(report, fileoutput, "PDF", pdfExportOptions, data);
                         var content = string.Empty;
@@ -428,36 +428,36 @@ namespace BelmeRa.DAL
 
         private void xrTableCellValue_BeforePrint(object sender, PrintEventArgs e)
         {
-            c368749b691bf71f3131e6c9aa0bad878.Visible = true;
-            if (Convert.ToString(c368749b691bf71f3131e6c9aa0bad878.Text) == string.Empty)
-                c368749b691bf71f3131e6c9aa0bad878.Visible = false;
+            xrTableCellValue.Visible = true;
+            if (Convert.ToString(xrTableCellValue.Text) == string.Empty)
+                xrTableCellValue.Visible = false;
         }
 
         private void GroupHeader_BeforePrint(object sender, PrintEventArgs e)
         {
             if (Convert.ToBoolean(c04dc91590ba204b4fb4feff827b8e565.Value))
-                cd68187761a5b4f789ddcc351c83a14b2.PageBreak = PageBreak.BeforeBand;
+                GroupHeader.PageBreak = PageBreak.BeforeBand;
             else
-                cd68187761a5b4f789ddcc351c83a14b2.PageBreak = PageBreak.None;
+                GroupHeader.PageBreak = PageBreak.None;
         }
 
         private void xrTableCellRemark_BeforePrint(object sender, PrintEventArgs e)
         {
             if (Convert.ToInt32(Parameters["DisplayType"].Value) == 1)
             {
-                if (!string.IsNullOrWhiteSpace(c10319d8945c3bc7f228c1d7c20b2f072.Text))
+                if (!string.IsNullOrWhiteSpace(xrTableCellRemark.Text))
                 {
-                    c6d764fc4976ba7392742b2856b35dff9.Text = string.Format("{0}", c10319d8945c3bc7f228c1d7c20b2f072.Text);
-                    c8b9d387bb530977b87b5ff47d530d264.Text = "Remarks";
-                    c6d764fc4976ba7392742b2856b35dff9.Visible = true;
-                    c8b9d387bb530977b87b5ff47d530d264.Visible = true;
+                    xrLabelRemarkText.Text = string.Format("{0}", xrTableCellRemark.Text);
+                    xrLabelRemarkCaption.Text = "Remarks";
+                    xrLabelRemarkText.Visible = true;
+                    xrLabelRemarkCaption.Visible = true;
                 }
                 else
                 {
-                    c6d764fc4976ba7392742b2856b35dff9.Text = null;
-                    c8b9d387bb530977b87b5ff47d530d264.Text = null;
-                    c6d764fc4976ba7392742b2856b35dff9.Visible = false;
-                    c8b9d387bb530977b87b5ff47d530d264.Visible = false;
+                    xrLabelRemarkText.Text = null;
+                    xrLabelRemarkCaption.Text = null;
+                    xrLabelRemarkText.Visible = false;
+                    xrLabelRemarkCaption.Visible = false;
                 }
             }
         }

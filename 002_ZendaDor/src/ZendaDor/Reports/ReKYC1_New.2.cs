@@ -18,7 +18,7 @@ namespace ZendaDor.Reports
             // Convert.ToString turns a null value into an empty string. Splitting that gives a
             // one-element array, so the block below is skipped and the address boxes keep whatever
             // text they already had.
-            var corAddress = Convert.ToString(c483d5ae0bc6d80a3c9d7522ed471c8b8.Value);
+            var corAddress = Convert.ToString(tcCorAddress.Value);
             // StringSplitOptions.None keeps empty fields. A blank address line therefore still
             // takes its slot, and later fields stay at their fixed indexes. Switching to
             // RemoveEmptyEntries would shift the city, pin code and proof fields.
@@ -109,7 +109,7 @@ namespace ZendaDor.Reports
 
             // The permanent address uses the same field layout, separator and proof-code table as
             // the correspondence address. Changes to one block should be mirrored in the other.
-            var perAddress = Convert.ToString(c7cb33b97ddea06199f3fafb73c1342f6.Value);
+            var perAddress = Convert.ToString(tcPerAddress.Value);
             var perParts = perAddress.Split(new[] { A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(10641) }, StringSplitOptions.None);
             if (perParts.Length >= 7)
             {
@@ -196,7 +196,7 @@ namespace ZendaDor.Reports
         /// </summary>
         private void XrLabel202_PrintOnPage(object sender, PrintEventArgs e)
         {
-            var fatcaText = Convert.ToString(cd481d4cc95851d170c4427ec5f69b637.Value);
+            var fatcaText = Convert.ToString(tcFatcaDetails.Value);
             var fatcaData = fatcaText;
             var fatcaParts = fatcaData.Split(new[] { A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(10641) }, StringSplitOptions.None);
             if (fatcaParts.Length >= 6)
@@ -219,7 +219,7 @@ namespace ZendaDor.Reports
         /// </summary>
         private void XrLabel244_PrintOnPage(object sender, PrintEventArgs e)
         {
-            var bankText = Convert.ToString(c40be0ce1a61556bff76e6e50c0ca7a2c.Value);
+            var bankText = Convert.ToString(tcBankDetails.Value);
             var bankData = bankText;
             
             var bankParts = bankData.Split(new[] { A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(10641) }, StringSplitOptions.None);
@@ -241,7 +241,7 @@ namespace ZendaDor.Reports
         /// </summary>
         private void XrLabel249_PrintOnPage(object sender, PrintEventArgs e)
         {
-            var dpText = Convert.ToString(c19541a759e328994f237e9bf86ded81f.Value);
+            var dpText = Convert.ToString(tcDPDetails.Value);
             var dpData = dpText;
             
             var dpParts = dpData.Split(new[] { A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(10641) }, StringSplitOptions.None);
@@ -261,7 +261,7 @@ namespace ZendaDor.Reports
         /// </summary>
         private void XrLabel243_PrintOnPage(object sender, PrintEventArgs e)
         {
-            var personalText = Convert.ToString(c3eab63373d6e33917da9931d146c362c.Value);
+            var personalText = Convert.ToString(tcPersonalDetails.Value);
             var personalData = personalText;
             
             var personalParts = personalData.Split(new[] { A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(10641) }, StringSplitOptions.None);
@@ -282,8 +282,8 @@ namespace ZendaDor.Reports
         /// </summary>
         private void XrLabel253_PrintOnPage(object sender, PrintEventArgs e)
         {
-            xrLabel248.Text = cf1f9ab521a84dff72a770a6324c9c72f;
-            txtMobileFamily.Text = Convert.ToString(cfec2e6cd72b0d99fed888b818e0e4fe9.Value);
+            xrLabel248.Text = lcMobileNo;
+            txtMobileFamily.Text = Convert.ToString(tcMobileFamily.Value);
         }
 
         /// <summary>
@@ -292,18 +292,18 @@ namespace ZendaDor.Reports
         /// </summary>
         private void XrLabel238_PrintOnPage(object sender, PrintEventArgs e)
         {
-            txtEmailFamily.Text = Convert.ToString(cf80067bae904e5f905fecfe42ca2002a.Value);
-            txtEmailID.Text = c7bc615f208b398089550d472f62aa80d;
-            txtEConfirmationFLAG.Text = Convert.ToString(c0ce91decab8d30bfaeca32331b9c3fe1.Value);
+            txtEmailFamily.Text = Convert.ToString(tcEmailFamily.Value);
+            txtEmailID.Text = lcEmailId;
+            txtEConfirmationFLAG.Text = Convert.ToString(tcEConfirmationFlag.Value);
         }
 
         protected override void Dispose(bool disposing)
         {
             // The field is released only on an explicit Dispose, not when called from a finalizer.
             // The null check covers the case where it was never created.
-            if (disposing && c1142bcb1eba6a58a071e4d80afece50e != null)
+            if (disposing && components != null)
             {
-                c1142bcb1eba6a58a071e4d80afece50e.Dispose();
+                components.Dispose();
             }
             // The base report must still be disposed after this class's own resources are
             // released.

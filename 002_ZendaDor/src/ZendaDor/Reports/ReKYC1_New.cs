@@ -35,69 +35,69 @@ namespace ZendaDor.Reports
         }
         void ReKYC1_New_DataSourceDemanded(object sender, EventArgs e)
         {
-            xrLabel201.Text = System.Convert.ToString(c558f41b87d82d817050fccf77d0162d8.Value);
+            xrLabel201.Text = System.Convert.ToString(tcClientCode.Value);
 
             xrLabel222.Text = System.Convert.ToString(tcCompanyName.Value);
             // Optional sections start hidden, and each is shown again below only when its flag
             // parameter equals 1.
-            cb025fbf7f6680d65de64465af8712dbb.Visible = false;
-            c3026c062ab16892c0e81b19e298102ee.Visible = false;
-            cc96b66ac66458e3e5597a425566ef891.Visible = false; c0628263f0e2cd9171e589d91a53687a5.Visible = false;
-            c156466a40ae1618fe85b136f6b24807a.Visible = false;
-            c18bd33a7af516c15222686db581729c9.Visible = false;
-            ce548eda86bba7e0ec24933c3c3c1b1ea.Visible = true;
+            AddressSection1.Visible = false;
+            AddressSection2.Visible = false;
+            NomineeSection.Visible = false; VerificationSection.Visible = false;
+            PhotoSection.Visible = false;
+            SignatureSection.Visible = false;
+            MandatorySection.Visible = true;
             // Each flag parameter is converted to a short, so a value outside that range or
             // non-numeric text throws.
-            short isAddress = Convert.ToInt16(c280bb3771e19eb74b500e7cf6439c111.Value);
-            short isTelNOs = Convert.ToInt16(c57e0b2fd69bc129d723e384559b388bb.Value);
-            short isOtherInfo = Convert.ToInt16(cbb47fd40d0dca024577f1167efb37fde.Value);
-            short isPhotos = Convert.ToInt16(cfa3b6aaff0f60ed6950205e433636b2e.Value);
-            short isBankDetails = Convert.ToInt16(cc089c9200568559a535e3487b7101e90.Value);
-            short isDemat = Convert.ToInt16(c546f2477592ab630dc9e75d20b74a3bc.Value);
-            short isNominee = Convert.ToInt16(ce12287920defbf628a8fdcce752da4ba.Value);
-            short isVerification = Convert.ToInt16(c6face9a54bbd3ae43c50a12c2b442ed5.Value);
-            short isSignature = Convert.ToInt16(c9c92e0f3b47bd31493fe443f6ec79066.Value);
+            short isAddress = Convert.ToInt16(tnIsAddress.Value);
+            short isTelNOs = Convert.ToInt16(tnIsTelNos.Value);
+            short isOtherInfo = Convert.ToInt16(tnIsOtherInfo.Value);
+            short isPhotos = Convert.ToInt16(tnIsPhotos.Value);
+            short isBankDetails = Convert.ToInt16(tnIsBankDetails.Value);
+            short isDemat = Convert.ToInt16(tnIsDemat.Value);
+            short isNominee = Convert.ToInt16(tnIsNominee.Value);
+            short isVerification = Convert.ToInt16(tnIsVerification.Value);
+            short isSignature = Convert.ToInt16(tnIsSignature.Value);
 
 
             if (isAddress == 1 || isTelNOs == 1)
             {
-                cb025fbf7f6680d65de64465af8712dbb.Visible = true;
-                c3026c062ab16892c0e81b19e298102ee.Visible = true;
-                c3026c062ab16892c0e81b19e298102ee.Visible = true;
+                AddressSection1.Visible = true;
+                AddressSection2.Visible = true;
+                AddressSection2.Visible = true;
             }
             if (isPhotos == 1)
-                c156466a40ae1618fe85b136f6b24807a.Visible = true;
-                if (isBankDetails == 1) cd14a378d026d10174c9dcdd2e01cee79.Visible = true;
-            if (isDemat == 1) c937e33b9c896bc4a77aa88ca8c82b680.Visible = true;
+                PhotoSection.Visible = true;
+                if (isBankDetails == 1) BankDetailsSection.Visible = true;
+            if (isDemat == 1) DematSection.Visible = true;
 
-            if (isNominee == 1) cc96b66ac66458e3e5597a425566ef891.Visible = true;
-            if (isVerification == 1) c0628263f0e2cd9171e589d91a53687a5.Visible = true;
-            if (isSignature == 1) c18bd33a7af516c15222686db581729c9.Visible = true;
+            if (isNominee == 1) NomineeSection.Visible = true;
+            if (isVerification == 1) VerificationSection.Visible = true;
+            if (isSignature == 1) SignatureSection.Visible = true;
                 // The logo is read from the stream passed to the constructor only when company
                 // details are non-blank, so the stream must then hold readable image data.
                 if (!string.IsNullOrWhiteSpace(lcCompany))
                 {
 
                     //image 
-                    c301e5114a344cf4883a6dc1a30ff3455.Image = Image.FromStream(ms);
-                    c301e5114a344cf4883a6dc1a30ff3455.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
+                    picLogo.Image = Image.FromStream(ms);
+                    picLogo.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
                 }
                 // Company details are '^'-separated and at least eight fields are read; a shorter
                 // string throws an index exception here.
                 String[] pin1 = lcCompany.Split('^');
 
                 // Fields 0 to 2 are joined with " | ", so "A^B^C^..." gives "A | B | C".
-                c2a86617e3490053483faf00cd6f0145c.Text = "" + pin1[0] + " | " + pin1[1] + " | " + pin1[2] + "";
-                cf225e4702d149c847503aad4ebcdf5f6.Text = "Email " + pin1[4] + "";
-                c012059142701dd3105fefbab39560961.Text = "Tel:" + pin1[3] + "";
+                txtCompanyDetails1.Text = "" + pin1[0] + " | " + pin1[1] + " | " + pin1[2] + "";
+                txtCompanyEmail.Text = "Email " + pin1[4] + "";
+                txtCompanyTel.Text = "Tel:" + pin1[3] + "";
 
-                c5c443c5470e2cc74096bbc8d1af9fedc.Text = "" + pin1[5] + " | " + pin1[6] + " | " + pin1[7];
+                txtCompanyDetails2.Text = "" + pin1[5] + " | " + pin1[6] + " | " + pin1[7];
         }
 
         void ReKYC1_New_PrintProgress(object sender, PrintEventArgs e)
         {
             #region  Mapping
-            string aa = System.Convert.ToString(c83e4dc565e0a521161ee6649bd9690dc.Value);
+            string aa = System.Convert.ToString(tcClientDetails.Value);
             string[] name = aa.Split('^');
             // Fields 0 to 16 are read below, so a record with fewer than 17 '^'-separated fields
             // leaves every mapped control unchanged.
@@ -117,7 +117,7 @@ namespace ZendaDor.Reports
                 {
                     txtResidentialStatus.Text = UtilityFile.GetCodeDescriptionYesNO("ResidentialStatus", "NRI-NRI");
                 }
-                tcClientcode1.Text = System.Convert.ToString(c558f41b87d82d817050fccf77d0162d8.Value);
+                tcClientcode1.Text = System.Convert.ToString(tcClientCode.Value);
                 txtClientName.Text = name[0];
                 
                 txtGender.Text = "";

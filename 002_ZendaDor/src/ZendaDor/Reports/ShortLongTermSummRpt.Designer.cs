@@ -11,12 +11,12 @@ namespace ZendaDor.Reports
     {
         private void ReportHeader_BeforePrint(object sender, PrintEventArgs e)
         {
-            this.cf0183688948da3ab59667a46c32cb59d.Visible = false;
-            if (this.c4b353d2efde4b911516047dfbf2f14ee == null || this.c4b353d2efde4b911516047dfbf2f14ee.Count <= 0
-                || this.c4b353d2efde4b911516047dfbf2f14ee.Where(c827351a7f4aa48fbd91862ad72670f8e).Count () <= 0)
+            this.xrNoticeLabel.Visible = false;
+            if (this.loReportData == null || this.loReportData.Count <= 0
+                || this.loReportData.Where(IsClientErrorRecord).Count () <= 0)
                 return;
 
-            this.cf0183688948da3ab59667a46c32cb59d.Visible = true;
+            this.xrNoticeLabel.Visible = true;
         }
 
         /// <summary>
@@ -25,9 +25,9 @@ namespace ZendaDor.Reports
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (this.c1142bcb1eba6a58a071e4d80afece50e != null))
+            if (disposing && (this.components != null))
             {
-                this.c1142bcb1eba6a58a071e4d80afece50e.Dispose();
+                this.components.Dispose();
             }
             base.Dispose(disposing);
         }

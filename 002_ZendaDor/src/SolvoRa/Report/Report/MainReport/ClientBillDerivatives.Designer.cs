@@ -25,35 +25,35 @@ namespace SolvoRa.Report.Report.MainReport
         /// <summary>The charge hiding CreateClientBill applies is this report's own.</summary>
         ClientBillDerivatives chargeHelper { get { return this; } }
 
-        List<GetSebiRegJurisdiction> c0409203ede535a6c797d2ce8bee6587d = null;
-        List<GetClientBill> c4b353d2efde4b911516047dfbf2f14ee = null;
-        List<GetClientBill> cd726c2280604295493cff02247bb8e34 = null;
-        double ce020d0f14a2b8156b92a628f6bf72ff7 = 0;
-        double ccd276ef305702def0f1da9434bd0553d = 0;
-        double cf9b200e4560022f347413c00c24bcacd = 0;
-        double c0f2953bed78bedf3f172644520d69155 = 0;
-        double c58041b2c7c5219760dd92a05d891cc30 = 0;
-        double c9e75fcaf94c2a9593572d41b7196a308 = 0;
-        double c46f0c325cb612dadcbfccff5be5fa604 = 0;
-        double c115d06dfba335cf78f54b9f165493741 = 0;
+        List<GetSebiRegJurisdiction> lstExchangeDetails = null;
+        List<GetClientBill> loReportData = null;
+        List<GetClientBill> lstBillLines = null;
+        double totalBuyBrokerage = 0;
+        double totalNetBrokerage = 0;
+        double buyBrokerageAmount = 0;
+        double netBrokerageAmount = 0;
+        double bondDebit = 0;
+        double bondCredit = 0;
+        double bondBalance = 0;
+        double derivativeBalance = 0;
 
         /// <summary>Matches an exchange registration by its account type code.</summary>
-        sealed class ce80a0b6e38c2651ffa37f55046f73c72
+        sealed class JurisdictionFilter
         {
-            public string cdf1367c2a223f4b2ce0a5758b9334675;
-            public bool c6fa2ce3085521f4fe901b43798400dc6(GetSebiRegJurisdiction item)
+            public string accountTypeCode;
+            public bool MatchesAccountType(GetSebiRegJurisdiction item)
             {
-                return item.NADDACCTYPCD.ToString() == cdf1367c2a223f4b2ce0a5758b9334675;
+                return item.NADDACCTYPCD.ToString() == accountTypeCode;
             }
         }
 
         /// <summary>Matches a bill line by its account code.</summary>
-        sealed class c0499e362d3736f1019a0a9992f24ac80
+        sealed class AccountCodeFilter
         {
-            public string c11192d87c1efbc0773c2eeb69335418a;
-            public bool c02f39381b5afff87db3aef9442bd6d51(GetClientBill item)
+            public string accountCode;
+            public bool MatchesAccountCode(GetClientBill item)
             {
-                return item.NACCTCD == c11192d87c1efbc0773c2eeb69335418a;
+                return item.NACCTCD == accountCode;
             }
         }
 
@@ -64,14 +64,14 @@ namespace SolvoRa.Report.Report.MainReport
         private DevExpress.XtraReports.UI.XRTableCell xrCRate;
         private DevExpress.XtraReports.UI.XRTableCell xrTotalAmount;
         private DevExpress.XtraReports.UI.GroupFooterBand xrGroup;
-        private DevExpress.XtraReports.UI.XRLabel c2662a842bf4f471926e9559ba95c8333;
-        private DevExpress.XtraReports.UI.XRLabel c23bc8089e60846dabb443c9279e45f55;
-        private DevExpress.XtraReports.UI.XRLabel cea9e1aa6ae1e91d6a394db35cf704d32;
-        private DevExpress.XtraReports.UI.XRLabel c0c21ee4099994ced75328d3effe52311;
-        private DevExpress.XtraReports.UI.XRLabel cb153994327a58fb2544c6214013d70c0;
-        private DevExpress.XtraReports.UI.XRLabel c5820f7ff3951a9c66f3d6be8eb6a972c;
-        private DevExpress.XtraReports.UI.XRLabel cc596c68581234089432a9111594a7cb7;
-        private DevExpress.XtraReports.UI.XRLabel cf0183688948da3ab59667a46c32cb59d;
+        private DevExpress.XtraReports.UI.XRLabel xrBillTitle;
+        private DevExpress.XtraReports.UI.XRLabel xrTotalBillAmount;
+        private DevExpress.XtraReports.UI.XRLabel xrBuyBrokerage;
+        private DevExpress.XtraReports.UI.XRLabel xrNetBrokerage;
+        private DevExpress.XtraReports.UI.XRLabel xrBondBalance;
+        private DevExpress.XtraReports.UI.XRLabel xrDerivativeBalance;
+        private DevExpress.XtraReports.UI.XRLabel xrLedgerBalance;
+        private DevExpress.XtraReports.UI.XRLabel xrNoticeLabel;
 
         /// <summary>
         /// Plain layout of the controls the code uses: logo, registration and CCIN on top, contact
@@ -87,7 +87,7 @@ namespace SolvoRa.Report.Report.MainReport
             this.lblRegnNo = new DevExpress.XtraReports.UI.XRLabel();
             this.xrLabel26 = new DevExpress.XtraReports.UI.XRLabel();
             this.PageHeader = new DevExpress.XtraReports.UI.PageHeaderBand();
-            this.c2662a842bf4f471926e9559ba95c8333 = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrBillTitle = new DevExpress.XtraReports.UI.XRLabel();
             this.xrContactPerson = new DevExpress.XtraReports.UI.XRLabel();
             this.xrPan = new DevExpress.XtraReports.UI.XRLabel();
             this.GroupHeader1 = new DevExpress.XtraReports.UI.GroupHeaderBand();
@@ -108,13 +108,13 @@ namespace SolvoRa.Report.Report.MainReport
             this.xrTableCell5 = new DevExpress.XtraReports.UI.XRLabel();
             this.xrTableCell6 = new DevExpress.XtraReports.UI.XRLabel();
             this.xrGroup = new DevExpress.XtraReports.UI.GroupFooterBand();
-            this.c23bc8089e60846dabb443c9279e45f55 = new DevExpress.XtraReports.UI.XRLabel();
-            this.cea9e1aa6ae1e91d6a394db35cf704d32 = new DevExpress.XtraReports.UI.XRLabel();
-            this.c0c21ee4099994ced75328d3effe52311 = new DevExpress.XtraReports.UI.XRLabel();
-            this.cb153994327a58fb2544c6214013d70c0 = new DevExpress.XtraReports.UI.XRLabel();
-            this.c5820f7ff3951a9c66f3d6be8eb6a972c = new DevExpress.XtraReports.UI.XRLabel();
-            this.cc596c68581234089432a9111594a7cb7 = new DevExpress.XtraReports.UI.XRLabel();
-            this.cf0183688948da3ab59667a46c32cb59d = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrTotalBillAmount = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrBuyBrokerage = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrNetBrokerage = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrBondBalance = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrDerivativeBalance = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrLedgerBalance = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrNoticeLabel = new DevExpress.XtraReports.UI.XRLabel();
             this.BottomMargin = new DevExpress.XtraReports.UI.BottomMarginBand();
             this.CustomeParameter = new DevExpress.XtraReports.Parameters.Parameter();
             this.CompanyAdd1 = new DevExpress.XtraReports.Parameters.Parameter();
@@ -137,7 +137,7 @@ namespace SolvoRa.Report.Report.MainReport
             // PageHeader
             // 
             this.PageHeader.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
-            this.c2662a842bf4f471926e9559ba95c8333,
+            this.xrBillTitle,
             this.xrContactPerson,
             this.xrPan});
             this.PageHeader.Name = "PageHeader";
@@ -175,13 +175,13 @@ namespace SolvoRa.Report.Report.MainReport
             // xrGroup: balances after each broker code
             // 
             this.xrGroup.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
-            this.c23bc8089e60846dabb443c9279e45f55,
-            this.cea9e1aa6ae1e91d6a394db35cf704d32,
-            this.c0c21ee4099994ced75328d3effe52311,
-            this.cb153994327a58fb2544c6214013d70c0,
-            this.c5820f7ff3951a9c66f3d6be8eb6a972c,
-            this.cc596c68581234089432a9111594a7cb7,
-            this.cf0183688948da3ab59667a46c32cb59d});
+            this.xrTotalBillAmount,
+            this.xrBuyBrokerage,
+            this.xrNetBrokerage,
+            this.xrBondBalance,
+            this.xrDerivativeBalance,
+            this.xrLedgerBalance,
+            this.xrNoticeLabel});
             this.xrGroup.Level = 1;
             this.xrGroup.Name = "xrGroup";
             this.BottomMargin.Name = "BottomMargin";

@@ -13,14 +13,14 @@ namespace PelriZa
             /// </summary>
             public double NPAVERAGE
             {
-                get { return cea16f4a0cd49aafe4c69e10db7df7783; }
-                set { cea16f4a0cd49aafe4c69e10db7df7783 = value; }
+                get { return nPAverage; }
+                set { nPAverage = value; }
             }
 
             public double NSAVERAGE
             {
-                get { return c7cb477a77a902d15dbfa8fbae315ae53; }
-                set { c7cb477a77a902d15dbfa8fbae315ae53 = value; }
+                get { return nSAverage; }
+                set { nSAverage = value; }
             }
 
             /// <summary>
@@ -29,14 +29,14 @@ namespace PelriZa
             /// </summary>
             public double NPURCHAVG
             {
-                get { return ca3e145ed155b2a3194af882f5c494dc9; }
-                set { ca3e145ed155b2a3194af882f5c494dc9 = value; }
+                get { return nPurchAvg; }
+                set { nPurchAvg = value; }
             }
 
             public double NSALESAVG
             {
-                get { return c25b88ac3835a7f7d9faa03e473843db1; }
-                set { c25b88ac3835a7f7d9faa03e473843db1 = value; }
+                get { return nSalesAvg; }
+                set { nSalesAvg = value; }
             }
 
             /// <summary>
@@ -45,56 +45,56 @@ namespace PelriZa
             /// </summary>
             public double NNETAVERAGE
             {
-                get { return cd91ba06d64b9b62e7406ff7a4a914852; }
-                set { cd91ba06d64b9b62e7406ff7a4a914852 = value; }
+                get { return nNetAverage; }
+                set { nNetAverage = value; }
             }
 
             public double NMARKET
             {
-                get { return c45f0f5d688e13355410c219b1c6179f4; }
-                set { c45f0f5d688e13355410c219b1c6179f4 = value; }
+                get { return nMarket; }
+                set { nMarket = value; }
             }
 
             public double NMARKETRATE
             {
-                get { return cdce49e533b5452bd7962af42d272fae2; }
-                set { cdce49e533b5452bd7962af42d272fae2 = value; }
+                get { return nMarketRate; }
+                set { nMarketRate = value; }
             }
 
             public double NPRVCLOSEPRICE
             {
-                get { return c54e78c2f53e258ecc80d85c55e860e0e; }
-                set { c54e78c2f53e258ecc80d85c55e860e0e = value; }
+                get { return nPrvClosePrice; }
+                set { nPrvClosePrice = value; }
             }
 
             public double NHIGHPRICE
             {
-                get { return ca4d81df2f5ea3b2afd7bd3544406ce82; }
-                set { ca4d81df2f5ea3b2afd7bd3544406ce82 = value; }
+                get { return nHighPrice; }
+                set { nHighPrice = value; }
             }
 
             public double NLOWPRICE
             {
-                get { return ca003a278147be676c839f51851444810; }
-                set { ca003a278147be676c839f51851444810 = value; }
+                get { return nLowPrice; }
+                set { nLowPrice = value; }
             }
 
             public double NOPENPRICE
             {
-                get { return caa567137e56316a1826b9a053d0f2f29; }
-                set { caa567137e56316a1826b9a053d0f2f29 = value; }
+                get { return nOpenPrice; }
+                set { nOpenPrice = value; }
             }
 
             public double NLOWERCIRCUITLIMIT
             {
-                get { return c46bd63ff787b9b4fe9251d016445e948; }
-                set { c46bd63ff787b9b4fe9251d016445e948 = value; }
+                get { return nLowerCircuitLimit; }
+                set { nLowerCircuitLimit = value; }
             }
 
             public double NUPPERCIRCUITLIMIT
             {
-                get { return ce3cc886cef348729a0cb198e44c2bad9; }
-                set { ce3cc886cef348729a0cb198e44c2bad9 = value; }
+                get { return nUpperCircuitLimit; }
+                set { nUpperCircuitLimit = value; }
             }
 
             /// <summary>
@@ -103,26 +103,26 @@ namespace PelriZa
             /// </summary>
             public double NNOOFTRADES
             {
-                get { return c7e037f64440c100e2a86e37bac4c86d2; }
-                set { c7e037f64440c100e2a86e37bac4c86d2 = value; }
+                get { return nNoOfTrades; }
+                set { nNoOfTrades = value; }
             }
 
             public double NVOLTRADEDTODAY
             {
-                get { return c97966c92a45c7e6126bd913bc0b31be9; }
-                set { c97966c92a45c7e6126bd913bc0b31be9 = value; }
+                get { return nVolTradedToday; }
+                set { nVolTradedToday = value; }
             }
 
             public double NVOLQUANTITY
             {
-                get { return c033bce76b22408ada47d074a60d00f9d; }
-                set { c033bce76b22408ada47d074a60d00f9d = value; }
+                get { return nVolQuantity; }
+                set { nVolQuantity = value; }
             }
 
             public double NSTRIKEPRICE
             {
-                get { return c0e687bfc706481b8eff0ab65dc33172d; }
-                set { c0e687bfc706481b8eff0ab65dc33172d = value; }
+                get { return nStrikePrice; }
+                set { nStrikePrice = value; }
             }
 
             /// <summary>
@@ -131,14 +131,14 @@ namespace PelriZa
             /// </summary>
             public string OPTIONTYPE
             {
-                get { return c58ea1fc671c471f81b93579872d78f9b; }
-                set { c58ea1fc671c471f81b93579872d78f9b = value; }
+                get { return optionType; }
+                set { optionType = value; }
             }
 
             public double NMULTIPLIER
             {
-                get { return ce3b96e2df319dc826ac77f60fb9a9ea4; }
-                set { ce3b96e2df319dc826ac77f60fb9a9ea4 = value; }
+                get { return nMultiplier; }
+                set { nMultiplier = value; }
             }
 
             /// <summary>
@@ -147,20 +147,20 @@ namespace PelriZa
             /// </summary>
             public DateTime DLASTUPDATEDATE
             {
-                get { return cb01038029fe71e4809baf4d6f7b46536; }
-                set { cb01038029fe71e4809baf4d6f7b46536 = value; }
+                get { return dLastUpdateDate; }
+                set { dLastUpdateDate = value; }
             }
 
             public double N52WEEKLOW
             {
-                get { return cded205f566b2af2c7329c6b121afc6a1; }
-                set { cded205f566b2af2c7329c6b121afc6a1 = value; }
+                get { return n52WeekLow; }
+                set { n52WeekLow = value; }
             }
 
             public double N52WEEKHIGH
             {
-                get { return c6de87a283197227aaa3f9361c06dc611; }
-                set { c6de87a283197227aaa3f9361c06dc611 = value; }
+                get { return n52WeekHigh; }
+                set { n52WeekHigh = value; }
             }
 
             /// <summary>
@@ -170,8 +170,8 @@ namespace PelriZa
             /// </summary>
             public double NMARKETVALUE
             {
-                get { return c5320f302ccd8c8eacc51640dcc6fa2d3; }
-                set { c5320f302ccd8c8eacc51640dcc6fa2d3 = value; }
+                get { return nMarketValue; }
+                set { nMarketValue = value; }
             }
 
             /// <summary>
@@ -180,38 +180,38 @@ namespace PelriZa
             /// </summary>
             public double NPROLOSS
             {
-                get { return c7e17543867c89df33537382c1dee0c13; }
-                set { c7e17543867c89df33537382c1dee0c13 = value; }
+                get { return nProLoss; }
+                set { nProLoss = value; }
             }
 
             public string CTERMCODE
             {
-                get { return cf0eb9d0b3fbbac3aecdac77495047207; }
-                set { cf0eb9d0b3fbbac3aecdac77495047207 = value; }
+                get { return cTermCode; }
+                set { cTermCode = value; }
             }
 
             public double NDRQUANTITY
             {
-                get { return c3b7137938c7b2dbf62f0ff2e0bc73e15; }
-                set { c3b7137938c7b2dbf62f0ff2e0bc73e15 = value; }
+                get { return nDrQuantity; }
+                set { nDrQuantity = value; }
             }
 
             public double NDEBITVALUE
             {
-                get { return cb0cb9c93e7ad78ba79ce4d1210031968; }
-                set { cb0cb9c93e7ad78ba79ce4d1210031968 = value; }
+                get { return nDebitValue; }
+                set { nDebitValue = value; }
             }
 
             public double NCRQUANTITY
             {
-                get { return c3a4c2b8d891efa920ae59019f746cf7d; }
-                set { c3a4c2b8d891efa920ae59019f746cf7d = value; }
+                get { return nCrQuantity; }
+                set { nCrQuantity = value; }
             }
 
             public double NCREDITVALUE
             {
-                get { return caee944b75dc04123466e87ad4651ee06; }
-                set { caee944b75dc04123466e87ad4651ee06 = value; }
+                get { return nCreditValue; }
+                set { nCreditValue = value; }
             }
 
             /// <summary>
@@ -220,44 +220,44 @@ namespace PelriZa
             /// </summary>
             public double NNETQUANTITY
             {
-                get { return c70a48a6fb5602b55dffef6cf61f293d0; }
-                set { c70a48a6fb5602b55dffef6cf61f293d0 = value; }
+                get { return nNetQuantity; }
+                set { nNetQuantity = value; }
             }
 
             public double NDELVALUE
             {
-                get { return c84386d42254679f6ded36b6c2ae16368; }
-                set { c84386d42254679f6ded36b6c2ae16368 = value; }
+                get { return nDelValue; }
+                set { nDelValue = value; }
             }
 
             public double NAVERAGE
             {
-                get { return c76d1cf2fa62c90f3450200c7698d1361; }
-                set { c76d1cf2fa62c90f3450200c7698d1361 = value; }
+                get { return nAverage; }
+                set { nAverage = value; }
             }
 
             public double NSPECDRQTY
             {
-                get { return c77146632c0e2e817ff275a661bae3c92; }
-                set { c77146632c0e2e817ff275a661bae3c92 = value; }
+                get { return nSpecDrQty; }
+                set { nSpecDrQty = value; }
             }
 
             public double NSPECDRVALUE
             {
-                get { return cf6f9931c015df2b87d5b7a4d61f7f1a2; }
-                set { cf6f9931c015df2b87d5b7a4d61f7f1a2 = value; }
+                get { return nSpecDrValue; }
+                set { nSpecDrValue = value; }
             }
 
             public double NSPECCRQTY
             {
-                get { return cf9dbee84cb8c0d0776cd082426a298cd; }
-                set { cf9dbee84cb8c0d0776cd082426a298cd = value; }
+                get { return nSpecCrQty; }
+                set { nSpecCrQty = value; }
             }
 
             public double NSPECCRVALUE
             {
-                get { return c3a65d3c8e805f8fe114c79f0ea4ef599; }
-                set { c3a65d3c8e805f8fe114c79f0ea4ef599 = value; }
+                get { return nSpecCrValue; }
+                set { nSpecCrValue = value; }
             }
 
             /// <summary>
@@ -266,8 +266,8 @@ namespace PelriZa
             /// </summary>
             public string Cterminal
             {
-                get { return cd4c4bc3d56b740b48e8075ecb3f9a725; }
-                set { cd4c4bc3d56b740b48e8075ecb3f9a725 = value; }
+                get { return cTerminal; }
+                set { cTerminal = value; }
             }
 
             /// <summary>
@@ -275,32 +275,32 @@ namespace PelriZa
             /// </summary>
             public double NNAVERAGE
             {
-                get { return ceabc81fcbb38f67a2c8b1fbe1635c85d; }
-                set { ceabc81fcbb38f67a2c8b1fbe1635c85d = value; }
+                get { return nNAverage; }
+                set { nNAverage = value; }
             }
 
             public double NBROKERAGE
             {
-                get { return ca46cff7226e348be4ead9bbb4ff22d69; }
-                set { ca46cff7226e348be4ead9bbb4ff22d69 = value; }
+                get { return nBrokerage; }
+                set { nBrokerage = value; }
             }
 
             public double NPURLOT
             {
-                get { return ca299186c195c2285237e2b296731d927; }
-                set { ca299186c195c2285237e2b296731d927 = value; }
+                get { return nPurLot; }
+                set { nPurLot = value; }
             }
 
             public double NSALELOT
             {
-                get { return c9ee1b7e33037ad170be317ba4e7c241d; }
-                set { c9ee1b7e33037ad170be317ba4e7c241d = value; }
+                get { return nSaleLot; }
+                set { nSaleLot = value; }
             }
 
             public double NNETLOT
             {
-                get { return ca727cc562d931f4fcccd34cfd3212b42; }
-                set { ca727cc562d931f4fcccd34cfd3212b42 = value; }
+                get { return nNetLot; }
+                set { nNetLot = value; }
             }
 
             /// <summary>
@@ -309,74 +309,74 @@ namespace PelriZa
             /// </summary>
             public double BrokPlusPL
             {
-                get { return cff0b5da87933a3e1855f591074ae5845; }
-                set { cff0b5da87933a3e1855f591074ae5845 = value; }
+                get { return brokPlusPL; }
+                set { brokPlusPL = value; }
             }
 
             public string CBSESCRIPCODE
             {
-                get { return ce46b96aeac6dd57e51c833a75d5240cd; }
-                set { ce46b96aeac6dd57e51c833a75d5240cd = value; }
+                get { return cBseScripCode; }
+                set { cBseScripCode = value; }
             }
 
             public string CBSFLAG
             {
-                get { return cc12303dcdc8d5ae9333d6f884b750531; }
-                set { cc12303dcdc8d5ae9333d6f884b750531 = value; }
+                get { return cBsFlag; }
+                set { cBsFlag = value; }
             }
 
             public string CISINCODE
             {
-                get { return c7e2c1c02f725095c54ecaf739a6328cb; }
-                set { c7e2c1c02f725095c54ecaf739a6328cb = value; }
+                get { return cIsinCode; }
+                set { cIsinCode = value; }
             }
 
             public string CNSESERIES
             {
-                get { return c5fceae17cd54442f3896d4b826928c32; }
-                set { c5fceae17cd54442f3896d4b826928c32 = value; }
+                get { return cNseSeries; }
+                set { cNseSeries = value; }
             }
 
             public string CNSESYMBOL
             {
-                get { return c7fc152507724771d3c0532e7c14d093a; }
-                set { c7fc152507724771d3c0532e7c14d093a = value; }
+                get { return cNseSymbol; }
+                set { cNseSymbol = value; }
             }
 
             public string CRELATIONSHIPCODE
             {
-                get { return c52fbe5e3dd4c99f62ebdde4e0b947bc7; }
-                set { c52fbe5e3dd4c99f62ebdde4e0b947bc7 = value; }
+                get { return cRelationshipCode; }
+                set { cRelationshipCode = value; }
             }
 
             public string CSETTLEMENT
             {
-                get { return cf67c33bf8adc434093769f5bae812538; }
-                set { cf67c33bf8adc434093769f5bae812538 = value; }
+                get { return cSettlement; }
+                set { cSettlement = value; }
             }
 
             public double NBROKPLUSPROLOSS
             {
-                get { return c77cc831b5cac7db09a40cc82434bb900; }
-                set { c77cc831b5cac7db09a40cc82434bb900 = value; }
+                get { return nBrokPlusProLoss; }
+                set { nBrokPlusProLoss = value; }
             }
 
             public double NPMKTAVERAGE
             {
-                get { return ca0794e18c1f4f4ea08b0dded650d072b; }
-                set { ca0794e18c1f4f4ea08b0dded650d072b = value; }
+                get { return nPMktAverage; }
+                set { nPMktAverage = value; }
             }
 
             public double NSMKTAVERAGE
             {
-                get { return c329cde1fdd3dc58ff1e534e05551a40e; }
-                set { c329cde1fdd3dc58ff1e534e05551a40e = value; }
+                get { return nSMktAverage; }
+                set { nSMktAverage = value; }
             }
 
             public double NTODAYPROLOSS
             {
-                get { return cc13d0a424ac44d4ee5b4bc2d35db5b88; }
-                set { cc13d0a424ac44d4ee5b4bc2d35db5b88 = value; }
+                get { return nTodayProLoss; }
+                set { nTodayProLoss = value; }
             }
 
             /// <summary>
@@ -385,44 +385,44 @@ namespace PelriZa
             /// </summary>
             public double NTOTALGST
             {
-                get { return c208720759dd8b252b74071c56a69d52b; }
-                set { c208720759dd8b252b74071c56a69d52b = value; }
+                get { return nTotalGst; }
+                set { nTotalGst = value; }
             }
 
             public double NTOTALOTHERCHARGES
             {
-                get { return cce221601c5c84b70d5c6111c59513e43; }
-                set { cce221601c5c84b70d5c6111c59513e43 = value; }
+                get { return nTotalOtherCharges; }
+                set { nTotalOtherCharges = value; }
             }
 
             public double NTOTALSTAMP
             {
-                get { return c24a76058528bf78ee531c5832c2337df; }
-                set { c24a76058528bf78ee531c5832c2337df = value; }
+                get { return nTotalStamp; }
+                set { nTotalStamp = value; }
             }
 
             public double NTOTALSTTDEL
             {
-                get { return c3cafc1688c0cf085a867a4eac0992075; }
-                set { c3cafc1688c0cf085a867a4eac0992075 = value; }
+                get { return nTotalSttDel; }
+                set { nTotalSttDel = value; }
             }
 
             public double NTOTALSTTJOB
             {
-                get { return ccc10c871dd858d90eaa8da49d3780233; }
-                set { ccc10c871dd858d90eaa8da49d3780233 = value; }
+                get { return nTotalSttJob; }
+                set { nTotalSttJob = value; }
             }
 
             public double NCROSSCURRPROLOSS
             {
-                get { return c7da5cb4a92cfc1f0b883ed870bcdc35b; }
-                set { c7da5cb4a92cfc1f0b883ed870bcdc35b = value; }
+                get { return nCrossCurrProLoss; }
+                set { nCrossCurrProLoss = value; }
             }
 
             public string SUBFAMILY
             {
-                get { return c283d1d95738f76620f0e4797341e8e46; }
-                set { c283d1d95738f76620f0e4797341e8e46 = value; }
+                get { return subFamily; }
+                set { subFamily = value; }
             }
 
             /// <summary>
@@ -430,14 +430,14 @@ namespace PelriZa
             /// </summary>
             public DateTime DPAYINDATE
             {
-                get { return cd6e986a66d8f2cef75d49f6e941cc9bb; }
-                set { cd6e986a66d8f2cef75d49f6e941cc9bb = value; }
+                get { return dPayInDate; }
+                set { dPayInDate = value; }
             }
 
             public string CBUYTRADENUMBER
             {
-                get { return cbf75a944c25a0f6c617f54117d579e95; }
-                set { cbf75a944c25a0f6c617f54117d579e95 = value; }
+                get { return cBuyTradeNumber; }
+                set { cBuyTradeNumber = value; }
             }
 
             /// <summary>
@@ -446,20 +446,20 @@ namespace PelriZa
             /// </summary>
             public string CBUYTRADETIME
             {
-                get { return cc2b9d8ad7bad167a2cf9b85c92d2a47e; }
-                set { cc2b9d8ad7bad167a2cf9b85c92d2a47e = value; }
+                get { return cBuyTradeTime; }
+                set { cBuyTradeTime = value; }
             }
 
             public string CSELLTRADENUMBER
             {
-                get { return ca3f288ebe151eba5a2ec3b6b23783acd; }
-                set { ca3f288ebe151eba5a2ec3b6b23783acd = value; }
+                get { return cSellTradeNumber; }
+                set { cSellTradeNumber = value; }
             }
 
             public string CSELLTRADETIME
             {
-                get { return ca6626bb25a0793b2542c6d56d7eb8748; }
-                set { ca6626bb25a0793b2542c6d56d7eb8748 = value; }
+                get { return cSellTradeTime; }
+                set { cSellTradeTime = value; }
             }
 
             /// <summary>
@@ -468,68 +468,68 @@ namespace PelriZa
             /// </summary>
             public double NOTHERCHGALLOC
             {
-                get { return c4ea62423f6d09609ca10da22a09ea00d; }
-                set { c4ea62423f6d09609ca10da22a09ea00d = value; }
+                get { return nOtherChgAlloc; }
+                set { nOtherChgAlloc = value; }
             }
 
             public double NJOBSTTCHGALLOC
             {
-                get { return cec978987500c2233ff1cf0ab63402245; }
-                set { cec978987500c2233ff1cf0ab63402245 = value; }
+                get { return nJobSttChgAlloc; }
+                set { nJobSttChgAlloc = value; }
             }
 
             public double NDELSTTCHGALLOC
             {
-                get { return cbd5bc841dc984d0c2ccd9c735791e3ea; }
-                set { cbd5bc841dc984d0c2ccd9c735791e3ea = value; }
+                get { return nDelSttChgAlloc; }
+                set { nDelSttChgAlloc = value; }
             }
 
             public double NSTAXCHGALLOC
             {
-                get { return cad07f58615eb275ed2edb8e4b5027f6b; }
-                set { cad07f58615eb275ed2edb8e4b5027f6b = value; }
+                get { return nSTaxChgAlloc; }
+                set { nSTaxChgAlloc = value; }
             }
 
             public double NSTAMPCHGALLOC
             {
-                get { return c45f7775a7a1095a391cb54c3aa0cd00e; }
-                set { c45f7775a7a1095a391cb54c3aa0cd00e = value; }
+                get { return nStampChgAlloc; }
+                set { nStampChgAlloc = value; }
             }
 
             public string CSPECIALIND
             {
-                get { return c74a2d04b26a4e22ed0b9d84a70841ae6; }
-                set { c74a2d04b26a4e22ed0b9d84a70841ae6 = value; }
+                get { return cSpecialInd; }
+                set { cSpecialInd = value; }
             }
 
             public string BRCODE
             {
-                get { return c0f5cfbc93536c0699aacc570f92b3a96; }
-                set { c0f5cfbc93536c0699aacc570f92b3a96 = value; }
+                get { return brCode; }
+                set { brCode = value; }
             }
 
             public string FAMILY
             {
-                get { return c141c7b9fea6f30f6c496163eaf0f8db1; }
-                set { c141c7b9fea6f30f6c496163eaf0f8db1 = value; }
+                get { return family; }
+                set { family = value; }
             }
 
             public string SUBCODE
             {
-                get { return c6483a62d1903af068c2706045544eea4; }
-                set { c6483a62d1903af068c2706045544eea4 = value; }
+                get { return subCode; }
+                set { subCode = value; }
             }
 
             public string DEALERCODE
             {
-                get { return cab212dcaa24b0694f3552cadbe103caa; }
-                set { cab212dcaa24b0694f3552cadbe103caa = value; }
+                get { return dealerCode; }
+                set { dealerCode = value; }
             }
 
             public string CTEAMLEADER
             {
-                get { return c8ebd8b2d9fbd0f1805a6e75a22986c64; }
-                set { c8ebd8b2d9fbd0f1805a6e75a22986c64 = value; }
+                get { return cTeamLeader; }
+                set { cTeamLeader = value; }
             }
 
             /// <summary>
@@ -538,92 +538,92 @@ namespace PelriZa
             /// </summary>
             public double NOPSTOCKQUANTITY
             {
-                get { return c742e986b4e5d73af5e4362d497c1a5fb; }
-                set { c742e986b4e5d73af5e4362d497c1a5fb = value; }
+                get { return nOpStockQuantity; }
+                set { nOpStockQuantity = value; }
             }
 
             public double NOPSTOCKAMOUNT
             {
-                get { return c0021c251aaf9a73070269f775e508fbc; }
-                set { c0021c251aaf9a73070269f775e508fbc = value; }
+                get { return nOpStockAmount; }
+                set { nOpStockAmount = value; }
             }
 
             public double NOPSTOCKAVG
             {
-                get { return c6f08ee1cd49900c28c506f8a6c4d3b48; }
-                set { c6f08ee1cd49900c28c506f8a6c4d3b48 = value; }
+                get { return nOpStockAvg; }
+                set { nOpStockAvg = value; }
             }
 
             public double NPREPURCHQTY
             {
-                get { return c1372258c1bd84aeca2c2e112d06e3a14; }
-                set { c1372258c1bd84aeca2c2e112d06e3a14 = value; }
+                get { return nPrePurchQty; }
+                set { nPrePurchQty = value; }
             }
 
             public double NPREPURCHVALUE
             {
-                get { return c63a931c84a3759f0030dc1752a11ef30; }
-                set { c63a931c84a3759f0030dc1752a11ef30 = value; }
+                get { return nPrePurchValue; }
+                set { nPrePurchValue = value; }
             }
 
             public double NPREPURCHAVG
             {
-                get { return ce4545cd0fecded06231ca49ec20d3399; }
-                set { ce4545cd0fecded06231ca49ec20d3399 = value; }
+                get { return nPrePurchAvg; }
+                set { nPrePurchAvg = value; }
             }
 
             public double NPRESELLQTY
             {
-                get { return c982d5fce6decbc7835012b5b6860257d; }
-                set { c982d5fce6decbc7835012b5b6860257d = value; }
+                get { return nPreSellQty; }
+                set { nPreSellQty = value; }
             }
 
             public double NPRESELLVALUE
             {
-                get { return c922cd58d0e8f332ee6938c9dfdeeb878; }
-                set { c922cd58d0e8f332ee6938c9dfdeeb878 = value; }
+                get { return nPreSellValue; }
+                set { nPreSellValue = value; }
             }
 
             public double NPRESELLAVG
             {
-                get { return cdc44dc78881dca06b85f30dd51c7786d; }
-                set { cdc44dc78881dca06b85f30dd51c7786d = value; }
+                get { return nPreSellAvg; }
+                set { nPreSellAvg = value; }
             }
 
             public double NOSSTOCK
             {
-                get { return c6db72c932099eece6bde1c54bab6a01a; }
-                set { c6db72c932099eece6bde1c54bab6a01a = value; }
+                get { return nOsStock; }
+                set { nOsStock = value; }
             }
 
             public double NOSSTOCKAVG
             {
-                get { return c7f7f174193bf0390b1feafbf0d7b5017; }
-                set { c7f7f174193bf0390b1feafbf0d7b5017 = value; }
+                get { return nOsStockAvg; }
+                set { nOsStockAvg = value; }
             }
 
             public double NOSSTOCKVALUE
             {
-                get { return c84e1a225ce3fa8cfc77c67d7e0c502f5; }
-                set { c84e1a225ce3fa8cfc77c67d7e0c502f5 = value; }
+                get { return nOsStockValue; }
+                set { nOsStockValue = value; }
             }
 
             public double NUNREALPRLO
             {
-                get { return c31ef14d4cfb8b4508f0a4710fbd3e76d; }
-                set { c31ef14d4cfb8b4508f0a4710fbd3e76d = value; }
+                get { return nUnrealPrLo; }
+                set { nUnrealPrLo = value; }
             }
 
             public double NOVERALLPRLO
             {
-                get { return cd00d265e444a7348281bba96b902e9ae; }
-                set { cd00d265e444a7348281bba96b902e9ae = value; }
+                get { return nOverallPrLo; }
+                set { nOverallPrLo = value; }
             }
 
             public double NPROFITLOSS
             {
-                get { return ca1e1542a10a249e2658bf421f7866641; }
-                set { ca1e1542a10a249e2658bf421f7866641 = value; }
+                get { return nProfitLoss; }
+                set { nProfitLoss = value; }
             }
         }
 

@@ -158,19 +158,19 @@ namespace ZendaDor
             }
         }
 
-        private sealed class c9fb1296e64c9bf53b1f18709bbc45e95
+        private sealed class OneToOneReportContext
         {
-            public string c46cbf8cca6fa750f521b6613b81ecafb, c8ad8b0eae73c9261daded98609af9931, c9df8c3297ebdb0a463457d6961b8d2da, c8b62c57c69a8d0d5027026fc5d64ce96, c250b4162f7c78a73c87361a6e7cd0520, cb273742ca5778b0707208cceba5dbc90, cdf69226c46e54ac4cca47ec6a6c994dc;
-            public string c8bd144bcc0ab3721ee940931c70783bd, c479acee0716c4646b8733de7b6b81733, c9d7759fd9ac8513e5861b5df6afa10bf, cca7227bf7531575b16667959a178ede2, c49ac0ef92fc69384239b5423c01dbac6, c3e7421439d8d1733ee77989572fc0334, cde0706fdb17cbf8999808e217f9a3a95;
-            public int ced935a7852d3257014c04c61696bfb74;
-            public ZendaDor c47af024842356113948dd2ae16a51ca0;
+            public string loginID, reportArg1, reportArg2, reportArg3, reportArg4, reportArg5, reportArg6;
+            public string reportArg7, reportArg8, reportArg9, reportArg10, reportArg11, reportArg12, returnMessage;
+            public int flag;
+            public ZendaDor service;
         }
 
-        private sealed partial class c62c4f3a6293ae475fb6193c9ac2eb216
+        private sealed partial class OneToOneReportJob
         {
-            private c9fb1296e64c9bf53b1f18709bbc45e95 cd644ed89d50659e49f90dd9efd5f636a;
-            private string c43c88d03e71cefcf57220b4f2182a1f6, cb471363cd56b5530b7d0a4c28700f1a2, c7c8ceb57816320851ab9dd24c8d3e885;
-            private byte[] c6aea02d2ab03e5afe9b1c550d757881c, c82d2f26125a9f6f25d30fdcfbe43506d, c0d689c0288d33a10f879bf13ab8e66ba;
+            private OneToOneReportContext context;
+            private string responseLetterFilePath, orderReportFilePath, keyAccountReportFilePath;
+            private byte[] responseLetterFile, orderReportFile, keyAccountReportFile;
         }
     }
 }

@@ -291,8 +291,7 @@ namespace TelteZa
                 // Add DataTable into dataset and Dataset has already cast by called method in Rakshak, no need to convert it.
                 if (vMethodName.Contains("GetBOIDDetails"))
                 {
-                    DataTable lcData = new DataTable();
-                    lcData = (DataTable)result;
+                    DataTable lcData = (DataTable)result;
                     if (lcData != null)
                         llDataSet.Tables.Add(lcData);
                 }

@@ -292,9 +292,8 @@ namespace TelteZa
         /// </summary>
         public string getRealFamilymenu()
         {
-            string sqlstr = string.Empty;
 
-            sqlstr = "Select 'Realized' RealWithData,'Unrealized' UnRealWithData,'0' Sub_Brk,MNetPAndL REALISED,MUnrealizedPAndL UNREALISED,MFamilyPAndL FAMILYPNL,MUnrealizedPAndLPer Unrealizedper,MUnrealizedPAndLWH Unrealizedper123 From CLIENTTOTAL";
+            string sqlstr = "Select 'Realized' RealWithData,'Unrealized' UnRealWithData,'0' Sub_Brk,MNetPAndL REALISED,MUnrealizedPAndL UNREALISED,MFamilyPAndL FAMILYPNL,MUnrealizedPAndLPer Unrealizedper,MUnrealizedPAndLWH Unrealizedper123 From CLIENTTOTAL";
             return sqlstr;
         }
 

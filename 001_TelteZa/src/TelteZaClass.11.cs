@@ -166,8 +166,7 @@ namespace TelteZa
 
                     Kill(oConn);
 
-                    string lcFinalErrorLog = StringResources.ReadString(883) + lcVarString + StringResources.ReadString(49311);
-                    return lcFinalErrorLog;
+                    return StringResources.ReadString(883) + lcVarString + StringResources.ReadString(49311);
                 }
                 else
                 {

@@ -136,7 +136,7 @@ namespace TelteZa
                             // literal early.
                             string lcquery = "SELECT TRIM(NAME) CLIENTNAME,TERMINAL,BOID FROM LDCLIENT_ALL WHERE FIRMNO= " + (Regex.IsMatch(lcFirmnumber ?? "", @"^\d+$") ? lcFirmnumber : "NULL") + " AND CLTCODE='" + (lcClientcode ?? "").Replace("'", "''") + "' ";
 
-                            objDTID = oConn.Ld_Datatable(lcquery.ToString());
+                            objDTID = oConn.Ld_Datatable(lcquery);
                             vResponse = oConn.gcErrormessage;
                             // With no matching client row, the out values stay empty but the file
                             // is still written.

@@ -248,8 +248,7 @@ namespace TelteZa
                     }
                 }
 
-                DataSet rez1 = new DataSet();
-                rez1 = (DataSet)rezObj;
+                DataSet rez1 = (DataSet)rezObj;
                 string lcClientid = string.Format(StringResources.ReadString(54212), p_UserId, this.RandomUpperCode());
 
                 string uploadfile1 = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CompressFiles", lcClientid + ".xml");

@@ -450,7 +450,7 @@ namespace TelteZa
                             if (loColumns.Contains(StringResources.ReadString(58320))) loColumns[StringResources.ReadString(58320)].ColumnName = StringResources.ReadString(50678);
                         }
 
-                        lcJsonData = string.Concat(DataTableToJSONWithJSONNet(oDataTable, null).ToString().Replace(StringResources.ReadString(4910), ""), StringResources.ReadString(4910), oDataTable.Rows.Count);
+                        lcJsonData = string.Concat(DataTableToJSONWithJSONNet(oDataTable, null).Replace(StringResources.ReadString(4910), ""), StringResources.ReadString(4910), oDataTable.Rows.Count);
                         oDataTable = CopyTableAsStrings(oDataTable);
                         lcZipName = string.Concat(StringResources.ReadString(58616), RandomUpperCode());
                         lcXmlPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, StringResources.ReadString(41748), string.Concat(lcZipName, StringResources.ReadString(41765)));

@@ -116,7 +116,7 @@ namespace TelteZa
                         drDataRow["PayRecordCode"] = Clobendrecord[6];
                         // Every new request starts with order status 0 and gateway type 2.
                         drDataRow["OrderSatus"] = 0;
-                        drDataRow["premetadata"] = Clobendrecord[8].ToString();
+                        drDataRow["premetadata"] = Clobendrecord[8];
                         drDataRow["PayGatewayType"] = 2;
                         dt_Ledger.Rows.Add(drDataRow);
 
@@ -146,7 +146,7 @@ namespace TelteZa
                         bool isPaymtStatus;
                         // The same XML path written above is passed in. The write must finish
                         // before this call.
-                        isPaymtStatus = loginobj.PaymentReq_Save(path, Add_XmlPath, 0, lcBranchId, oConn, Decodethestring(Clobendrecord[2].ToString(), true));
+                        isPaymtStatus = loginobj.PaymentReq_Save(path, Add_XmlPath, 0, lcBranchId, oConn, Decodethestring(Clobendrecord[2], true));
 
                         if (isPaymtStatus == false)
                         {

@@ -250,7 +250,7 @@ namespace TelteZa
                                         {
                                             // Contracts with no archive row are collected in
                                             // lcDeleteTable, joined by the configured separator.
-                                            lcDeleteTable = lcDeleteTable == "" ? lcContractDetail[4].ToString() : lcDeleteTable + lcSeparator + lcContractDetail[4].ToString();
+                                            lcDeleteTable = lcDeleteTable == "" ? lcContractDetail[4] : lcDeleteTable + lcSeparator + lcContractDetail[4];
                                             // The message written here is the one left by the
                                             // previous contract, and then it is replaced.
                                             WriteMessageLog(strMsg, false);
@@ -258,7 +258,7 @@ namespace TelteZa
                                         }
                                         else
                                         {
-                                            lcFoundContracts = lcFoundContracts == "" ? lcContractDetail[4].ToString() : lcFoundContracts + lcSeparator + lcContractDetail[4].ToString();
+                                            lcFoundContracts = lcFoundContracts == "" ? lcContractDetail[4] : lcFoundContracts + lcSeparator + lcContractDetail[4];
                                             // A database null in the PDF column gives null here
                                             // and reaches the empty check below.
                                             byte[] lcPdfContent = odt.Rows[0][StringResources.ReadString(69721)] as byte[];
@@ -279,7 +279,7 @@ namespace TelteZa
                                             {
                                                 // This assignment adds to the contracts already
                                                 // collected as missing.
-                                                lcDeleteTable = lcDeleteTable == "" ? lcContractDetail[4].ToString() + StringResources.ReadString(8041) : lcDeleteTable + lcSeparator + lcContractDetail[4].ToString() + StringResources.ReadString(8041);
+                                                lcDeleteTable = lcDeleteTable == "" ? lcContractDetail[4] + StringResources.ReadString(8041) : lcDeleteTable + lcSeparator + lcContractDetail[4] + StringResources.ReadString(8041);
                                                 WriteMessageLog(strMsg, false);
                                                 strMsg = StringResources.ReadString(69846);
                                             }

@@ -113,7 +113,6 @@ namespace TelteZa
                 // which the blank check below relies on.
                 cSqlStrn = string.Format("Select isnull(TRADEDATE,'') TRADEDATE, isnull(SETTNO,'') SETTNO  From CITE_SETTMNO Where FIRMNO = '{0}' and TRADEDATE=(select max(TRADEDATE) tradedate  from CITE_SETTMNO where firmno = '{0}')", lcFirmLiteral, lcFinYearLiteral);
 
-                ldtable = new DataTable();
                 ldtable = oConn.Ld_Datatable(cSqlStrn);
 
                 // This branch needs at least two rows and a non-blank trade date in the first row.
@@ -268,11 +267,11 @@ namespace TelteZa
                         // other column stays a string.
                         if (lcLoop == 7 || lcLoop == 8 || lcLoop == 9)
                         {
-                            DataColumn lcDCol = ldTempTble.Columns.Add(Char_Array[lcLoop].ToString().Trim(), typeof(System.Double));
+                            DataColumn lcDCol = ldTempTble.Columns.Add(Char_Array[lcLoop].Trim(), typeof(System.Double));
                         }
                         else
                         {
-                            ldTempTble.Columns.Add(Char_Array[lcLoop].ToString().Trim());
+                            ldTempTble.Columns.Add(Char_Array[lcLoop].Trim());
                         }
                     }
 
@@ -284,7 +283,7 @@ namespace TelteZa
                         // position. lcData must not have more fields than FINtableField has names,
                         // or the column index goes out of range. Fields 7, 8 and 9 must convert to
                         // Double, or the assignment throws and the catch logs it.
-                        ldTempTble.Rows[0][lcLoop] = Char_ArraySecond[lcLoop].ToString().Trim();
+                        ldTempTble.Rows[0][lcLoop] = Char_ArraySecond[lcLoop].Trim();
                     }
 
                     // The table name is written into the XML as the element name of each row.

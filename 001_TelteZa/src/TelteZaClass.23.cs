@@ -16,7 +16,7 @@ namespace TelteZa
             string lcLogmessage = ldStartdate + new string(',', 1) + ldEnddate + new string(',', 1) + lnAngleselection + new string(',', 1) + lcClientcode + new string(',', 1) + lcBranchId + new string(',', 1) + lcFinancialYear + new string(',', 1) + lcDataString + new string(',', 1) + lcMenuName;
             lcClientcode = Decodethestring(lcClientcode.Trim(), true); ;
             string lcReturnValue = "", lcSqlStatement, lcxMessageStatus = "STLT", lcxFrcActTyp = "", lcMessage = "", lcFrcActTyp = "", lcxFrcActParty = "", lcxclientcode = "", lcxFamilycode = "", lcxLedgerTyp = "", lcAssetType = "equity";
-            double lnNetAmount = (double)0.00;
+            double lnNetAmount = 0.00;
             int lnSequentialNo = 1, lcxIncludeCharges = lcIncludeCharges == "Y" ? 1 : 0, lnActSet = 1, lnAccSet = 1, lnFiltertype = 0, lnClosingRateFrom = 9999999, lnExcludedSymbol = 0,
                     lnShowpending = 0;
             bool lcxShowPendingTrades = lnShowPendingTrades == 1 ? true : false;
@@ -41,7 +41,7 @@ namespace TelteZa
                     {
                     File.AppendAllText(AppDomain.CurrentDomain.BaseDirectory + "getShortTermLongTerm.txt", "getShortTermLongTerm" + DateTime.Now.ToString("dd/M/yyyy hh:mm:ss") + ",");
                     lcDataTable = oConn1.geteachtranprofitloss(lnActSet, lcxFrcActParty, lnAccSet, lcxclientcode, lnFiltertype, lnClosingRateFrom, ldDate1, ldFromDate, lnExcludedSymbol, lnAngleselection,
-                        lnSequentialNo, lcxMessageStatus, lcClientcode, lcxFamilycode, lcxLedgerTyp, oConn, lcFrcActTyp, lnShowpending, (DateTime)ldDate2, lcxShowPendingTrades, tcSortorder, tnAscdesc, lcxFrcActTyp, lnShowPendingTrades, false);
+                        lnSequentialNo, lcxMessageStatus, lcClientcode, lcxFamilycode, lcxLedgerTyp, oConn, lcFrcActTyp, lnShowpending, ldDate2, lcxShowPendingTrades, tcSortorder, tnAscdesc, lcxFrcActTyp, lnShowPendingTrades, false);
                     File.AppendAllText(AppDomain.CurrentDomain.BaseDirectory + "getShortTermLongTerm.txt", "getShortTermLongTerm" + DateTime.Now.ToString("dd/M/yyyy hh:mm:ss") + ",");
                     // The data call reports failure through the connection's message rather than
                     // the returned table, so it is checked before the table is used. This path
@@ -149,7 +149,7 @@ namespace TelteZa
                         if (lcReturnValue.Substring(0, 2) == "OK")
                         {
                             //Data summary
-                            lcMessage = DataTableToJSONWithJSONNet(lcDataTable, null).ToString().Replace("\"","");
+                            lcMessage = DataTableToJSONWithJSONNet(lcDataTable, null).Replace("\"","");
                             // Values are turned into strings before writing so the XML holds them
                             // as text.
                             lcDataTable = CopyTableAsStrings(lcDataTable);
@@ -168,7 +168,7 @@ namespace TelteZa
                             // Field order is what callers split on: status, file name, detail
                             // JSON, asset type, summary JSON, net amount.
                             lcReturnValue = "OK" + '\u0002' + lcFilename + '\u0002' + lcMessage + '\u0002' + lcAssetType
-                                 + '\u0002' + DataTableToJSONWithJSONNet(lcDataTable1,null).ToString().Replace("\"","") + '\u0002'
+                                 + '\u0002' + DataTableToJSONWithJSONNet(lcDataTable1,null).Replace("\"","") + '\u0002'
                                 + lnNetAmount;
                             oConnDisconnnect();
                             Kill(oConn);

@@ -171,8 +171,7 @@ namespace TelteZa
                 tcMemberCode = "";
                 loLogo = null;
                 loCompanyDetails = null;
-                int lnTotalexchange = 0;
-                lnTotalexchange = 5;
+                int lnTotalexchange = 5;
 
                 tdStart = DateTime.ParseExact(lcStartDate, "yyyyMMddHHmmss", new CultureInfo("en-US"));
                 tdEnd = DateTime.ParseExact(lcEndDate, "yyyyMMddHHmmss", new CultureInfo("en-US"));

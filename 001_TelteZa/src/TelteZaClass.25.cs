@@ -32,10 +32,9 @@ namespace TelteZa
             loLogo = null;loCompanyDetails = null;
             string lcErrormessage = "", lcConnectionMessage = "", lcLogsql = string.Empty;
             var lnDeliveryMode = 1; int lnDeliveryFlag = 0;
-            DateTime ldPoaDateValue = new DateTime();
             // Parsing sits outside the try, so a date not in "dd/MM/yyyy" throws to the caller
             // without logging.
-            ldPoaDateValue = DateTime.ParseExact(ldPoaDate, "dd/MM/yyyy", new System.Globalization.CultureInfo("en-US"));
+            DateTime ldPoaDateValue = DateTime.ParseExact(ldPoaDate, "dd/MM/yyyy", new System.Globalization.CultureInfo("en-US"));
             StringBuilder loCompanySql = new StringBuilder();
             lcClientName = "";
             lcTerminalCode = "";
@@ -101,7 +100,7 @@ namespace TelteZa
                 lcConnectionMessage = Initconnection(lcFirmnumber, lcFinancialYear, lcBranchId, lcDataString);
                 lcLogsql = " Select image from owner where firm_gst_no = '" + (lcFirmnumber ?? string.Empty).Replace("'", "''") + "' and rownum < 2 ";
 
-                loOwnerData = oConn.Ld_Datatable(lcLogsql.ToString());
+                loOwnerData = oConn.Ld_Datatable(lcLogsql);
                 lcErrormessage = oConn.gcErrormessage;
                 if (oConn.gcErrormessage.Substring(0, 2) == "OK")
                 {
@@ -326,7 +325,7 @@ namespace TelteZa
                 }
 
 
-                InitclientMarginString = DataTableToJSONWithJSONNet(loSpanMargin, null).ToString();
+                InitclientMarginString = DataTableToJSONWithJSONNet(loSpanMargin, null);
                 // Removing "~" from the JSON keeps it from breaking the "~"-separated reply built
                 // below.
                 InitclientMarginString = InitclientMarginString.Replace("~", "");

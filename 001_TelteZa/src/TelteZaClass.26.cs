@@ -85,7 +85,7 @@ namespace TelteZa
                             }
 
                         }
-                        lsJsonData = lsJsonData + Environment.NewLine + DataTableToJSONWithJSONNet(DtGeglobalportfolio.Tables[llGlag],null).ToString().Replace(Environment.NewLine, "");
+                        lsJsonData = lsJsonData + Environment.NewLine + DataTableToJSONWithJSONNet(DtGeglobalportfolio.Tables[llGlag],null).Replace(Environment.NewLine, "");
 
                     }
 
@@ -199,8 +199,7 @@ namespace TelteZa
             var dtTraded = ""; var lcChequeNoPDC = ""; var lcChequeDate = "";
             var ln = 0;
             var lciso = "";
-            DateTime ldAccountDate = default(DateTime);
-            ldAccountDate = System.DateTime.ParseExact(lcTransactionDate, "dd MMM yy", new CultureInfo("en-US"));
+            DateTime ldAccountDate = System.DateTime.ParseExact(lcTransactionDate, "dd MMM yy", new CultureInfo("en-US"));
 
             try
             {

@@ -88,7 +88,7 @@ namespace TelteZa
              
                 // FOR ACHIVING LOGO
                 lsResult = "Select cllogo,cllogoname from CLBRANCH where clfirmnumber=" + EscapeSqlValue(lcFirmNumber) + StringResources.ReadString(8282);
-                dtLogo = oConn.Ld_Datatable(lsResult.ToString());
+                dtLogo = oConn.Ld_Datatable(lsResult);
                 lsError = oConn.gcErrormessage;
                 if (oConn.gcErrormessage.Substring(0, 2) == StringResources.ReadString(2472))
                 {

@@ -251,7 +251,7 @@ namespace TelteZa
 
             string[] logarr = p_sql.Split('|');
             string online_Switch_Flag = "";
-            DataTable dtITRdates = getITRdates(logarr[3].ToString(), "", "", logarr[0].ToString(),logarr[4].ToString(),"",out online_Switch_Flag);
+            DataTable dtITRdates = getITRdates(logarr[3], "", "", logarr[0],logarr[4],"",out online_Switch_Flag);
             if (dtITRdates != null && dtITRdates.Rows.Count > 0)
             {
                 ldITRStart_dt = DateTime.ParseExact(Convert.ToString(dtITRdates.Rows[0]["KnownStartDate"]), "dd-MMM-yyyy HH:mm", new System.Globalization.CultureInfo("fr-FR"));
@@ -288,7 +288,7 @@ namespace TelteZa
                         ls_sql += StringResources.ReadString(15484);
                         ls_sql += StringResources.ReadString(15543);
                         ls_sql = ls_sql + StringResources.ReadString(15614) + SqlText(lcUserId) + StringResources.ReadString(8282);
-                        dtResetUsers = objConnect.GetData(ls_sql.ToString());
+                        dtResetUsers = objConnect.GetData(ls_sql);
                         for (int lnRow = 0; lnRow < dtResetUsers.Rows.Count; lnRow++)
                         {
                             ls_sep = lnRow == dtResetUsers.Rows.Count - 1 ? "" : StringResources.ReadString(6927);

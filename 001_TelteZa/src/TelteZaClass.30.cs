@@ -76,7 +76,7 @@ namespace TelteZa
                 #region =====================Date Comparison============================
                 lcErrormessage = Initconnection(lcFirmnumber, lcFinyear, lcBranchId, lcDataString);
                 lcSql = "select top 1 convert(varchar(8), spandate, 112) from spanfiles where firmnumber='" + lcFirmnumber.Replace("'", "''") + "' and spandate <= '" + dtpFromDate.ToString("yyyy-MM-dd") + "' and exchange = " + 1 + " order by spandate desc";
-                dt3 = oConn.Ld_Datatable(lcSql.ToString());
+                dt3 = oConn.Ld_Datatable(lcSql);
                 lcErrormessage = oConn.gcErrormessage;
                 if (oConn.gcErrormessage.Substring(0, 2) == "OK")
                 {
@@ -97,7 +97,7 @@ namespace TelteZa
                 lcErrormessage = Initconnection(lcFirmnumber, lcFinyear, lcBranchId, lcDataString);
                 lcSql = "select top 1 left(finyear,4) finyear, branchlogo from master where firmnumber='" + lcFirmnumber.Replace("'", "''") + "'";
 
-                dt1 = oConn.Ld_Datatable(lcSql.ToString());
+                dt1 = oConn.Ld_Datatable(lcSql);
                 lcErrormessage = oConn.gcErrormessage;
                 if (oConn.gcErrormessage.Substring(0, 2) == "OK")
                 {
@@ -210,7 +210,6 @@ namespace TelteZa
                     lcLogError = Initconnection(lcFirmNumber, lcFinancialYear, lcBranchId, lcDataString);
                     if (lcLogError.Substring(0, 2) == "OK")
                     {
-                        lcString = null;
                         lcString = new StringBuilder();
 
                         oDataSet = oThinClientLogin.Clientmaster(1, oConn, lcClientcode);

@@ -38,7 +38,7 @@ namespace TelteZa
 
             loDatatble = new DataTable();
             if (!string.IsNullOrWhiteSpace(lcCriticalserver + firmnumber))
-                return Convert.ToString(lcCriticalserver + firmnumber);
+                return lcCriticalserver + firmnumber;
             else
                 return "@@@";
         }

@@ -182,8 +182,7 @@ namespace TelteZa
                                             "VALUES  (SYSDATE," + lcConcat1 +
                                                     ":FIRM,:CLIENT,:TOKEN,:MOBILE,:NIME,:DAYTOKEN,COMPLAINT_IDS.NEXTVAL,:MSG,:IMG,:URL)";
 
-                    OracleCommand oraCmd = null;
-                    oraCmd = new OracleCommand(lcConcat, oConn.gcConn);
+                    OracleCommand oraCmd = new OracleCommand(lcConcat, oConn.gcConn);
                     oraCmd.BindByName = true;
                     oraCmd.Parameters.Add(new OracleParameter("FIRM", lcFirmnumber ?? (object)DBNull.Value));
                     oraCmd.Parameters.Add(new OracleParameter("CLIENT", tcClientcode ?? (object)DBNull.Value));

@@ -17,7 +17,7 @@ namespace TelteZa
             {
                 Initconnection(lcFirmNumber, lcFinancialYear, lcBranchId, lcLDDataString);
 
-                if (lcMenuName.ToUpper().Contains(Header.LoginSummary.ToString()) || lcMenuName.ToUpper().Contains("RECEIVE UPDATE TRANSACTIONS"))
+                if (lcMenuName.ToUpper().Contains(Header.LoginSummary) || lcMenuName.ToUpper().Contains("RECEIVE UPDATE TRANSACTIONS"))
                 {
                     Kill(oConn);
                     return "";
@@ -209,9 +209,8 @@ namespace TelteZa
                     Kill(oConn);
                     return lcoutmessage;
                 }
-                string lcSqlstr = "";
 
-                lcSqlstr = Queries.WithParameterFunctionThreeStatement;
+                string lcSqlstr = Queries.WithParameterFunctionThreeStatement;
                 lcSqlstr += Queries.ThreeStatement;
                 lcSqlstr = lcSqlstr + Queries.SingleStatement_01 + EscapeSqlLiteral(lcFirmnumber) + Queries.SingleStatement;
                 lcSqlstr = lcSqlstr + Queries.NotLike_01 + EscapeSqlLiteral(tcClientcode.Trim()) + Queries.SingleStatement_06;

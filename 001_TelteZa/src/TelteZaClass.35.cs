@@ -192,7 +192,6 @@ namespace TelteZa
 
 
                     Initconnection(lcFirmnumber, lcFinancialYear, lcBranchId, lcDataString);
-                    mytable = new DataTable();
                     mytable = oConn.Ld_Datatable("select note2vr from ccmaster where cdirec=2 and trim(note1rv)='DISCOUNTEDBROKERAGEAGREE'");
                 if(mytable !=null && mytable.Rows.Count>2)
                     mySMS = mytable.Rows[0][0] + "&&" + mytable.Rows[1][0] + "&&" + mytable.Rows[2][0];

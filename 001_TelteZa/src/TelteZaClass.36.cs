@@ -294,8 +294,7 @@ namespace TelteZa
                     loCDSLFinancialStatement = null;
                     lcRetResponse = ResponseFormat200;
                 }
-                string lcResponseString = lcRetResponse + "~" + dsname + "~" + datatablecdsl;
-                return lcResponseString;
+                return lcRetResponse + "~" + dsname + "~" + datatablecdsl;
 
             }
             catch (CustomException LSExcep)

@@ -241,7 +241,6 @@ namespace TelteZa
                     + StringResources.ReadString(21489) + QuoteSafe(lcClientCode) + StringResources.ReadString(21489) + QuoteSafe(lcIFSCCode)
                     + StringResources.ReadString(41380) + QuoteSafe(lcAccountNo) + StringResources.ReadString(123412) + lnAmount + StringResources.ReadString(138708);
 
-                dtrzpay = new DataTable();
                 dtrzpay = oConn.Ld_Datatable(query);
 
 

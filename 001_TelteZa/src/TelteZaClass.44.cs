@@ -64,19 +64,17 @@ namespace TelteZa
                 // Only the first row of Pledgesetup_sl is read. An empty table makes Rows[0]
                 // throw, and the outer catch turns that into "Ex~794~".
                 lsSql = "select * from Pledgesetup_sl";
-                DataTable pledgesetupsl = new DataTable();
-                pledgesetupsl = oConn.Ld_Datatable(lsSql);
+                DataTable pledgesetupsl = oConn.Ld_Datatable(lsSql);
                 // The caller's tcMachineIP is replaced by the configured plsl_mpplnt value, so
                 // only the configured value reaches UpdatePoatoMarginPledge.
                 tcMachineIP = Convert.ToString(pledgesetupsl.Rows[0]["plsl_mpplnt"]);
 
                 var lcConnmsg = Initconnection(lcFirmNumber, lcFinancialYear, lcBranchId, lcDataString); //connection establish & branchid fetch from server
 
-                string lcMarginPledgeDetails = "";
                 // ConvertstringtoXml returns the XML sent to the back office and also fills
                 // lodtsecuritypledge. Both the NSDL and CDSL paths read DOCUMENT_NO, DPCLIENT and
                 // DEPOSITORY_ID from that table.
-                lcMarginPledgeDetails = ConvertstringtoXml(tcMarginreqfile, out lodtsecuritypledge);
+                string lcMarginPledgeDetails = ConvertstringtoXml(tcMarginreqfile, out lodtsecuritypledge);
                 // The connection is initialised a second time after the conversion, so the update
                 // below runs on a freshly established connection.
                 lcConnmsg = Initconnection(lcFirmNumber, lcFinancialYear, lcBranchId, lcDataString); //connection establish & branchid fetch from server
@@ -353,12 +351,12 @@ namespace TelteZa
 
                                         // A record whose first field is blank is skipped. This
                                         // covers the empty piece left by a trailing "|@".
-                                        if (tempString.Count() > 0 && !string.IsNullOrWhiteSpace(Convert.ToString(tempString[0])))
+                                        if (tempString.Count() > 0 && !string.IsNullOrWhiteSpace(tempString[0]))
                                         {
                                             lcsecurityDetails = new MRPAPI_secDtls();
 
-                                            lcsecurityDetails.isin = Convert.ToString(tempString[2]);
-                                            lcsecurityDetails.isinNm = Convert.ToString(tempString[1]);
+                                            lcsecurityDetails.isin = tempString[2];
+                                            lcsecurityDetails.isinNm = tempString[1];
                                             lcsecurityDetails.seqNo = Convert.ToString(new_num);
                                             lcsecurityDetails.quantity = Convert.ToString(Convert.ToDouble(tempString[6]) * 1000);
                                             lcsecurityDetails.lockInReasonCode = "";

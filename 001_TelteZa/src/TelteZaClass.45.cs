@@ -44,8 +44,7 @@ namespace TelteZa
             var currentFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory.ToString(), "NSDLQueue");
             var fileName = "Pledgedetail" + DateTime.Now.ToString("ddMMyyHHmmss") + ".txt";
             File.WriteAllText(Path.Combine(currentFolder, fileName), finalTxt);
-            var filepath = Path.Combine(currentFolder, fileName);
-            return filepath;
+            return Path.Combine(currentFolder, fileName);
         }
         public string getPledgeedetails(string lcFirmNumber, string lcFinancialYear,
         string lcBranchId, string lcDataString, string tcClientcode)
@@ -249,18 +248,18 @@ string tcClientcode, string tdTransactiondate, string tcRequestupdatesting)
                                     if (svArray.Length > 0)
                                     {
                                         int lnEntryno = Convert.ToInt32(svArray[0]);
-                                        string lcFromtime = Convert.ToString(svArray[1]);
-                                        string lcTotime = Convert.ToString(svArray[2]);
+                                        string lcFromtime = svArray[1];
+                                        string lcTotime = svArray[2];
                                         double lncFromTime = Convert.ToDouble(svArray[3]);
                                         double lncToTime = Convert.ToDouble(svArray[4]);
                                         double lnRemarks = Convert.ToDouble(svArray[5]);
-                                        string lcReqid = Convert.ToString(svArray[6]);
-                                        string lcAvgPrice = Convert.ToString(svArray[7]);
-                                        string lcDelQty = Convert.ToString(svArray[8]);
-                                        string lcMinQty = Convert.ToString(svArray[9]);
-                                        string lcAngelNo = string.IsNullOrWhiteSpace(Convert.ToString(svArray[10])) ? "0" : Convert.ToString(svArray[10]);
-                                        string lcStatusText = Convert.ToString(svArray[11]);
-                                        string lcStatusFlg = Convert.ToString(svArray[12]);
+                                        string lcReqid = svArray[6];
+                                        string lcAvgPrice = svArray[7];
+                                        string lcDelQty = svArray[8];
+                                        string lcMinQty = svArray[9];
+                                        string lcAngelNo = string.IsNullOrWhiteSpace(svArray[10]) ? "0" : svArray[10];
+                                        string lcStatusText = svArray[11];
+                                        string lcStatusFlg = svArray[12];
 
                                         dbCmd.Parameters.Clear();
                                         db.AddInParameter(dbCmd, "Firmname", DbType.AnsiString, lcFirmNumber);

@@ -113,7 +113,7 @@ namespace TelteZa
                             {
                                 return "Invalid emailid=" + email;
                             }
-                            else if (!(mobile.ToString().All(char.IsDigit) && mobile.Trim().Length == 10))
+                            else if (!(mobile.All(char.IsDigit) && mobile.Trim().Length == 10))
                             {
                                 return "Invalid Mobile=" + mobile;
                             }
@@ -271,7 +271,7 @@ namespace TelteZa
                         {
                             return "Invalid emailid=" + email;
                         }
-                        else if (!(mobile.ToString().Trim().All(char.IsDigit) && mobile.Trim().Length == 10))
+                        else if (!(mobile.Trim().All(char.IsDigit) && mobile.Trim().Length == 10))
                         {
                             return "Invalid Mobile=" + mobile;
                         }

@@ -69,8 +69,7 @@ namespace TelteZa
             string lcSqlAddr = "";
             System.Data.Common.DbDataReader loDR = null;
             string lcString = "";
-            string lcSoftware_toCheck = "";
-            lcSoftware_toCheck = string.Concat(lcSoftware, "||", lcUserId, "||", lcPassword, "||", lcConnectTo, "||", Convert.ToString(lnFirmNumber), "||", Convert.ToString(lnDpid), "||", lcFirmNumber, "||", p_SQL, "||", Convert.ToString(lnNumberOfAttempts), "||", lbAttemptCheck.ToString());
+            string lcSoftware_toCheck = string.Concat(lcSoftware, "||", lcUserId, "||", lcPassword, "||", lcConnectTo, "||", Convert.ToString(lnFirmNumber), "||", Convert.ToString(lnDpid), "||", lcFirmNumber, "||", p_SQL, "||", Convert.ToString(lnNumberOfAttempts), "||", lbAttemptCheck.ToString());
             lcPassword = Decodethestring(lcPassword, true);
             lcUserId = Decodethestring(lcUserId, true);
             string lcSqlUserId = (lcUserId ?? string.Empty).Replace("'", "''");

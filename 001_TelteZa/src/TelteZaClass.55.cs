@@ -686,7 +686,7 @@ namespace TelteZa
                 try
                 {
 
-                    System.Data.DataTable loCan = newekyc.getNomineeRelationcode(objClientLevel, Convert.ToString(tnRelationcode), false);
+                    System.Data.DataTable loCan = newekyc.getNomineeRelationcode(objClientLevel, tnRelationcode, false);
                     if (objClientLevel.gcErrormessage.Substring(0, 2) == "Er")
                     {
                         lcErrmsg = objClientLevel.gcErrormessage;

@@ -382,15 +382,15 @@ namespace TelteZa
                                 {
                                     if (lnIndex == laLines.Length - 1)
                                     {
-                                        tcLastpart = Convert.ToString(laLines[lnIndex]);
+                                        tcLastpart = laLines[lnIndex];
                                     }
                                     else if (lnIndex == laLines.Length - 2)
                                     {
-                                        tcSecondlastpart = Convert.ToString(laLines[lnIndex]);
+                                        tcSecondlastpart = laLines[lnIndex];
                                     }
                                     else
                                     {
-                                        tcAddress = tcAddress + (!string.IsNullOrWhiteSpace(tcAddress) ? "," : "") + Convert.ToString(laLines[lnIndex]);
+                                        tcAddress = tcAddress + (!string.IsNullOrWhiteSpace(tcAddress) ? "," : "") + laLines[lnIndex];
 
                                     }
                                 }

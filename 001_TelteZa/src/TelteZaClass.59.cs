@@ -148,7 +148,7 @@ namespace TelteZa
                             if ((appVar != "connectionString") && (appVar != "encryptKey") &&
                                 (appVar != "initVector") && (appVar != "gCustomView"))
                             {
-                                aconfigKey.Add(Convert.ToString(appVar));
+                                aconfigKey.Add(appVar);
 
                                 // Only these keys are encrypted, and only when CnfEncryptionStatus
                                 // is not "N"; every other value is stored as plain text.
@@ -158,19 +158,19 @@ namespace TelteZa
                                 {
                                     if (EncrStatus == "N")
                                     {
-                                        aConfigvalue.Add(System.Configuration.ConfigurationManager.AppSettings[Convert.ToString(appVar)]);
+                                        aConfigvalue.Add(System.Configuration.ConfigurationManager.AppSettings[appVar]);
                                     }
                                     else
                                     {
-                                        aConfigvalue.Add(CryptoHelper.EncryptString<System.Security.Cryptography.AesManaged>(System.Configuration.ConfigurationManager.AppSettings[Convert.ToString(appVar)]));
+                                        aConfigvalue.Add(CryptoHelper.EncryptString<System.Security.Cryptography.AesManaged>(System.Configuration.ConfigurationManager.AppSettings[appVar]));
                                     }
                                 }
                                 else
                                 {
-                                    aConfigvalue.Add(System.Configuration.ConfigurationManager.AppSettings[Convert.ToString(appVar)]);
+                                    aConfigvalue.Add(System.Configuration.ConfigurationManager.AppSettings[appVar]);
                                 }
 
-                                aConfigDescp.Add(getKeydescription(Convert.ToString(appVar)));
+                                aConfigDescp.Add(getKeydescription(appVar));
                             }
                         }
 

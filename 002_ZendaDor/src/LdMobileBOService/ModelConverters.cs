@@ -64,18 +64,14 @@ namespace LdMobileBOService
 
         public static string String(object vColumnname)
         {
-            string ReturnValue = string.Empty;
             // Convert.ToString turns null into an empty string and DBNull into an empty string, so
             // Trim never sees null.
-            ReturnValue = Convert.ToString(vColumnname).Trim();
-            return ReturnValue;
+            return Convert.ToString(vColumnname).Trim();
         }
 
         public static string StringWithoutTrim(object vColumnname)
         {
-            string ReturnValue = string.Empty;
-            ReturnValue = Convert.ToString(vColumnname);
-            return ReturnValue;
+            return Convert.ToString(vColumnname);
         }
 
         public static Int16 Int16(object vColumnname)
@@ -305,9 +301,8 @@ namespace LdMobileBOService
 
         public static string ToYN(object vColumnname)
         {
-            string Str = string.Empty;
 
-            Str = Convert.ToString(vColumnname);
+            string Str = Convert.ToString(vColumnname);
             // Null, empty or whitespace-only input becomes "N"; any other text is returned
             // unchanged, not forced to "Y".
             if (string.IsNullOrWhiteSpace(Str))

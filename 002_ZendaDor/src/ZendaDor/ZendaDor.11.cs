@@ -63,7 +63,7 @@ namespace ZendaDor
                         if (File.Exists(wbtsFilePath))
                         {
                             using (FileStream file = new FileStream(wbtsFilePath, FileMode.Open, FileAccess.Read))
-                            using (BinaryReader artStrea = new BinaryReader((Stream)file))
+                            using (BinaryReader artStrea = new BinaryReader(file))
                             // Convert.ToInt32 throws OverflowException for a file longer than
                             // int.MaxValue bytes. The catch below turns that into a message.
                             WbtsFile = artStrea.ReadBytes(Convert.ToInt32(file.Length));
@@ -108,7 +108,7 @@ namespace ZendaDor
                         if (File.Exists(rwtsFilePath))
                         {
                             using (FileStream file = new FileStream(rwtsFilePath, FileMode.Open, FileAccess.Read))
-                            using (BinaryReader artStrea = new BinaryReader((Stream)file))
+                            using (BinaryReader artStrea = new BinaryReader(file))
                             RwtsFile = artStrea.ReadBytes(Convert.ToInt32(file.Length));
                         }
                     }
@@ -149,7 +149,7 @@ namespace ZendaDor
                         if (File.Exists(FilePath))
                         {
                             using (FileStream file = new FileStream(rwtssdFilePath, FileMode.Open, FileAccess.Read))
-                            using (BinaryReader artStrea = new BinaryReader((Stream)file))
+                            using (BinaryReader artStrea = new BinaryReader(file))
                             rwtssdFile = artStrea.ReadBytes(Convert.ToInt32(file.Length));
                         }
                     }
@@ -214,7 +214,7 @@ namespace ZendaDor
                                     // exists. Otherwise it keeps the answer with its "OK:" prefix.
                                     gzhCarFilePath = FilePath;
                                     using (FileStream file = new FileStream(FilePath, FileMode.Open, FileAccess.Read))
-                                    using (BinaryReader artStrea = new BinaryReader((Stream)file))
+                                    using (BinaryReader artStrea = new BinaryReader(file))
                                     GzhCarFile = artStrea.ReadBytes(Convert.ToInt32(file.Length));
                                 }
                             }

@@ -171,12 +171,11 @@ namespace ZendaDor
                         }
                         else
                         {
-                            Int32 lnAdditional = 0;
 
 
                             // "-WithClientCode-WithAdditonal" must match the method type exactly,
                             // including its spelling, to request the additional data.
-                            lnAdditional = lcMethodType.Contains("-WithClientCode-WithAdditonal") ? 1 : 0;
+                            Int32 lnAdditional = lcMethodType.Contains("-WithClientCode-WithAdditonal") ? 1 : 0;
 
                             string lcWCFurl = "";
                             // With an "entire" flag of 1, the exchange or book-type code is left

@@ -17,8 +17,7 @@ namespace ZendaDor
         public string getFinancialStmt(string tdStartdate, string tdEnddate, string tcClientcode, string lcFirmnumber, string lcFinancialYear, string lcBranchId, string lcDataString, string lcMenuName, string lcExchangeCode, string lcIncludeMargin, string lcSegment, string tnEntireProduct, string tcProductfilter)
         {
             string strServiceName = tdStartdate + "|" + tdEnddate + "|" + tcClientcode + "|" + lcFirmnumber + "|" + lcFinancialYear + "|" + lcBranchId + "|" + lcDataString + "|" + lcMenuName + "|" + lcExchangeCode + "|" + lcIncludeMargin + "|" + lcSegment;
-            var response = getFinancialstatement(tdStartdate, tdEnddate, tcClientcode, lcFirmnumber, lcFinancialYear, lcBranchId, lcDataString, lcMenuName, lcExchangeCode, lcIncludeMargin, lcSegment, tnEntireProduct, tcProductfilter);
-            return response;
+            return getFinancialstatement(tdStartdate, tdEnddate, tcClientcode, lcFirmnumber, lcFinancialYear, lcBranchId, lcDataString, lcMenuName, lcExchangeCode, lcIncludeMargin, lcSegment, tnEntireProduct, tcProductfilter);
         }
         public string getUltimateDelvStatus(string lcClientcode, string ldPoaDate, string lcFirmnumber, string lcFinancialYear, string lcBranchId, string lcDataString, string lcMenuName)
         {
@@ -42,9 +41,8 @@ namespace ZendaDor
                 string sMenuName = lcMenuName.ToUpper().Contains("XLS") ? "XLS" : "NEW";
 
                 lcBranchId = "";
-                string sUrl = string.Empty;
 
-                sUrl = "EquityReportHTML?FIRMNUMBER=" + sScreenDate + "&CLIENTCODE=" + lcClientcode
+                string sUrl = "EquityReportHTML?FIRMNUMBER=" + sScreenDate + "&CLIENTCODE=" + lcClientcode
                     + "&DATASTRING=" + HttpUtility.UrlEncode(lcDataString)
                     + "&FIRM=" + lcFirmnumber + "&FINANCIALYEAR=" + lcFinancialYear + "&BRANCHID=" + lcBranchId + "&ISHTML=" + sMenuName;
 

@@ -109,7 +109,7 @@ namespace ZendaDor
                     // The client code is decoded before it is used in the report name and path, so
                     // the checks below apply to the decoded value rather than to what the caller
                     // sent.
-                    p_cClientCode = Decodethestring(p_cClientCode);//bug-29339
+                    p_cClientCode = Decodethestring(p_cClientCode);
                     // Rejects null and any character that is not allowed in a file name, because
                     // the code becomes part of the report name. The ArgumentException is caught
                     // below and returned as "Exception\n" plus its message.

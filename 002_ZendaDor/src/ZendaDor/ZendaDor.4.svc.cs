@@ -122,7 +122,7 @@ namespace ZendaDor
                         var lcKycdatestring = tcOtherdetailsstring.Split(new[] { "~" }, StringSplitOptions.None);
                         if (lcKycdatestring.Length > 0)
                         {
-                            lcKRAtokenvalue = !string.IsNullOrWhiteSpace(lcKycdatestring[0]) ? Convert.ToString(lcKycdatestring[0]) : "";
+                            lcKRAtokenvalue = !string.IsNullOrWhiteSpace(lcKycdatestring[0]) ? lcKycdatestring[0] : "";
                             lcIBTdetails = lcKycdatestring[5];
                         }
                     }
@@ -442,7 +442,7 @@ namespace ZendaDor
                                 {
                                     if (lcproofs[i].IndexOf(EncodedStrings.Get(14305)) > 0)
                                     {
-                                        lcdoctitle = Convert.ToString(lcproofs[i].Split('#')[0]);
+                                        lcdoctitle = lcproofs[i].Split('#')[0];
                                     }
                                     string lcprooffile = EncodedStrings.Get(14288) + tcClientcode.Trim() + DateTime.Now.ToString("ddMMyyyyHHmmss") + i + ".pdf";
                                     lcproofdocpath = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory.ToString(), EncodedStrings.Get(10865), lcprooffile);

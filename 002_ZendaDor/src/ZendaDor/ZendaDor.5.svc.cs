@@ -169,7 +169,7 @@ namespace ZendaDor
                 {
                     if (streamWriter != null)
                     {
-                        ((IDisposable)streamWriter).Dispose();
+                        streamWriter.Dispose();
                     }
                 }
 
@@ -312,11 +312,11 @@ namespace ZendaDor
                
                 if (cCvlUrl != null && !string.IsNullOrWhiteSpace(cCvlUrl))
                 {
-                    lcNDMLGatewayUrl = Convert.ToString(cCvlUrl);
+                    lcNDMLGatewayUrl = cCvlUrl;
                 }
                 else { return "ADMIN Security Error 126 : CvlUrl Details Not Found"; }
 
-                if(lcuid!=null && !string.IsNullOrWhiteSpace(Convert.ToString(lcuid)))
+                if(lcuid!=null && !string.IsNullOrWhiteSpace(lcuid))
                 {    
                     lcAESCVL = EncryptionAlgorithm.Decrypt<AesManaged>(lcuid);
                 }else { return "ADMIN Security Error 136 : Alternate Details Not Found"; }

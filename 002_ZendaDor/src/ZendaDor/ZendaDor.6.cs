@@ -375,7 +375,7 @@ namespace ZendaDor
 
                     if (Bankstring.Length >= 8)
                     {
-                         lcDocumentname = Bankstring.Length >= 13 ? Convert.ToString(Bankstring[12]) : "";
+                         lcDocumentname = Bankstring.Length >= 13 ? Bankstring[12] : "";
                      }
 
                     if (lcDocumentname == "Bank Letter")

@@ -324,7 +324,7 @@ namespace ZendaDor
                         // Overwrites lcMessage; only the PDF result at line 295 is checked after
                         // this, so a failure here shows only through lologo, lcDatastring or
                         // lcError.
-                        lcMessage = oTelteZaClass.getDPCompany((string.IsNullOrWhiteSpace(tcCDSLClientboid) ? (string.IsNullOrWhiteSpace(tcNSDLBoid) ? "" : "BOLTADOBE") : "CDSL"), Convert.ToString(lnDpfirmnumber), out lologo, out lcDatastring, out lcError);
+                        lcMessage = oTelteZaClass.getDPCompany((string.IsNullOrWhiteSpace(tcCDSLClientboid) ? (string.IsNullOrWhiteSpace(tcNSDLBoid) ? "" : "BOLTADOBE") : "CDSL"), lnDpfirmnumber, out lologo, out lcDatastring, out lcError);
                     }
                     if (lodt.Rows.Count > 0)
                     {

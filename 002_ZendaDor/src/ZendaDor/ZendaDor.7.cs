@@ -86,12 +86,12 @@ namespace ZendaDor
                 string[] lcBranchDetails = lcCompanyDetails.Split(new[] { "  " }, StringSplitOptions.None);
                 if (lcBranchDetails.Length > 0)
                 {
-                    lcBranchName = lcBranchDetails[0].ToString();
-                    lcAddress1 = lcBranchDetails[1].ToString().Trim() + ' ' + lcBranchDetails[2].ToString().Trim() + ' ' + lcBranchDetails[3].ToString().Trim();
-                    lcMobileNo = lcBranchDetails[11].ToString().Trim();
-                    lcEMailId = lcBranchDetails[13].ToString().Trim();
-                    lcAPConsolDocs = lcBranchDetails[12].ToString().Trim();
-                    lcHoldingLogo = lcBranchDetails[19].ToString().Trim();
+                    lcBranchName = lcBranchDetails[0];
+                    lcAddress1 = lcBranchDetails[1].Trim() + ' ' + lcBranchDetails[2].Trim() + ' ' + lcBranchDetails[3].Trim();
+                    lcMobileNo = lcBranchDetails[11].Trim();
+                    lcEMailId = lcBranchDetails[13].Trim();
+                    lcAPConsolDocs = lcBranchDetails[12].Trim();
+                    lcHoldingLogo = lcBranchDetails[19].Trim();
                 }
                 lcYearMonth = string.Empty;
                 if (returnString.Length > 1)
@@ -105,8 +105,7 @@ namespace ZendaDor
                 tcNSDLdpid = "";
                 lcNSDLClientBOID = "";
 
-                DataTable dtstartenddates = new DataTable();
-                dtstartenddates = clstes.getITRdates(lcDataString, lcUserName, lcPassword, lcFirmNumber, lcFinancialYear, lcBranchId, out returnString);
+                DataTable dtstartenddates = clstes.getITRdates(lcDataString, lcUserName, lcPassword, lcFirmNumber, lcFinancialYear, lcBranchId, out returnString);
                 if (dtstartenddates != null && dtstartenddates.Rows.Count > 0)
                 {
                     lcFinYearStartDate = Convert.ToString(dtstartenddates.Rows[0]["finStartDate"]);

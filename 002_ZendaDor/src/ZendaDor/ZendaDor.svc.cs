@@ -41,9 +41,8 @@ namespace ZendaDor
 
                 #region Call Financial Ledger statement code
                 lcBranchId = "";
-                string strFinStmtCriteria = string.Empty;
 
-                strFinStmtCriteria = "<TransactionCriteria>" +
+                string strFinStmtCriteria = "<TransactionCriteria>" +
                                 "<ClientCode>" + tcClientcode + "</ClientCode>" +
                                 "<FromDate>" + tdStartdate + "</FromDate>" +
                                 "<ToDate>" + tdEnddate + "</ToDate>" +

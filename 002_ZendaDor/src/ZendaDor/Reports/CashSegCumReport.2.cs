@@ -16,15 +16,15 @@ namespace ZendaDor.Reports
    {
       private void CashSegCumReport_DataSourceDemanded(object sender, EventArgs e)
       {
-         ((XRControl)lblHeading1).Text = Convert.ToString(paramHeading1.Value);
-         ((XRControl)lblHeading2).Text = Convert.ToString(paramHeading2.Value);
+         lblHeading1.Text = Convert.ToString(paramHeading1.Value);
+         lblHeading2.Text = Convert.ToString(paramHeading2.Value);
 
          // Bands are only switched on here, never off. In other view modes they keep their
          // designer settings.
          if (viewMode == c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(46357))
          {
-            ((XRControl)reportHeaderBand).Visible = true;//reportheader
-            ((XRControl)pageHeaderBand).Visible = true;//page header
+            reportHeaderBand.Visible = true;//reportheader
+            pageHeaderBand.Visible = true;//page header
          }
          DataSet Dset = new DataSet();
          // A null or empty stream leaves the designed logo unchanged. Image.FromStream reads from
@@ -44,21 +44,20 @@ namespace ZendaDor.Reports
          // Dset is the same object as reportDataSet, not a copy. Columns added to Dset below also
          // change reportDataSet.
          Dset = reportDataSet;
-         List<CashSegmentCumulativeSC> lst = null;
          // The list is built before any join columns are added. The branch that binds to lst never
          // sees those columns.
-         lst = FillCashSegment(Dset.Tables[0]);
+         List<CashSegmentCumulativeSC> lst = FillCashSegment(Dset.Tables[0]);
          // The second heading and its caption are shown for two report types and hidden for all
          // others.
          if (arr.GetValue(0).ToString() == c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(5778) || arr.GetValue(0).ToString() == c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(46378))
          {
-            ((XRControl)lblHeading2Caption).Visible = true;
-            ((XRControl)lblHeading2).Visible = true;
+            lblHeading2Caption.Visible = true;
+            lblHeading2.Visible = true;
          }
          else
          {
-            ((XRControl)lblHeading2Caption).Visible = false;
-            ((XRControl)lblHeading2).Visible = false;
+            lblHeading2Caption.Visible = false;
+            lblHeading2.Visible = false;
          }
 
          // Fields after the first are optional. The length check keeps a short parameter string
@@ -67,34 +66,34 @@ namespace ZendaDor.Reports
          {
             if (arr.GetValue(3).ToString() == c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(9085))
             {
-               ((Band)cashGroupBand).PageBreak = PageBreak.BeforeBand;
+               cashGroupBand.PageBreak = PageBreak.BeforeBand;
             }
          }
          if (arr.GetValue(0).ToString() == c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(46403) || arr.GetValue(0).ToString() == c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(46424))
          {
-            ((XRControl)lblCashCode).Visible = false;//cashcode
-            ((XRControl)groupHeader1).Visible = false;//group header
-            ((XRControl)lblBrandCategory).Visible = false;//cu/scbc/brand category
-            ((XRControl)lblBrandCaption).Visible = false;// brand
-            ((XRControl)lblBrand).Visible = false;//brand
-            ((XRControl)lblCuScBrand).Visible = false;//cu/sc/brand
-            ((XRControl)lblBrandTotalBy).Visible = false;//brand total by
-            ((XRControl)lblBrandTotalQty).Visible = false;//brand total qty
-            ((XRControl)lblFreeIssued).Visible = false;//free.issued
-            ((XRControl)lblFreeIssuedTo).Visible = false;//free.issued.to
-            ((XRControl)lblDmName).Visible = false;//dm.name
-            ((XRControl)lblOther).Visible = false;
-            ((XRControl)lblCts1).Visible = false;//cts-1 
-            ((XRControl)lblWoNo).Visible = false;//wo-no
-            ((XRControl)lblWoName).Visible = false;//wo-name
+            lblCashCode.Visible = false;//cashcode
+            groupHeader1.Visible = false;//group header
+            lblBrandCategory.Visible = false;//cu/scbc/brand category
+            lblBrandCaption.Visible = false;// brand
+            lblBrand.Visible = false;//brand
+            lblCuScBrand.Visible = false;//cu/sc/brand
+            lblBrandTotalBy.Visible = false;//brand total by
+            lblBrandTotalQty.Visible = false;//brand total qty
+            lblFreeIssued.Visible = false;//free.issued
+            lblFreeIssuedTo.Visible = false;//free.issued.to
+            lblDmName.Visible = false;//dm.name
+            lblOther.Visible = false;
+            lblCts1.Visible = false;//cts-1 
+            lblWoNo.Visible = false;//wo-no
+            lblWoName.Visible = false;//wo-name
             // This check is always true here, because the outer condition already tests the same
             // two report types.
             if (arr.GetValue(0).ToString() == c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(46424) || arr.GetValue(0).ToString() == c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(46403))
             {
-               ((XRControl)lblCashPaymentCaption).Visible = false;//cash payment
-               ((XRControl)lblCashCollectionCaption).Visible = false;//cash collection
-               ((XRControl)lblCashCollectionAmount).Visible = false;//cash collection amt
-               ((XRControl)lblCashPaymentAmount).Visible = false;//cash payment amt
+               lblCashPaymentCaption.Visible = false;//cash payment
+               lblCashCollectionCaption.Visible = false;//cash collection
+               lblCashCollectionAmount.Visible = false;//cash collection amt
+               lblCashPaymentAmount.Visible = false;//cash payment amt
             }
 
             if (arr.GetValue(0).ToString() == c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(46403))
@@ -129,8 +128,8 @@ namespace ZendaDor.Reports
                   lblCashTotalCaption.Text = c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(46658);//cash collection
                   lblCustomerTotalCaption.Visible = true;
                   lblCashTotalCaption.Visible = true;
-                  ((GroupBand)cashGroupBand).RepeatEveryPage = true;
-                  ((Band)cashGroupBand).PageBreak = PageBreak.AfterBand;
+                  cashGroupBand.RepeatEveryPage = true;
+                  cashGroupBand.PageBreak = PageBreak.AfterBand;
                   reportDataSet = Dset;
                }
                else
@@ -236,8 +235,8 @@ namespace ZendaDor.Reports
                Parameters[c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(6339)].Value = c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(46830);
                // This branch reads index 3 only when present. A parameter string with fewer
                // than four comma-separated parts gives no page break.
-               if (arr.Length > 3 && arr.GetValue(3).ToString() == c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(9085)) ((Band)cashGroupBand).PageBreak = PageBreak.AfterBand;
-               else ((Band)cashGroupBand).PageBreak = PageBreak.None;
+               if (arr.Length > 3 && arr.GetValue(3).ToString() == c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(9085)) cashGroupBand.PageBreak = PageBreak.AfterBand;
+               else cashGroupBand.PageBreak = PageBreak.None;
                GroupField GFType = new GroupField(c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(46273));//cash group
                GroupField GFType1 = new GroupField(c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(46294));//customerCode group
                groupHeader1.GroupFields.Add(GFType);
@@ -303,18 +302,18 @@ namespace ZendaDor.Reports
 
                if (arr.GetValue(0).ToString() == c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(47030))
                {
-                  ((XRControl)lblCashPaymentCaption).Visible = false;//cash payment
-                  ((XRControl)lblCashCollectionCaption).Visible = false;//cash collection
-                  ((XRControl)lblCashCollectionAmount).Visible = false;//cash collection amt
-                  ((XRControl)lblCashPaymentAmount).Visible = false;//cash payment amt
+                  lblCashPaymentCaption.Visible = false;//cash payment
+                  lblCashCollectionCaption.Visible = false;//cash collection
+                  lblCashCollectionAmount.Visible = false;//cash collection amt
+                  lblCashPaymentAmount.Visible = false;//cash payment amt
                }
                Parameters[c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(46723)].Value = c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(33081);
                Parameters[c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(46759)].Value = c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(336);
                Parameters[c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(46795)].Value = c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(46906);
                Parameters[c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(6339)].Value = c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(47053);
                // Same index 3 rule as the other branch: fewer than four parts gives no page break.
-               if (arr.Length > 3 && arr.GetValue(3).ToString() == c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(9085)) ((Band)cashGroupBand).PageBreak = PageBreak.AfterBand;
-               else ((Band)cashGroupBand).PageBreak = PageBreak.None;
+               if (arr.Length > 3 && arr.GetValue(3).ToString() == c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(9085)) cashGroupBand.PageBreak = PageBreak.AfterBand;
+               else cashGroupBand.PageBreak = PageBreak.None;
 
                GroupField GFType = new GroupField(c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(46219));//cash group
                groupHeader1.GroupFields.Add(GFType);

@@ -123,9 +123,7 @@ namespace ZendaDor.Reports
         /// </summary>
         public string StringLQ(Object vColumnname)
         {
-            string strColumName = string.Empty;
-            strColumName = Convert.ToString(vColumnname).Trim();
-            return strColumName;
+            return Convert.ToString(vColumnname).Trim();
         }
         #endregion
 

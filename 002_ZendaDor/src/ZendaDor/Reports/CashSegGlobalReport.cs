@@ -118,9 +118,9 @@ namespace ZendaDor.Reports
                         this.xrLabel5.Visible = true;
                         this.xrLabel3.Visible = true;
                         this.Parameters["EmpCode"].Value = "CompDept";
-                        ((ExpressionBindingCollection)this.xrLabel14.ExpressionBindings).Clear();
+                        this.xrLabel14.ExpressionBindings.Clear();
                         this.xrLabel14.ExpressionBindings.AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] { new DevExpress.XtraReports.UI.ExpressionBinding("BeforePrint", "Text", "[CompDept]") });
-                        ((ExpressionBindingCollection)this.xrLabel9.ExpressionBindings).Clear();
+                        this.xrLabel9.ExpressionBindings.Clear();
                         this.xrLabel9.ExpressionBindings.AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] { new DevExpress.XtraReports.UI.ExpressionBinding("BeforePrint", "Text", "[DocNo]") });
 
                         // When printing by pay group, each group starts a new page, but no blank

@@ -201,10 +201,9 @@ namespace ZendaDor.Reports
 
                 List<CashSegmentCostPriceSC> lDetailList1 = new List<CashSegmentCostPriceSC>();
 
-                DataTable dtable = new DataTable();
                 // Only the first table of the supplied data set is read. Any further tables are
                 // ignored.
-                dtable = ds.Tables[0];
+                DataTable dtable = ds.Tables[0];
                 lDetailList1 = FillCashSegmentCostPrice(dtable);
                 // The "Company" choice binds the segment ID, name and balance cells. Because the
                 // check below is a separate if, the else branch also runs for "Company", so that

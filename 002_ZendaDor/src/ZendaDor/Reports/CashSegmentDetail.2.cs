@@ -29,12 +29,12 @@ namespace ZendaDor.Reports {
                 loCashSegmentCumulativeSC = loDataTable.Rows.Cast<DataRow>()
                    .Select(row => new CashSegmentCumulativeSC {
                        SegmentDesc = StringLS(row["segmentDesc"]),
-                       CashDeno = Convert.ToString(StringLS(row["CashDemoniation"])) + "X" + Convert.ToString(Int32LS(row["CashPieces"])),
+                       CashDeno = StringLS(row["CashDemoniation"]) + "X" + Convert.ToString(Int32LS(row["CashPieces"])),
                        CashAmt = DoubleLS(CALC(row, loDataTable, "CashDemoniation", "CashPieces")),
                        CashAmtOLD = DoubleLS(CALC(row, loDataTable, "CashDemoniation", "CashPieces")),
                        CashAmtTT = DoubleLS(CALC(row, loDataTable, "CashDemoniation", "CashPieces")),
-                       CoinDeno = Convert.ToString(StringLS(row["CoinDemoniation"])) + "X" + Convert.ToString(Int32LS(row["CoinPieces"])),
-                       CoinDenoNAME = Convert.ToString(StringLS(row["CoinDemoniation"])),
+                       CoinDeno = StringLS(row["CoinDemoniation"]) + "X" + Convert.ToString(Int32LS(row["CoinPieces"])),
+                       CoinDenoNAME = StringLS(row["CoinDemoniation"]),
                        CoinAmt = DoubleLS(CALC(row, loDataTable, "CoinDemoniation", "CoinPieces")),
                        CoinAmtOLD = DoubleLS(CALC(row, loDataTable, "CoinDemoniation", "CoinPieces")),
                        CoinAmtTT = DoubleLS(CALC(row, loDataTable, "CoinDemoniation", "CoinPieces")),
@@ -107,9 +107,7 @@ namespace ZendaDor.Reports {
         /// Only trims; null and DBNull both become an empty string.
         /// </summary>
         public string StringLQ(object vColumnname) {
-            string Val = string.Empty;
-            Val = (Convert.ToString(vColumnname)).Trim();
-            return Val;
+            return (Convert.ToString(vColumnname)).Trim();
         }
         #endregion
 

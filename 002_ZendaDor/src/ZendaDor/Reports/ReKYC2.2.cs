@@ -23,7 +23,7 @@ namespace ZendaDor.Reports {
                     // unchecked.
                     panCheckBox.Checked = (HolderNominee1 == "Yes" ? true : false);
 
-                    string[] s1 = HolderNominee11.ToString().Split('|');
+                    string[] s1 = HolderNominee11.Split('|');
                     if (s1.Length > 0) {
                         for (int i = 0; i <= s1.Length - 1; i++) {
                             string s2 = s1[i];
@@ -92,13 +92,13 @@ namespace ZendaDor.Reports {
                                         // maps to a "POI Option-n" label. Any other value,
                                         // including a blank one, leaves the proof field unchanged.
                                         if (Convert.ToString(_valuess[57]) == "Proof of Identity") {
-                                            ctxtNm1Proof.Text = Convert.ToString("POI Option-1");
+                                            ctxtNm1Proof.Text = "POI Option-1";
                                         } else if (Convert.ToString(_valuess[57]) == "poi11111") {
-                                            ctxtNm1Proof.Text = Convert.ToString("POI Option-2");
+                                            ctxtNm1Proof.Text = "POI Option-2";
                                         } else if (Convert.ToString(_valuess[57]) == "eKYCLetter") {
-                                            ctxtNm1Proof.Text = Convert.ToString("POI Option-3");
+                                            ctxtNm1Proof.Text = "POI Option-3";
                                         } else if (Convert.ToString(_valuess[57]) == "poi22222") {
-                                            ctxtNm1Proof.Text = Convert.ToString("POI Option-4");
+                                            ctxtNm1Proof.Text = "POI Option-4";
                                         }
                                     } else if (Convert.ToInt32(_valuess[0]) == 2) {
                                         // guardianTwoHeader is made visible only when a slot-2
@@ -148,13 +148,13 @@ namespace ZendaDor.Reports {
                                             ctxtNmG2Verificatonflag.Text = Convert.ToString(_valuess[56]);
                                         }
                                         if (Convert.ToString(_valuess[57]) == "Proof of Identity") {
-                                            ctxtNm2Proof.Text = Convert.ToString("POI Option-1");
+                                            ctxtNm2Proof.Text = "POI Option-1";
                                         } else if (Convert.ToString(_valuess[57]) == "poi11111") {
-                                            ctxtNm2Proof.Text = Convert.ToString("POI Option-2");
+                                            ctxtNm2Proof.Text = "POI Option-2";
                                         } else if (Convert.ToString(_valuess[57]) == "eKYCLetter") {
-                                            ctxtNm2Proof.Text = Convert.ToString("POI Option-3");
+                                            ctxtNm2Proof.Text = "POI Option-3";
                                         } else if (Convert.ToString(_valuess[57]) == "poi22222") {
-                                            ctxtNm2Proof.Text = Convert.ToString("POI Option-4");
+                                            ctxtNm2Proof.Text = "POI Option-4";
                                         }
                                     } else if (Convert.ToInt32(_valuess[0]) == 3) {
                                         // nomineeTwoHeader is made visible only when a slot-3
@@ -204,13 +204,13 @@ namespace ZendaDor.Reports {
                                             ctxtNmG3Verificationflag.Text = Convert.ToString(_valuess[56]);
                                         }
                                         if (Convert.ToString(_valuess[57]) == "Proof of Identity") {
-                                            ctxtNm3Proof.Text = Convert.ToString("POI Option-1");
+                                            ctxtNm3Proof.Text = "POI Option-1";
                                         } else if (Convert.ToString(_valuess[57]) == "poi11111") {
-                                            ctxtNm3Proof.Text = Convert.ToString("POI Option-2");
+                                            ctxtNm3Proof.Text = "POI Option-2";
                                         } else if (Convert.ToString(_valuess[57]) == "eKYCLetter") {
-                                            ctxtNm3Proof.Text = Convert.ToString("POI Option-3");
+                                            ctxtNm3Proof.Text = "POI Option-3";
                                         } else if (Convert.ToString(_valuess[57]) == "poi22222") {
-                                            ctxtNm3Proof.Text = Convert.ToString("POI Option-4");
+                                            ctxtNm3Proof.Text = "POI Option-4";
                                         }
                                     }
                                 }

@@ -229,7 +229,7 @@ namespace ZendaDor.Reports
                         txtAccountNo.Text = bankInfo[5];
                         txtAccountType.Text = bankInfo[6];
                         txtChequeName.Text = bankInfo[7];
-                        isDefaultBank = bankInfo.Length >= 13 ? Convert.ToString(bankInfo[12]) : "0";
+                        isDefaultBank = bankInfo.Length >= 13 ? bankInfo[12] : "0";
                     }                   
 
                     if (isDefaultBank == "1")

@@ -238,7 +238,7 @@ namespace ZendaDor.Reports
                             // prefix, not just the leading one. For example, "Pan_Pan.jpg" becomes
                             // "_.jpg".
                             cDocumentType2 = cDocumentType1 = string.Empty;
-                            cDocumentType1 = Convert.ToString(cDocumentDirectory[i]);
+                            cDocumentType1 = cDocumentDirectory[i];
                             if (cDocumentType1.StartsWith("Pan"))
                             {
                                 cDocumentType1 = cDocumentType1.Replace("Pan", "");

@@ -113,7 +113,7 @@ namespace ZendaDor.Reports
                         string[] rows = segments[segmentIndex].Split('~');
                         if (rows.Length > 0)
                         {
-                            string segmentName = System.Convert.ToString(rows[0]);
+                            string segmentName = rows[0];
                             for (int rowIndex = 1; rowIndex <= rows.Length - 1; rowIndex++)
                             {
                                 // Each row is a '|'-separated pair: a row key, then the report

@@ -272,7 +272,7 @@ namespace ZendaDor.Reports
 
         private void ctxtComplianceContact_PrintOnPage(object sender, PrintEventArgs e)
         {
-            ctxtComplianceContact.Text = ctxtComplianceContact.Text.ToString().Trim();
+            ctxtComplianceContact.Text = ctxtComplianceContact.Text.Trim();
         }
 
         /// <summary>

@@ -146,7 +146,7 @@ namespace ZendaDor.Reports
                 double Premium = Convert.ToDouble(xrPaperQty_Price.Text);
                 // The format "00.00" gives at least two integer digits. For example, 105.5 - 3.25
                 // prints as "102.25", and 1.5 prints as "01.50".
-                xrPaperQty_Difference.Text = Convert.ToString(string.Format("{0:00.00}", BrokValue - Premium));
+                xrPaperQty_Difference.Text = string.Format("{0:00.00}", BrokValue - Premium);
             }
         }
 
@@ -168,7 +168,7 @@ namespace ZendaDor.Reports
                 if (TotalDelQty > 0)
                     Per = (TotalDelQty * 100) / Qty;
                 if (Per > 0)
-                    xrPaperQty_PerDel.Text = Convert.ToString(string.Format("{0:00.00}", Per));
+                    xrPaperQty_PerDel.Text = string.Format("{0:00.00}", Per);
             }
         }
 
@@ -185,7 +185,7 @@ namespace ZendaDor.Reports
                 double Sale = xrPaperQty_DelSale.Text != "" ? Convert.ToDouble(xrPaperQty_DelSale.Text) : 0;
                 // Delivery buy and sale are added, and an empty side counts as 0. For example, 12
                 // and 5 give "017", because the format pads to three digits.
-                xrPaperQty_Bought.Text = Convert.ToString(string.Format("{0:000}", Buy + Sale));
+                xrPaperQty_Bought.Text = string.Format("{0:000}", Buy + Sale);
             }
         }
 
@@ -240,8 +240,7 @@ namespace ZendaDor.Reports
 
         private bool CheckChargesForRC(double ScripChg, double StampDutyChg, double ExchChg, double CGSTChg, double SGSTChg, double IGSTChg, double STTChg)
         {
-            bool IsRC = false;
-            return IsRC;
+            return false;
         }
 
         private void FooterPaper_BeforePrint(object sender, PrintEventArgs e)

@@ -16,9 +16,7 @@ namespace ZendaDor.Reports
         }
         public string StringLQ(object vColumnname)
         {
-            string szTemp = string.Empty;
-            szTemp = Convert.ToString(vColumnname).Trim();
-            return szTemp;
+            return Convert.ToString(vColumnname).Trim();
         }
         private double DeductAndConvert(DataRow r, DataTable m, string deductCol, string fromCol)
         {

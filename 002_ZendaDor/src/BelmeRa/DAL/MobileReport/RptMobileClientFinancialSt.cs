@@ -208,7 +208,7 @@ namespace BelmeRa.DAL.MobileReport
                         strFileName = strFileName.Replace(@"\", @"\\");
 
                         FileList.Add(string.Format(@"{0}_{1}.pdf", item.CCLIENTBOID, "pdf".ToLowerInvariant()));
-                        string strFileNameHTML = string.Format(@"R:\xml\Digital\Demat\{0}_{1}.{2}", strDPIDFinancial, item.CCLIENTBOID, Convert.ToString("pdf").ToLower());
+                        string strFileNameHTML = string.Format(@"R:\xml\Digital\Demat\{0}_{1}.{2}", strDPIDFinancial, item.CCLIENTBOID, "pdf".ToLower());
                         XtraReport report = this;
 
                         DevExpress.XtraPrinting.PdfExportOptions vPdfExportOptions = this.ExportOptions.Pdf;

@@ -34,7 +34,7 @@ namespace SolvoRa.Report.Report.MainReport
 
                 // The file path is the download folder, then the file-name parameter, then ".xml",
                 // with no separator added between the folder and the name.
-                string file = LdMobileBOService.bllBase.getDownloadPath() + "" + Convert.ToString(vDownloadPath) + ".xml";
+                string file = LdMobileBOService.bllBase.getDownloadPath() + "" + vDownloadPath + ".xml";
 
                 var CustomeParameters = CustomeParameter.Value.ToString().Split(',');
                 // DTD processing is prohibited and the resolver is null, so the reader never
@@ -55,8 +55,8 @@ namespace SolvoRa.Report.Report.MainReport
             }// end if
 
             // The CCIN number is always taken from the first exchange row.
-            if (!string.IsNullOrWhiteSpace(Convert.ToString(sebiDetail.FirstOrDefault()?.CCINNUMBER)))
-                xrLabel26.Text = "CCIN NO: " + Convert.ToString(sebiDetail.FirstOrDefault()?.CCINNUMBER);
+            if (!string.IsNullOrWhiteSpace(sebiDetail.FirstOrDefault()?.CCINNUMBER))
+                xrLabel26.Text = "CCIN NO: " + sebiDetail.FirstOrDefault()?.CCINNUMBER;
             else
                 xrLabel26.Text = string.Empty;
 
@@ -168,7 +168,7 @@ namespace SolvoRa.Report.Report.MainReport
                                         CITY = Convert.ToString(dr["CITY"]),
                                         EMAIL = Convert.ToString(dr["EMAIL"]),
                                         FAX = Convert.ToString(dr["FAX"]),
-                                        FIRMNAME = Convert.ToString(dr["FIRMNAME"].ToString().ToUpper()),
+                                        FIRMNAME = dr["FIRMNAME"].ToString().ToUpper(),
                                         MOBILE = Convert.ToString(dr["MOBILE"]),
                                         PAN = Convert.ToString(dr["PAN"]),
                                         TEL = Convert.ToString(dr["TEL1"]),
@@ -329,7 +329,7 @@ namespace SolvoRa.Report.Report.MainReport
                 // When no exchange row matches, both labels keep their previous text.
                 if (vSebiReg.Count > 0)
                 {
-                    xrLabel22.Text = Convert.ToString(vSebiReg.FirstOrDefault().CSEBIREGNO);
+                    xrLabel22.Text = vSebiReg.FirstOrDefault().CSEBIREGNO;
                     if (!string.IsNullOrWhiteSpace(vSebiReg.FirstOrDefault().CLEARINGNO))
                         xrLabel24.Text = "Cli. Reg: " + vSebiReg.FirstOrDefault().CLEARINGNO.Trim();
                     else

@@ -40,7 +40,7 @@ namespace SolvoRa.Report.Report.MainReport
                 // The file is the download folder, a backslash, the file name and the xml
                 // extension, so for a file name of "B1" it becomes the download path followed by
                 // \B1 and the extension.
-                string _FilePath = bllBase.getDownloadPath() + Constants.Generic.BackSlash + Convert.ToString(calcFileName) + Constants.Generic.Extension_xml;
+                string _FilePath = bllBase.getDownloadPath() + Constants.Generic.BackSlash + calcFileName + Constants.Generic.Extension_xml;
                 string[] pstrLettertop = (CustomeParameter.Value).ToString().Split(',');
 
                 moRpt.ReadXml(_FilePath);
@@ -200,9 +200,8 @@ namespace SolvoRa.Report.Report.MainReport
 
         public List<GetSebiRegJurisdiction> FillExchangemaster(DataTable vDataTable)
         {
-            List<GetSebiRegJurisdiction> lstExchangeMaster = null;
 
-            lstExchangeMaster = vDataTable.Rows.Cast<DataRow>()
+            List<GetSebiRegJurisdiction> lstExchangeMaster = vDataTable.Rows.Cast<DataRow>()
                 .Select(vRow => CreateExchangeMaster(vRow, vDataTable))
                 .ToList();
 

@@ -32,7 +32,7 @@ namespace SolvoRa.Report.Report.MainReport
                     // A blank or whitespace clearing number clears the label so no stale value
                     // carries over from an earlier row.
                     if (!string.IsNullOrWhiteSpace(result.FirstOrDefault().CLEARINGNO))
-                        BillAcNoname.Text = A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(53542) + result.FirstOrDefault().CLEARINGNO.Trim().ToString();
+                        BillAcNoname.Text = A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(53542) + result.FirstOrDefault().CLEARINGNO.Trim();
                     else
                         BillAcNoname.Text = string.Empty;
                 }
@@ -48,7 +48,7 @@ namespace SolvoRa.Report.Report.MainReport
                 // Unlike the clearing number, JURIDICATION is trimmed without a null check, so a
                 // null value throws here.
                 if (result.Count > 0)
-                    BillDet.Text = result.FirstOrDefault().JURIDICATION.Trim().ToString() + A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(53569);
+                    BillDet.Text = result.FirstOrDefault().JURIDICATION.Trim() + A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(53569);
             }
 
         }

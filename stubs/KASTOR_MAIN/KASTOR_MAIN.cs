@@ -1,4 +1,4 @@
-// Stand-in for the KASTOR ERP web service client that TransferSaleAdvice (ZendaDor.12.cs) sends a
+// Stand-in for the KASTOR ERP web service client that TransferSaleAdvice (ZendaDor.TransferSaleAdvice.cs) sends a
 // sale advice through. No such server can be reached here: the call fails as a WCF call to an
 // absent endpoint fails, and the caller writes the error into its message.
 using System.ServiceModel;

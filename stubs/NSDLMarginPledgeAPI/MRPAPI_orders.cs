@@ -46,7 +46,7 @@ namespace NSDLMarginPledgeAPI
         public string pledgorCPCode { get; set; }
     }
 
-    // The order's own security line: TelteZaClass.44 fills every field as text (quantity too),
+    // The order's own security line: TelteZaClass.MarginPledgeUpdate.cs fills every field as text (quantity too),
     // so PelriZa.Model.MRPAPI_secDtls in ZendaDor (quantity a double) can't serve here.
     public class MRPAPI_secDtls
     {

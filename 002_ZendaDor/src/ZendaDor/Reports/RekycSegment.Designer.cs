@@ -28,7 +28,7 @@ namespace ZendaDor.Reports
         }
 
         /// <summary>
-        /// The fields InitializeComponent (RekycSegment.2.cs) creates and places; Detail, TopMargin
+        /// The fields InitializeComponent (RekycSegment.GroupLayout.cs) creates and places; Detail, TopMargin
         /// and BottomMargin come from ReportBase.
         /// </summary>
         private DevExpress.XtraReports.UI.XRLabel detailStarsLine4;

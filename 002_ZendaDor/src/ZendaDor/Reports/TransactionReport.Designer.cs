@@ -46,7 +46,7 @@ namespace ZendaDor.Reports
         private XRPictureBox picReportHeader;
 
         /// <summary>
-        /// Used by the layout written in TransactionReport.2.cs (paper quantities, half-order and
+        /// Used by the layout written in TransactionReport.PrintHandlers.cs (paper quantities, half-order and
         /// price-wise grouping), whose handlers this designer part does not attach.
         /// </summary>
         private System.IO.MemoryStream ReportLogo;

@@ -24,20 +24,20 @@ namespace ZendaDor
             public static readonly string SERVERPORTNAME = ConfigurationManager.AppSettings["Reportingserverurl"];
         }
 
-        // Folders under the application folder that TransferSaleAdvice (ZendaDor.12.cs) expects.
+        // Folders under the application folder that TransferSaleAdvice (ZendaDor.TransferSaleAdvice.cs) expects.
         private static class CheckPaths
         {
             public const string CacheFolder = "Cache";
             public const string TmpFolder = "Tmp";
         }
 
-        // Messages of the report jobs (ZendaDor.11.cs).
+        // Messages of the report jobs (ZendaDor.WaybillReportJob.cs).
         private static class LdCommonOption
         {
             public const string Error01 = "报表服务无返回";
         }
 
-        // Characters counted in the segment details of a re-KYC request (ZendaDor.4.svc.cs) to pick
+        // Characters counted in the segment details of a re-KYC request (ZendaDor.ReKycReport.cs) to pick
         // the e-sign coordinator file: one '|' per segment row ("key|type").
         private static bool IsPrimaryActivationChar(char tcChar) { return tcChar == '|'; }
         private static bool IsSecondaryActivationChar(char tcChar) { return tcChar == '|'; }

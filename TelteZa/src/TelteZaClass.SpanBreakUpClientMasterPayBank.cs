@@ -331,7 +331,6 @@ namespace TelteZa
                 string lcKey = "<ENCRYPTION_KEY>";
                 string credential = "SELECT distinct firmname,";
                 credential += " CONVERT(VARCHAR(10),CONVERT(VARCHAR(20),(CONVERT(BINARY(4),lngBitmap)))) AS code,";
-                credential = credential + " '" + lcKey + "' as keycode, CONVERT(VARCHAR(100), DECRYPTBYPASSPHRASE('" + lcKey + "', merchantkey)) as merchantkey,";
                 credential = credential + " CONVERT(VARCHAR(100), DECRYPTBYPASSPHRASE('" + lcKey + "', merchantid)) as merchantid";
                 credential += " FROM master";
                 credential = credential + " WHERE firmnumber = '" + lcFirmSql + "' ";

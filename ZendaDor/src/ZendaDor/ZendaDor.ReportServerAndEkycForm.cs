@@ -99,6 +99,10 @@ namespace ZendaDor
                         lcurl = lcReportserverurl.Replace("GetMyReportPDF", "GetImage?oldFilepath=" + lcjval);
 
                     lcurl = lcurl.Replace(@"\", "/");
+                    // The file is written only inside the application's folder, where every
+                    // caller's report folder lies.
+                    if (!Path.GetFullPath(tcPDFFilename).StartsWith(Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory), StringComparison.OrdinalIgnoreCase))
+                        return lcreturn;
                     wc.DownloadFile(lcurl, tcPDFFilename);
                     if (File.Exists(tcPDFFilename))
                     {

@@ -23,9 +23,10 @@ namespace ZendaDor.Tests
         }
 
         [Fact]
-        public void UnlockOfAnUnknownClientFindsNoRecord()
+        public void UnlockNeedsADetailToCheckAndFindsNoUnknownClient()
         {
             Assert.Equal("No Records Found", new ZendaDor().UnlockAccount(Firm, Client, "c@example.com", "ABCDE1234F", "01/01/1980", "9000000001", "SMS", "CDSL", Data));
+            Assert.Equal("PAN, Email Id or Date of Birth is needed to unlock the account.", new ZendaDor().UnlockAccount(Firm, Client, "", "", "", "9000000001", "SMS", "CDSL", Data));
         }
 
         [Fact]

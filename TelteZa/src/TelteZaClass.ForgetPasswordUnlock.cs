@@ -289,6 +289,9 @@ namespace TelteZa
             string lcReturnMessage = "", lcEmailReturnMessage = "Ok", lcPanReturnMessage = "Ok", lcDobReturnMessage = "Ok";
             DbDataReader dR = null;
             lcClientCode = Decodethestring(lcClientCode,true);
+            // At least one of PAN, e-mail and date of birth must be checked before the unlock.
+            if (lcPanId == StringResources.ReadString(2477) && lcEmailId == StringResources.ReadString(2477) && lcDateOfBirth == StringResources.ReadString(2477))
+                return "PAN, Email Id or Date of Birth is needed to unlock the account.";
 
             objUser = new UserObject();
             objUser.UserName = lcLDUserName;

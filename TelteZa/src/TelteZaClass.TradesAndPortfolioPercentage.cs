@@ -118,8 +118,8 @@ namespace TelteZa
                     strQuery.AppendFormat(StringResources.ReadString(79519), EscapeSqlValue(lcFirmNumber));
                     strQuery.Append(StringResources.ReadString(79608));
                     strQuery.Append(StringResources.ReadString(79746));
-                    strQuery.AppendFormat(StringResources.ReadString(79865), StringResources.ReadString(53492), lcFinancialYear);
-                    strQuery.AppendFormat(StringResources.ReadString(79992), lcFinancialYear);
+                    strQuery.AppendFormat(StringResources.ReadString(79865), StringResources.ReadString(53492), EscapeSqlValue(lcFinancialYear));
+                    strQuery.AppendFormat(StringResources.ReadString(79992), EscapeSqlValue(lcFinancialYear));
 
                 
                     dtComp = oConn.Ld_Datatable(strQuery.ToString());

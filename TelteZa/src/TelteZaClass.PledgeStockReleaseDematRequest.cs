@@ -40,7 +40,7 @@ namespace TelteZa
         public string CreateNsdlApi(string NsdlSubmitForm)
         {
             var prefix = "#CLPLEDGE";
-            var finalTxt = @"MESSAGE = 301~IP_ADD = 127.0.0.1~USERNAME = admin~PASSWORD = admin1234~UPDATE = Y~APN_RESTRICT_FLAG = Y~" + prefix + "~" + NsdlSubmitForm + "#CLPLEDGE#EXIT~";
+            var finalTxt = @"MESSAGE = 301~IP_ADD = 127.0.0.1~USERNAME = " + System.Configuration.ConfigurationManager.AppSettings["NsdlApiUserName"] + "~PASSWORD = " + System.Configuration.ConfigurationManager.AppSettings["NsdlApiPassword"] + "~UPDATE = Y~APN_RESTRICT_FLAG = Y~" + prefix + "~" + NsdlSubmitForm + "#CLPLEDGE#EXIT~";
             var currentFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory.ToString(), "NSDLQueue");
             var fileName = "Pledgedetail" + DateTime.Now.ToString("ddMMyyHHmmss") + ".txt";
             File.WriteAllText(Path.Combine(currentFolder, fileName), finalTxt);

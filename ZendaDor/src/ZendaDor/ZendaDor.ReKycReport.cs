@@ -78,6 +78,10 @@ namespace ZendaDor
 
                 lotbl = new DataTable();
 
+                // The client code is part of every output file name, so it may name no folder.
+                if (tcClientcode.IndexOfAny(new[] { '/', '\\' }) >= 0)
+                    throw new UnauthorizedAccessException("Client code names a folder: " + tcClientcode);
+
                 tcClientSignaturefile = string.IsNullOrWhiteSpace(tcClientSignaturefile) ? "" : Path.Combine(AppDomain.CurrentDomain.BaseDirectory.ToString(), "PDF", tcClientSignaturefile);
                 string[] lrcCompanydetails = lcCompanydetails.Split(new[] { "_#_" }, StringSplitOptions.None);
                 System.IO.File.AppendAllText((AppDomain.CurrentDomain.BaseDirectory + @"errstring.txt"), @"SegmentActivation----" + tcSegmentActivationdetails + "\r\n");

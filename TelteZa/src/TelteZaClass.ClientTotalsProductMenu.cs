@@ -221,12 +221,11 @@ namespace TelteZa
 
                 System.Data.DataRowCollection drCollection = dtNew.Rows;
                 // Values go into the columns by position, not by name, so each argument lands in
-                // the column at the same index in the column list above. As written, REALISED gets
-                // NetPAndL, REALISEDGST gets averTotalRecords, MFamilyPAndL gets
-                // mUnrealisedPandLper, MUnrealizedPAndL gets strAA, and MUnrealizedPAndLWH gets
-                // SellValues. Reordering either list changes what every reader of CLIENTTOTAL
-                // sees.
-                System.Data.DataRow myDataRow = drCollection.Add(lcClientCode, NetPAndL, averTotalRecords, (dt.Rows.Count > 0 ? 1 : 0), mUnrealisedPandLper, mUnrealisedPandLWH, strAA, mUnrealisedPandL, BroValues, SellValues, BuyValues);
+                // the column at the same index in the column list above: REALISED and MNetPAndL
+                // get NetPAndL, REALISEDGST gets averTotalRecords, MFamilyPAndL gets strAA, and
+                // each unrealised column gets its own figure. Reordering either list changes what
+                // every reader of CLIENTTOTAL sees.
+                System.Data.DataRow myDataRow = drCollection.Add(lcClientCode, NetPAndL, averTotalRecords, (dt.Rows.Count > 0 ? 1 : 0), strAA, NetPAndL, mUnrealisedPandL, mUnrealisedPandLper, BroValues, mUnrealisedPandLWH, BuyValues);
 
             }
             catch (System.Exception ex)

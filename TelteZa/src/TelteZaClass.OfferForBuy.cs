@@ -124,7 +124,7 @@ namespace TelteZa
                         Kill(oConn);
                     }
 
-                    return Convert.ToString(ldtable.Rows[1][2]);
+                    return Convert.ToString(ldtable.Rows[1][1]);
                 }
                 else
                 {

@@ -74,8 +74,8 @@ namespace TelteZa
         }
 
         /// <summary>
-        /// The reply is always prefixed with "OK", even when lcError already holds an "NO" message
-        /// or the history reply; a caller reading only the first two characters sees success.
+        /// Only a download that the connection reports as done is prefixed with "OK"; a failed
+        /// history call, connection error or exception comes back as it is.
         /// </summary>
         public string getCirculardocument(string lcDataString, string lcUserName, string lcPassword, string lcFirmNumber, string lcFinancialYear, string lcBranchId, string tcClientcode, string tcDcoument, string tcCircularID)
         {
@@ -104,12 +104,14 @@ namespace TelteZa
                     lcDocPath = string.Format(@"{0}", AppDomain.CurrentDomain.BaseDirectory);
 
                     lcError = SlClass.getCirculardownload(oConn,tcCircularID, lcDocPath, lcSavelocation,tcClientcode);
-                    if (oConn.gcErrormessage.Substring(0, 2) == "NO")
+                    if (oConn.gcErrormessage.Substring(0, 2) != "OK")
                     {
                         lcError = oConn.gcErrormessage;
                         WriteMessageLog(lcError);
 
                     }
+                    else
+                        lcError = "OK" + lcError;
 
                 }
                 catch (Exception ex)
@@ -127,7 +129,7 @@ namespace TelteZa
             Kill(oConn);
             SlClass = null;
             oConnDisconnnect();
-            return "OK" + lcError;
+            return lcError;
 
         }
 

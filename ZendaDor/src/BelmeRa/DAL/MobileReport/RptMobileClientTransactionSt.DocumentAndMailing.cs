@@ -265,11 +265,11 @@ namespace BelmeRa.DAL.MobileReport
                                 pdfExportOptions.PasswordSecurityOptions.OpenPassword = Password;
                         }
 
-                        // The report exports itself. CreateDigitalSignature replaces its
-                        // DataSource, so the loop keeps working from
-                        // MainTransactionSummaryFullList, which was captured earlier.
+                        // The report exports itself with this client's transactions.
+                        // CreateDigitalSignature replaces its DataSource, so the loop keeps
+                        // working from MainTransactionSummaryFullList, which was captured earlier.
                         XtraReport report = this;
-                        CreateDigitalSignature(report,  ClientFName, Convert.ToString(A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(1547)), pdfExportOptions, vReportBaseMobileSC);
+                        CreateDigitalSignature(report,  ClientFName, Convert.ToString(A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(1547)), pdfExportOptions, SingleClientTransaction);
                         string DigitalContent = string.Empty;
 
                         // The signing line is built in four steps. Each step passes the previous

@@ -110,7 +110,7 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports
                 }
             }
 
-            _UltimateStatusDeliveryCriteria = new UltimateStatusDeliveryCriteria();
+            _UltimateStatusDeliveryCriteria = OutputCriteria.Value as UltimateStatusDeliveryCriteria ?? new UltimateStatusDeliveryCriteria();
             // The file name comes from the FileName parameter, so that parameter must be set
             // before the report asks for data; an empty value gives a path ending in ".xml" under
             // ReportXmls, which is read only if such a file exists.
@@ -124,9 +124,8 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports
             }
 
 
-            // The criteria object is created fresh just above, so FormType here is whatever
-            // UltimateStatusDeliveryCriteria sets on construction; neither branch runs unless that
-            // default matches one of these types.
+            // FormType comes from the criteria passed in the OutputCriteria parameter; without
+            // one it is the enum's zero value.
             if (!_layoutApplied && (_UltimateStatusDeliveryCriteria.FormType == PelriZa.Model.FormTypeName.RTRS || _UltimateStatusDeliveryCriteria.FormType == PelriZa.Model.FormTypeName.ControlStatement))
             {
                 GroupField gfXrGroupField = new GroupField("FolioNo");

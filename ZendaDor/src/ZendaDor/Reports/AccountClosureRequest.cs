@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Web;
 using DevExpress.Utils;
 using DevExpress.XtraPrinting;
@@ -219,8 +220,8 @@ namespace ZendaDor.Reports
 				LogoPictureBox.Sizing = ImageSizeMode.StretchImage;
 			}
 			// StringSplitOptions.None keeps empty entries, so each field keeps its fixed position
-			// even when a field is blank. A value with no comma yields one element and leaves the
-			// participant labels as set above.
+			// even when a field is blank; fields past the end read as blank. A value with no comma
+			// yields one element and leaves the participant labels as set above.
 			string[] _aPName =_b4ToReplace.Split(new string[]{","},StringSplitOptions.None);
 			_retValue = _aPName.Length <= 1 ;
 			if (!_retValue)
@@ -236,7 +237,7 @@ namespace ZendaDor.Reports
 				{
 					DpNameLabel.Text = _aPName[0];
 				}
-				DpAddressLabel.Text = _aPName[1] + "/" + _aPName[2] + "/" + _aPName[3] + "(Phone No. : " + _aPName[5];
+				DpAddressLabel.Text = _aPName[1] + "/" + _aPName.ElementAtOrDefault(2) + "/" + _aPName.ElementAtOrDefault(3) + "(Phone No. : " + _aPName.ElementAtOrDefault(5);
 			}
 			ExchangeCodeLabel.Text = "Stock Exchange CM Segment Unique Member Identification Code (15 Charecter) : " + sPermanentAddress +".   Pre-Assigned BP Code for NSE (8160)  /" +sConatctdetail;
             // Demat checkboxes and the client-code line are filled only when a client code was

@@ -248,6 +248,29 @@ namespace ZendaDor.Tests
             report.ExportToPdf(file);
 
             Assert.Contains("Demat Account No : IN30012312345678", File.ReadAllText(file));
+
+            report = new Reports.AccountClosureRequest("C001", "", "IN30012312345678", null, "E1", client, "Sample DP", "False");
+            report.Parameters["Companydetails"].Value = "Sample DP,12 Market Road";
+            report.ExportToPdf(file);
+
+            Assert.Contains("12 Market Road//(Phone No. : ", File.ReadAllText(file));
+        }
+
+        [Fact]
+        public void PortfolioSettlementRowsShowTheirDateWithoutMarkToMarketRows()
+        {
+            DataSet data = new DataSet();
+            for (int i = 0; i < 11; i++)
+                data.Tables.Add("t" + i);
+            foreach (string column in new[] { "TransType", "SettlementDate", "LongNameStatus", "ShortNameStatus" })
+                data.Tables[10].Columns.Add(column);
+            data.Tables[10].Rows.Add("O", "05/04/2024", "Long", "Short");
+
+            Reports.CashDerFinPortfolioRpt report = new Reports.CashDerFinPortfolioRpt(data, null, "01", "2024-2025", false, false, new[] { "Portfolio", "A1", "01/04/2024", "31/03/2025" });
+            string file = Path.Combine(Path.GetTempPath(), "portfolio" + Guid.NewGuid() + ".pdf");
+            report.ExportToPdf(file);
+
+            Assert.Contains("05/04/2024", File.ReadAllText(file));
         }
     }
 }

@@ -171,12 +171,6 @@ namespace ZendaDor.Reports
             {
                 lblReverseTrans.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
                         new DevExpress.XtraReports.UI.XRBinding("Text", null, "[CashInvestPortfolioBillSummRPTSV.LongNameStatus]", "{0:dd/MM/yyyy}")});
-                txtTradeDate.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-                                        new XRBinding("Text", null, "Table11.SettlementDate", "{0:dd/MM/yyyy}") });
-                txtLongStatus.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-                                        new XRBinding("Text", null, "Table11.LongNameStatus", "{0:dd/MM/yyyy}") });
-                txtShortStatus.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-                                        new XRBinding("Text", null, "Table11.ShortNameStatus", "{0:dd/MM/yyyy}") });
                 rpFOMarkToMarket.DataSource = moRpt.Tables["Table10"];
                 rpFOMarkToMarket.Visible = true;
             }
@@ -187,6 +181,12 @@ namespace ZendaDor.Reports
             {
                 txtTransType.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
                                         new XRBinding("Text", null, "Table11.TransType") });
+                txtTradeDate.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+                                        new XRBinding("Text", null, "Table11.SettlementDate", "{0:dd/MM/yyyy}") });
+                txtLongStatus.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+                                        new XRBinding("Text", null, "Table11.LongNameStatus", "{0:dd/MM/yyyy}") });
+                txtShortStatus.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+                                        new XRBinding("Text", null, "Table11.ShortNameStatus", "{0:dd/MM/yyyy}") });
                 rpSettlementDate.DataSource = moRpt.Tables["Table11"];
                 rpSettlementDate.Visible = true;
             }

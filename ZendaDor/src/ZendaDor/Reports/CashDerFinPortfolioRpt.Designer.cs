@@ -131,8 +131,8 @@ namespace ZendaDor.Reports
             this.lblLiabilityDate.DataBindings.Add("Text", null, "BalanceDate");
             this.lblLiabilityAmount.DataBindings.Add("Text", null, "BalanceAmt");
             this.rpCashBillInvestDetails.BeforePrint += new PrintEventHandler(this.DetailReport7_BeforePrint);
-            this.rpFOMarkToMarket.Bands[0].Controls.AddRange(new XRControl[] { this.lblReverseTrans, this.txtTradeDate, this.txtLongStatus, this.txtShortStatus });
-            this.rpSettlementDate.Bands[0].Controls.AddRange(new XRControl[] { this.lblDetailNum, this.txtTransType });
+            this.rpFOMarkToMarket.Bands[0].Controls.AddRange(new XRControl[] { this.lblReverseTrans });
+            this.rpSettlementDate.Bands[0].Controls.AddRange(new XRControl[] { this.lblDetailNum, this.txtTransType, this.txtTradeDate, this.txtLongStatus, this.txtShortStatus });
             this.rpSettlementDate.Bands[0].Name = "Detail11";
             this.rpSettlementDate.Bands[0].BeforePrint += new PrintEventHandler(this.Detail11_BeforePrint);
             this.lblDetailNum.Summary = new XRSummary { Running = SummaryRunning.Report, Func = SummaryFunc.RecordNumber };

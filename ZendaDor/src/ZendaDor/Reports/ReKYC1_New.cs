@@ -73,15 +73,14 @@ namespace ZendaDor.Reports
             if (isNominee == 1) NomineeSection.Visible = true;
             if (isVerification == 1) VerificationSection.Visible = true;
             if (isSignature == 1) SignatureSection.Visible = true;
-                // The logo is read from the stream passed to the constructor only when company
-                // details are non-blank, so the stream must then hold readable image data.
+                // The logo and company details are read only when company details are non-blank,
+                // so the stream must then hold readable image data.
                 if (!string.IsNullOrWhiteSpace(lcCompany))
                 {
 
                     //image 
                     picLogo.Image = Image.FromStream(ms);
                     picLogo.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
-                }
                 // Company details are '^'-separated and at least eight fields are read; a shorter
                 // string throws an index exception here.
                 String[] pin1 = lcCompany.Split('^');
@@ -92,6 +91,7 @@ namespace ZendaDor.Reports
                 txtCompanyTel.Text = "Tel:" + pin1[3] + "";
 
                 txtCompanyDetails2.Text = "" + pin1[5] + " | " + pin1[6] + " | " + pin1[7];
+                }
         }
 
         void ReKYC1_New_PrintProgress(object sender, PrintEventArgs e)

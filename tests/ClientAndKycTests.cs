@@ -59,15 +59,22 @@ namespace ZendaDor.Tests
         }
 
         [Fact]
-        public void ResearchDetailsWithoutALiveSessionAreAnError()
+        public void ResearchAndCircularsWithoutALiveSessionAreAnError()
         {
             Assert.Equal("ER|getResearchdetails", new ZendaDor().getResearchdetails(Firm, Year, Branch, Data, Client));
+            Assert.Equal("ERROR", new ZendaDor().getCirculardocument(Data, "lduser", "ldpassword", Firm, Year, Branch, Client, "c1.PDF", "1"));
         }
 
         [Fact]
         public void EmailAndMobileNotHeldByAnotherFamilyAreAccepted()
         {
             Assert.Equal("OK", new ZendaDor().ValidateEmailMobileFamily(1, "F1", "ABCDE1234F", "E", "c@example.com", "SELF"));
+        }
+
+        [Fact]
+        public void KycCheckDetailsAreReportedAsSaved()
+        {
+            Assert.Equal("OKDetails Updated Successfully", new ZendaDor().UpdateKYCCheckDetails(Firm, Year, Branch, Data, 2, "F1", "ABCDE1234F", "01/01/1980", "N", "N", "", "SELF", "SELF", "Y", "x", "", "", "Chennai", "Y", "Y", "Y", "N"));
         }
 
         [Fact]

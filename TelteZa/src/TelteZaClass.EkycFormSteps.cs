@@ -178,7 +178,7 @@ namespace TelteZa
                     lcReturnmsg =  objEkyc.UpdateKYCCheckDetails((tnAngleselection == 1) ? oConn : objclientlevelCci,tnAngleselection,tcFormcode,tcPannumber,tcBirthdate,tcIsUSCitizen,tcIsKRAVerified,tcKraresponse,tcMobileFamily,tcEmailFamily,tcConsentforEsign,tcConsentline,tcMobileFamilypername,tcEmailFamilypername,tcCityofbirth,tcAuthforInterExch,tcEconfirmation,tcAuthforFundSecurities, tcOCRdone); 
                     // The status is taken from the connection object chosen by tnAngleselection.
                     lcReturnmsg = tnAngleselection == 1 ? oConn.gcErrormessage : objclientlevelCci.gcErrormessage;
-                    if (lcReturnmsg.Substring(0, 2) != "OK")
+                    if (lcReturnmsg.Substring(0, 2) == "OK")
                     {
                         lcReturnmsg =  "OKDetails Updated Successfully"; 
                     }
@@ -276,7 +276,7 @@ namespace TelteZa
                     // The return value of the save is replaced by the status message held on the
                     // connection object.
                     lcReturnmsg = tnAngleselection == 1 ? oConn.gcErrormessage : objclientlevelCci.gcErrormessage;
-                    if (lcReturnmsg.Substring(0, 2) != "OK")
+                    if (lcReturnmsg.Substring(0, 2) == "OK")
                     {
                         lcReturnmsg =  "OKDetails Updated Successfully"; 
                     }
@@ -368,7 +368,7 @@ namespace TelteZa
                     // The connection status, not the save's return value, decides what is sent
                     // back.
                     lcReturnmsg = tnAngleselection == 1 ? oConn.gcErrormessage : objclientlevelCci.gcErrormessage;
-                    if (lcReturnmsg.Substring(0, 2) != "OK")
+                    if (lcReturnmsg.Substring(0, 2) == "OK")
                     {
                         lcReturnmsg =  "OKDetails Updated Successfully"; 
                     }
@@ -447,7 +447,7 @@ namespace TelteZa
                     
                     // The reply is built from the status of the connection object that was used.
                     lcReturnmsg = tnAngleselection == 1 ? oConn.gcErrormessage : objclientlevelCci.gcErrormessage;
-                    if (lcReturnmsg.Substring(0, 2) != "OK")
+                    if (lcReturnmsg.Substring(0, 2) == "OK")
                     {
                         lcReturnmsg =  "OKDetails Updated Successfully"; 
                     }
@@ -530,7 +530,7 @@ namespace TelteZa
 
                     // The status message on the chosen connection object decides the reply.
                     lcReturnmsg = tnAngleselection == 1 ? oConn.gcErrormessage : objclientlevelCci.gcErrormessage;
-                    if (lcReturnmsg.Substring(0, 2) != "OK")
+                    if (lcReturnmsg.Substring(0, 2) == "OK")
                     {
                         lcReturnmsg = "OKDetails Updated Successfully";
                     }

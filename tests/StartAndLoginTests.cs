@@ -2,6 +2,9 @@ using System;
 using System.IO;
 using Xunit;
 
+// Mono's runtime crashed once (SIGSEGV) as the test classes started together; they run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace ZendaDor.Tests
 {
     // Jobs J1-J5: start-up, log in, passwords, menu access, raw query. Each call goes through the

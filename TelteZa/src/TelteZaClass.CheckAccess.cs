@@ -102,7 +102,7 @@ namespace TelteZa
                     {
 
                         lcSqlStatement = "";
-                        lcSqlStatement = lcSqlStatement + "SELECT EMPLOYEE_ID, EMPLOYEE_NAME, ROLETYPE, APPLICATION_USER_TYPE, APPLICATION_ACCESS ";
+                        lcSqlStatement = lcSqlStatement + "SELECT EMPLOYEE_ID, EMPLOYEE_NAME, ROLETYPE, APPLICATION_USER_TYPE, APPLICATION_ACCESS, STATUS ";
                         lcSqlStatement = lcSqlStatement + "FROM LD_EMPLOYEE_MASTER ";
                         lcSqlStatement = lcSqlStatement + "WHERE UPPER(EMPLOYEE_ID)='" + lcSqlUserId + "' ";
                         lcSqlStatement = lcSqlStatement + "AND UPPER(FIRM_NUMBER)='" + lcSqlFirmNumber + "' ";
@@ -114,7 +114,7 @@ namespace TelteZa
                         if (loDR.HasRows)
                         {
                             loDR.Read();
-                            lcResult = loDR[0].ToString();
+                            lcResult = loDR[5].ToString();
                             if (lcResult == "*BLOCKED*")
                             {
                                 lcResult = "*BLOCKED*";

@@ -336,9 +336,9 @@ namespace TelteZa
                             lcSqlStatement = lcSqlStatement + StringResources.ReadString(18970);
                             lcSqlStatement = lcSqlStatement + StringResources.ReadString(19158);
                             lcSqlStatement = lcSqlStatement + "AND UPPER(EMPLOYEE_ID) > '" + lcSqlUserId + "' ";
-                            lcSqlStatement = lcSqlStatement + "AND EMPLOYEE_ID like 'WB%' OR EMPLOYEE_ID like 'GDB%' OR EMPLOYEE_ID like 'CU%level_1' ";
+                            lcSqlStatement = lcSqlStatement + "AND (EMPLOYEE_ID like 'WB%' OR EMPLOYEE_ID like 'GDB%' OR EMPLOYEE_ID like 'CU%level_1') ";
                             lcSqlStatement = lcSqlStatement + "AND ACTIVATION_STATUS = 'A' ";
-                            lcSqlStatement = lcSqlStatement + "AND EMPLOYEE_ID like 'WB%' or EMPLOYEE_ID like 'GDB%' or EMPLOYEE_ID like 'CU%' ";
+                            lcSqlStatement = lcSqlStatement + "AND (EMPLOYEE_ID like 'WB%' or EMPLOYEE_ID like 'GDB%' or EMPLOYEE_ID like 'CU%') ";
                             lcSqlStatement = lcSqlStatement + StringResources.ReadString(19688);
                             lcSqlStatement = lcSqlStatement + StringResources.ReadString(19862);
                             lcSqlStatement = lcSqlStatement + StringResources.ReadString(19943);

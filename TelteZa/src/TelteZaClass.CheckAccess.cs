@@ -233,7 +233,7 @@ namespace TelteZa
                         lcSqlStatement = "";
                         lcSqlStatement = "SELECT * ";
                         lcSqlStatement = lcSqlStatement + "FROM COMPANY_MASTER ";
-                        lcSqlStatement = lcSqlStatement + "AND UPPER(APP_USER_ID)= '" + lcSqlUserId + "' ";
+                        lcSqlStatement = lcSqlStatement + "WHERE UPPER(APP_USER_ID)= '" + lcSqlUserId + "' ";
                         lcSqlStatement = lcSqlStatement + "AND UPPER(FIRM_NUMBER) = '" + lcSqlFirmNumber + "' ";
                         loDR = loConnection.GetDataReader(lcSqlStatement);
                         if (loDR.HasRows)

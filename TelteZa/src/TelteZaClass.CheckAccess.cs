@@ -137,6 +137,7 @@ namespace TelteZa
                                     lcSqlStatement = lcSqlStatement + "SELECT ATTEMPTS ";
                                     lcSqlStatement = lcSqlStatement + "FROM LD_EMPLOYEE_MASTER ";
                                     lcSqlStatement = lcSqlStatement + "WHERE UPPER(EMPLOYEE_ID)='" + lcSqlUserId + "' ";
+                                    loDR.Dispose();
                                     loDR = loConnection.GetDataReader(lcSqlStatement);
                                     if (loDR.HasRows)
                                     {
@@ -224,6 +225,7 @@ namespace TelteZa
                         lcSqlStatement = "SELECT SUPPORT_EMAILID||',' AS SUPPORT_EMAILID, SALES_EMAILID||',' AS SALES_EMAILID, ACCOUNT_EMAILID||',' AS ACCOUNT_EMAILID ";
                         lcSqlStatement = lcSqlStatement + "FROM COMPANY_MASTER ";
                         lcSqlStatement = lcSqlStatement + "WHERE FIRM_NUMBER = '" + lcSqlFirmNumber + "' ";
+                        loDR.Dispose();
                         loDR = loConnection.GetDataReader(lcSqlStatement);
                         if (loDR.HasRows)
                         {
@@ -235,6 +237,7 @@ namespace TelteZa
                         lcSqlStatement = lcSqlStatement + "FROM COMPANY_MASTER ";
                         lcSqlStatement = lcSqlStatement + "WHERE UPPER(APP_USER_ID)= '" + lcSqlUserId + "' ";
                         lcSqlStatement = lcSqlStatement + "AND UPPER(FIRM_NUMBER) = '" + lcSqlFirmNumber + "' ";
+                        loDR.Dispose();
                         loDR = loConnection.GetDataReader(lcSqlStatement);
                         if (loDR.HasRows)
                         {

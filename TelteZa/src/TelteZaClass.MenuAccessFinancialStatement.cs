@@ -232,6 +232,7 @@ namespace TelteZa
                                 }
                             }
                         }
+                        dataReader.Dispose();
                     }
 
                     if (lcIncludeMargin == "No")
@@ -322,6 +323,8 @@ namespace TelteZa
                 vwriter.WriteLine(StringResources.ReadString(42735) + lcOperation.Trim() + StringResources.ReadString(8083) + e.StackTrace.ToString());
                 vwriter.Close();
                 objFinstmt = null;
+                if (dataReader != null)
+                    dataReader.Dispose();
                 Kill(oConn);
                 return null;
             }

@@ -218,9 +218,9 @@ namespace TelteZa
                 lcResult = "OK" + "<SUC>Something went wrong please try after some time later. </SUC>";
             }
 
-            // Only oConn is released here; oConn1 opened for selection 2 is left to the garbage
-            // collector.
+            // oConn1 is released as well, as selection 2 opens it.
             Kill(oConn);
+            Kill(oConn1);
             ekycdata = null;
             return lcResult;
 

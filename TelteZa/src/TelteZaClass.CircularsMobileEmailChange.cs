@@ -308,6 +308,7 @@ namespace TelteZa
             }
 
             Kill(oConn);
+            Kill(oConn1);
             ekycdata = null;
             return lcResult;
 

@@ -360,8 +360,8 @@ namespace TelteZa
         }
 
         /// <summary>
-        /// When the lookup throws, the error is only logged and lcError stays empty, so the caller
-        /// gets an empty string rather than an "NO" reply.
+        /// As CheckDuplicateMobile: "OK" plus the JSON of matching rows, or "NO" and the message
+        /// when the lookup throws.
         /// </summary>
         public string CheckDuplicateEmail(int tnAngleselection, string lcFirmNumber, string lcFinancialYear, string lcBranchId, string lcClientCode, string lcDataString, string lcEmail)
         {
@@ -386,7 +386,8 @@ namespace TelteZa
                 }
                 catch (Exception ex)
                 {
-                    WriteMessageLog("NO" + ex.Message.ToString());
+                    lcError = "NO" + ex.Message.ToString();
+                    WriteMessageLog(ex.Message.ToString());
                 }
 
             }

@@ -446,15 +446,17 @@ namespace TelteZa
                         , tlDocCopy, false, false
                         , "", "");
 
-                    // Returning early here skips the cleanup calls at the end of the method, so
-                    // ekycdata and oConn are not released on this path.
+                    // Only a document id that the connection reports as made is prefixed with
+                    // "OK"; a failure answers "NO" and still reaches the cleanup below.
                     if (oConn.gcErrormessage.Substring(0, 2) != "OK")
                     {
                         WriteMessageLog(oConn.gcErrormessage);
-                        return "NO";
+                        lcResult = "NO";
 
 
                     }
+                    else
+                        lcResult = "OK" + lcResult;
 
                 }
                 catch (Exception ex)
@@ -471,10 +473,7 @@ namespace TelteZa
             }
             ekycdata = null;
             Kill(oConn);
-            // "OK" is added only when lcResult already starts with "OK", so a successful reply
-            // starts with "OKOK". lcResult must be at least two characters long, or Substring
-            // throws.
-            return (lcResult.Substring(0, 2) != "OK" ? "" : "OK") + lcResult;
+            return lcResult;
 
         }
 

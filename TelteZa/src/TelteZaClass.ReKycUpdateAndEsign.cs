@@ -545,9 +545,9 @@ using clientlevel;
                     // recorded. pdffileinfo is filled by reference, but it is not returned.
                     lcReturnURL = loekycdata.getPDFDocDownload(oConn, tnAngleselection, tcClientcode, tcDocumentId, Convert.ToInt64(tnEkycDocumentrefno), Path, loOraConnectNSDL, tcEsignmethod, tcEsignPdffilename, tcEsignfileinfo, ref pdffileinfo, tlCalledfromClosure);
 
-                    // Every other outcome, including a non-empty result or a non-OK message,
-                    // returns the fixed text below.
-                    if (string.IsNullOrEmpty(lcReturnURL) && oConn.gcErrormessage.Substring(0, 2) == "OK")
+                    // An empty result or a connection message other than OK is returned as the
+                    // connection's message; a result with an OK message returns the fixed text.
+                    if (string.IsNullOrEmpty(lcReturnURL) || oConn.gcErrormessage.Substring(0, 2) != "OK")
                     {
                         WriteMessageLog(oConn.gcErrormessage, false);
                         lcReturnURL = oConn.gcErrormessage;

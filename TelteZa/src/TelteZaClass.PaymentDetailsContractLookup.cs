@@ -88,7 +88,7 @@ namespace TelteZa
                         dt_Ledger.TableName = "PayDetail";
                         dt_Ledger.Columns.AddRange(new DataColumn[]
                         {
-                        new DataColumn("PAYAmount", typeof(int)) ,
+                        new DataColumn("PAYAmount", typeof(double)) ,
                         new DataColumn("PayCategory", typeof(string)) ,
                         new DataColumn("FirmNumber", typeof(string)) ,
                         new DataColumn("PayMode", typeof(double)) ,
@@ -102,8 +102,8 @@ namespace TelteZa
 
 
                         DataRow drDataRow = dt_Ledger.NewRow();
-                        // The amount is parsed with the current culture and then stored in an int
-                        // column. A non-numeric value throws a FormatException, which ends up in
+                        // The amount is parsed with the current culture and stored with its
+                        // fraction. A non-numeric value throws a FormatException, which ends up in
                         // the catch.
                         drDataRow["PAYAmount"] = Convert.ToDouble(Clobendrecord[0]);
                         drDataRow["PayCategory"] = Clobendrecord[4];

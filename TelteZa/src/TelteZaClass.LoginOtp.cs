@@ -183,17 +183,16 @@ namespace TelteZa
         public DataTable JsonStringToDataTable(string jsonString)
         {
             DataTable dt = new DataTable();
-            string[] jsonStringArray = Regex.Split(jsonString.Replace("[", "").Replace("]", ""), "},{");
+            // A JSON parser reads values that hold commas, brackets or braces whole.
+            JArray jsonStringArray = JArray.Parse(jsonString);
             List<string> ColumnsName = new List<string>();
-            foreach (string jSA in jsonStringArray)
+            foreach (JObject jSA in jsonStringArray)
             {
-                string[] jsonStringData = Regex.Split(jSA.Replace("{", "").Replace("}", ""), ",");
-                foreach (string ColumnsNameData in jsonStringData)
+                foreach (JProperty ColumnsNameData in jSA.Properties())
                 {
                     try
                     {
-                        int idx = ColumnsNameData.IndexOf(":");
-                        string ColumnsNameString = ColumnsNameData.Substring(0, idx - 1).Replace("\"", "");
+                        string ColumnsNameString = ColumnsNameData.Name;
                         if (!ColumnsName.Contains(ColumnsNameString))
                         {
                             ColumnsName.Add(ColumnsNameString);
@@ -211,17 +210,15 @@ namespace TelteZa
                 dt.Columns.Add(AddColumnName.Trim());
             }
 
-            foreach (string jSA in jsonStringArray)
+            foreach (JObject jSA in jsonStringArray)
             {
-                string[] RowData = Regex.Split(jSA.Replace("{", "").Replace("}", ""), ",");
                 DataRow nr = dt.NewRow();
-                foreach (string rowData in RowData)
+                foreach (JProperty rowData in jSA.Properties())
                 {
                     try
                     {
-                        int idx = rowData.IndexOf(":");
-                        string RowColumns = rowData.Substring(0, idx - 1).Replace("\"", "");
-                        string RowDataString = rowData.Substring(idx + 1).Replace("\"", "");
+                        string RowColumns = rowData.Name;
+                        string RowDataString = (string)rowData.Value;
                         nr[RowColumns.Trim()] = RowDataString;
                     }
                     catch (Exception ex)

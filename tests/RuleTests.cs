@@ -219,8 +219,10 @@ namespace ZendaDor.Tests
             foreach (string column in new[] { "ACCCODE", "ACCNAME", "ACCNO", "ADDR1", "ADDR2", "ADDR3", "BROKERCODE", "CITY", "EMAIL", "FAX", "FIRMNAME", "MOBILE", "PAN", "TEL1", "VALUTATYPE", "ValutaDesc" })
                 accounts.Columns.Add(column);
             accounts.Rows.Add("A1", "RAVI KUMAR", "1", "12 Market Road", "", "", "B1", "Chennai", "", "", "Sample Broking", "", "ABCDE1234F", "", "", "");
-            export.Tables.Add("ClientBill").Columns.Add("ACCCODE");
-            export.Tables["ClientBill"].Rows.Add("A1");
+            DataTable bill = export.Tables.Add("ClientBill");
+            foreach (string column in new[] { "ACCCODE", "ACCNAME", "BROKERCODE", "NSETTLEMENT" })
+                bill.Columns.Add(column);
+            bill.Rows.Add("A1", "RAVI KUMAR", "NSEFO01", "2024001");
             DataTable exchange = export.Tables.Add("Exchange");
             exchange.Columns.Add("Segment");
             exchange.Columns.Add("CCINNUMBER");
@@ -232,6 +234,7 @@ namespace ZendaDor.Tests
             report.ExportToPdf(file);
 
             Assert.Contains("CCIN NO: INZ000123456", File.ReadAllText(file));
+            Assert.Contains("NSEFO01", File.ReadAllText(file));
         }
 
         [Fact]

@@ -197,11 +197,15 @@ namespace SolvoRa.Report.Report.MainReport
             double? _CleanLedger = 0;
             try
             {
-                // Only ACCCODE is mapped from each bill row.
+                // The account, broker and settlement that the bill groups and matches on are
+                // mapped from each bill row.
                 vGetClientBill = (from DataRow dr in vDataTable.Rows
                                   select new GetClientBill()
                                   {
                                       ACCCODE = Convert.ToString(dr["ACCCODE"]),
+                                      ACCNAME = Convert.ToString(dr["ACCNAME"]),
+                                      BROKERCODE = Convert.ToString(dr["BROKERCODE"]),
+                                      NSETTLEMENT = Convert.ToInt64(dr["NSETTLEMENT"]),
                                   }).ToList();
             }
             finally

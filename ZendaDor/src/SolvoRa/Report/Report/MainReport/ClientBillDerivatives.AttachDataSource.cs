@@ -312,11 +312,6 @@ namespace SolvoRa.Report.Report.MainReport
 
             if (GetCurrentColumnValue("NCHARGE") != null && (GetCurrentColumnValue("NCHARGE").ToString() == "0"))
                 vTotalCharge += Convert.ToDouble(GetCurrentColumnValue("NETRATE"));
-            if (GetCurrentColumnValue("NLEVYCHARGE") != null)
-            {
-                if (GetCurrentColumnValue("NLEVYCHARGE").ToString() == "0")
-                    vTotalCLRGCharge += Convert.ToDouble(GetCurrentColumnValue("NCLRGCHARGES"));
-            }
 
         }
 

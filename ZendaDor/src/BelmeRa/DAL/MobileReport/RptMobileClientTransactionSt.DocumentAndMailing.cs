@@ -198,12 +198,11 @@ namespace BelmeRa.DAL.MobileReport
             }
             catch (CustomException cex)
             {
-
+                throw new CustomException(cex);
             }
             catch (Exception ex)
             {
-
-
+                throw new CustomException(ex);
             }
         }
 
@@ -292,8 +291,8 @@ namespace BelmeRa.DAL.MobileReport
             }
             catch (Exception ex)
             {
-                // Only the message is kept. The exception is caught by the handler in
-                // CreateDocument.
+                // Only the message is kept. The handler in CreateDocument passes it on to the
+                // caller.
                 throw new Exception(ex.Message);
             }
         }

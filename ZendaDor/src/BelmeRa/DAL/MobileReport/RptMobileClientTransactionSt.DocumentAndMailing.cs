@@ -25,8 +25,8 @@ namespace BelmeRa.DAL.MobileReport
                 picLogoOne.Image = System.Drawing.Image.FromStream(ms1);
                 
                 // The same parameter-equals-constant pattern is used throughout the method. When
-                // it does not match, the header cells are blanked and the top margin can be
-                // overridden.
+                // it does not match, the header cells and the logo are blanked and the top margin
+                // can be overridden.
                 if (Convert.ToString(this.Parameters[A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(7220)].Value) == A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(1291))
                 {
                     picLogoOne.Image = System.Drawing.Image.FromStream(ms1);
@@ -44,6 +44,7 @@ namespace BelmeRa.DAL.MobileReport
                     xrTableCell42.Value = string.Empty;
                     xrTable2.Visible = false;
                     picLogoOne.ImageUrl = null;
+                    picLogoOne.Image = null;
 
                     // A zero or negative value keeps the designed margin. Any positive value is
                     // used directly as the height, because the switch has only a default case.

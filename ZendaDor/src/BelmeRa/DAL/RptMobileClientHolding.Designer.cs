@@ -330,7 +330,8 @@ namespace BelmeRa.DAL
                         content = string.Format("{0}~~~{1}~~~{2}~~~{3}", content, strPassword, string.Empty, (c.CEMAILADDRESSCC ?? string.Empty).Trim());
                         content = string.Format("{0}~~~{1}~~~{2}~~~{3}~~~{4}", content, (c.CEMAILADDRESSBCC ?? string.Empty).Trim(), (c.CEMAILADDRESSORIGINAL ?? string.Empty).Trim(), c.CITPANNUMBERORIGINAL, c.CBRANCHCODE);
 
-                        var response = WriteFileForDigital(content, result, FolderName + @"\", null);
+                        if (!WriteFileForDigital(content, result, FolderName + @"\", null))
+                            throw new IOException("Dispatch line not written to " + result);
 
                     }
 

@@ -347,7 +347,8 @@ namespace BelmeRa.DAL
 
 
 
-                                bool isgenerated = WriteFileForDigital(datasorcename, sIndicator, reportlocation + ".pdf", null);
+                                if (!WriteFileForDigital(datasorcename, sIndicator, reportlocation + ".pdf", null))
+                                    throw new System.IO.IOException("Dispatch line not written to " + sIndicator);
 
                                 // Pages are cleared after each export so the next client's
                                 // document does not carry over the previous client's pages.

@@ -108,9 +108,10 @@ namespace BelmeRa.DAL.MobileReport
                                 string strFileName = string.Format(@"R:\xml\Digital\Demat\{0}_{1}.pdf", strDPIDFinancial, item.CCLIENTBOID);
                                 this.ExportToPdf(strFileName);
                                 // Appends the PDF path as one line to the dispatch list named by
-                                // Parameter_Text10 under the depository folder; the returned flag
-                                // is ignored, so a failed write does not stop the loop.
-                                bool _isDigiFile = WriteFileForDigital(strFileName, strConvertFileName, string.Concat(strDPIDFinancial, @"\\"), null);
+                                // Parameter_Text10 under the depository folder; a failed write
+                                // stops the run with an error.
+                                if (!WriteFileForDigital(strFileName, strConvertFileName, string.Concat(strDPIDFinancial, @"\\"), null))
+                                    throw new System.IO.IOException("Dispatch line not written to " + strConvertFileName);
                                 // Pages are cleared after each export so the next account's
                                 // document is built fresh rather than appended to the previous
                                 // client's pages.
@@ -246,7 +247,8 @@ namespace BelmeRa.DAL.MobileReport
                         strM_Vendor3 = string.Format("0000000000~~~{0}~{1}~{2}~{3}", strM_Transport, strFileNameHTML, item.CFILENAME, (item.CEMAILADDRESSCC ?? string.Empty).Trim());
                         strM_Vendor3 = string.Format("{0}~{1}~{2}~{3}~{4}", strM_Vendor3, (item.CEMAILADDRESSBCC ?? string.Empty).Trim(), (item.CEMAILADDRESS ?? string.Empty).Trim(), item.CITPANNUMBER, item.CBRANCHCODE);
 
-                        bool _isFileWritten = WriteFileForDigital(strM_Vendor3, strConvertFileName, string.Concat(strDPIDFinancial, @"\\"), null);
+                        if (!WriteFileForDigital(strM_Vendor3, strConvertFileName, string.Concat(strDPIDFinancial, @"\\"), null))
+                            throw new System.IO.IOException("Dispatch line not written to " + strConvertFileName);
                     }
                 }
             }

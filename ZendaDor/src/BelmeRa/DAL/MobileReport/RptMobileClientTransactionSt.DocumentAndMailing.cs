@@ -284,9 +284,10 @@ namespace BelmeRa.DAL.MobileReport
                         DigitalContent = string.Format(A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(128961), DigitalContent,ClientBoIDFolder, vClientID.CFILENAME, (vClientID.CEMAILADDRESSCC ?? string.Empty).Trim());
                         DigitalContent = string.Format(A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(129012), DigitalContent, (vClientID.CEMAILADDRESSBCC ?? string.Empty).Trim(), (vClientID.CEMAILADDRESSORIGINAL ?? string.Empty).Trim(),  vClientID.CITPANNUMBERORIGINAL, vClientID.CBRANCHCODE);
                         // This writes one line per client. WriteFileForDigital returns false
-                        // instead of throwing when the write fails, and that result is not checked
-                        // here.
-                        WriteFileForDigital(DigitalContent, subject, EmailSubject +  A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(22398));
+                        // instead of throwing when the write fails, and the run then stops with an
+                        // error.
+                        if (!WriteFileForDigital(DigitalContent, subject, EmailSubject +  A.c7ecb376f0c602d9099ecd3f1127df88a.cae8bd89309511245f9464f2df6c3ac41(22398)))
+                            throw new IOException("Dispatch line not written to " + subject);
                     }
                 }
             }
